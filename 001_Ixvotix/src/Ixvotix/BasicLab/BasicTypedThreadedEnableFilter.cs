@@ -1,0 +1,85 @@
+using Vcl.Types;
+using Vcl.Types.Exports;
+using Vcl.Graphics.Exports;
+using Vcl;
+
+using OpenWire;
+using System.ComponentModel;
+using System.Drawing.Design;
+
+namespace Ixvotix.BasicLab
+{
+	/// <summary>
+	/// Adds no state of its own. The constructors only run the inherited default setup under the
+	/// matching update counter.
+	/// </summary>
+	[Description("Base abstract generic class for threaded data filters.")]
+	[ToolboxItem( false )]
+	public class BasicTypedThreadedEnableFilter : BasicTypedThreadedFilter
+	{
+		/// <summary>
+		/// Maps the native class name to this managed type so native instances can be resolved to
+		/// it.
+		/// </summary>
+		static BasicTypedThreadedEnableFilter()
+		{
+			Vcl.TGlobalMap.RegisterVclName("TSLBasicTypedThreadedEnableFilter", "Ixvotix.BasicLab.BasicTypedThreadedEnableFilter");
+		}
+
+		/// <summary>
+		/// Empty on purpose. Calling it forces the static constructor, and so the name
+		/// registration, to run.
+		/// </summary>
+		static public void ____ForceInit____()
+		{
+		}
+
+		public BasicTypedThreadedEnableFilter() : base( null, null, true )
+		{
+			_VCL_InitializeDefaults( false, false );
+		}
+
+		/// <summary>
+		/// The update counter is raised around default setup so that property changes made there
+		/// are treated as part of construction.
+		/// </summary>
+		public BasicTypedThreadedEnableFilter(System.ComponentModel.IComponent root) : base( null, root, false )
+		{
+			m_InUpdate++;
+			_VCL_InitializeDefaults( root != null, false );
+			m_InUpdate--;
+		}
+		public BasicTypedThreadedEnableFilter(System.ComponentModel.IContainer container) : base( container, null, false )
+		{
+			m_InUpdate++;
+			_VCL_InitializeDefaults( container != null, false );
+			m_InUpdate--;
+		}
+
+		/// <summary>
+		/// Runs no update counter. FormInitSection is passed through unchanged.
+		/// </summary>
+		public BasicTypedThreadedEnableFilter(bool FormInitSection) : base( null, null, false )
+		{
+			_VCL_InitializeDefaults( FormInitSection, false );
+		}
+
+		/// <summary>
+		/// This overload raises the layer update counter, not m_InUpdate. FormInitSection is
+		/// ignored and root != null is passed instead.
+		/// </summary>
+		public BasicTypedThreadedEnableFilter(System.ComponentModel.IComponent root, bool FormInitSection) : base( null, root, false )
+		{
+			m_InLayerUpdate++;
+			_VCL_InitializeDefaults( root != null, false );
+			m_InLayerUpdate--;
+		}
+
+		/// <summary>
+		/// Performs no default setup. Derived constructors chain here and run their own.
+		/// </summary>
+		protected BasicTypedThreadedEnableFilter(System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default) : base( container, root, from_default)
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+using Ixvotix;
+
+namespace Ixvotix.SignalLab
+{
+	public enum CoordinateMode
+	{
+		LeftTop,
+		LeftBottom,
+		LeftCenter,
+		RightTop,
+		RightBottom,
+		RightCenter,
+		TopCenter,
+		BottomCenter,
+		Center
+	}
+
+	public struct ImageRect
+	{
+		public Int32 X, Y, Width, Height;
+	}
+}

@@ -1,0 +1,9 @@
+namespace Ixvotix.SignalLab
+{
+	public enum BevelStyle
+	{
+		None,
+		Raised,
+		Lowered
+	}
+}

@@ -1,0 +1,11 @@
+namespace Ixvotix.SignalLab
+{
+	public enum BorderShape
+	{
+		Ellipse,
+		Rectangle,
+		RoundRectangle,
+		Diamond,
+		RoundDiamond
+	}
+}

@@ -1,0 +1,4 @@
+namespace Ixvotix.SignalLab
+{
+	public delegate void ErrorEvent( object Sender, ErrorEventArgs Args );
+}

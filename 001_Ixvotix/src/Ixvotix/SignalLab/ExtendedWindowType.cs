@@ -1,0 +1,14 @@
+namespace Ixvotix.SignalLab
+{
+	public enum ExtendedWindowType
+	{
+		Rect,
+		Bartlett,
+		Blackman,
+		Hamming,
+		Hanning,
+		Kaiser,
+		CosSum,
+		FlatTop
+	}
+}

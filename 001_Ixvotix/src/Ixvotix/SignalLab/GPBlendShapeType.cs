@@ -1,0 +1,9 @@
+namespace Ixvotix.SignalLab
+{
+	public enum GPBlendShapeType
+	{
+		None,
+		Triangular,
+		Bell
+	}
+}

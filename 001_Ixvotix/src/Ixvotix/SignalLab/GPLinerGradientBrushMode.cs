@@ -1,0 +1,11 @@
+namespace Ixvotix.SignalLab
+{
+	public enum GPLinerGradientBrushMode
+	{
+		Horizontal,
+		Vertical,
+		ForwardDiagonal,
+		BackwardDiagonal,
+		Points
+	}
+}

@@ -1,0 +1,4 @@
+namespace Ixvotix.SignalLab
+{
+	public delegate void Int64Notify( object Sender, Int64NotifyArgs Args );
+}

@@ -1,0 +1,10 @@
+namespace Ixvotix.SignalLab
+{
+	public enum LevelDetectMode
+	{
+		Above,
+		AboveEqual,
+		Below,
+		BelowEqual
+	}
+}

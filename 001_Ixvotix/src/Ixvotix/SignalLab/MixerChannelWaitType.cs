@@ -1,0 +1,8 @@
+namespace Ixvotix.SignalLab
+{
+	public enum MixerChannelWaitType
+	{
+		None,
+		Start
+	}
+}

@@ -1,0 +1,4 @@
+namespace Ixvotix.SignalLab
+{
+	public delegate void RealNotifyEvent( object Sender, RealNotifyEventArgs Args );
+}

@@ -1,0 +1,4 @@
+namespace Ixvotix.SignalLab
+{
+	public delegate void RealRangeNotifyEvent( object Sender, RealRangeNotifyEventArgs Args );
+}

@@ -1,0 +1,4 @@
+namespace Ixvotix.SignalLab
+{
+	public delegate void RealRangedNotifyEvent( object Sender, RealRangedNotifyEventArgs Args );
+}

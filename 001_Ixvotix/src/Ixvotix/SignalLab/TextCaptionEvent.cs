@@ -1,0 +1,8 @@
+using System.ComponentModel.Design;
+using System.Drawing.Design;
+
+
+namespace Ixvotix.SignalLab
+{
+	public delegate void TextCaptionEvent( object Sender, TextCaptionEventArgs Args );
+}

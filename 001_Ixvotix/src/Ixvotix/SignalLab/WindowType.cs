@@ -1,0 +1,12 @@
+namespace Ixvotix.SignalLab
+{
+	public enum WindowType
+	{
+		Rect,
+		Bartlett,
+		Blackman,
+		Hamming,
+		Hanning,
+		Kaiser
+	}
+}

@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+using Vcl;
+using OpenWire;
+using OpenWire.Proxy;
+using Ixvotix.UserLab;
+using Ixvotix.UserLab.LocalImports;
+
+namespace Ixvotix.UserLab
+{
+}

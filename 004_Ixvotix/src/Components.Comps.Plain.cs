@@ -1,0 +1,6 @@
+namespace Ixvotix
+{
+namespace IntelligenceLab
+{
+}
+}

@@ -1,0 +1,13 @@
+using Vcl;
+using System.Drawing.Design;
+using System.ComponentModel.Design;
+using System.Windows.Forms;
+using Ixvotix;
+using Ixvotix.SignalLab;
+using Ixvotix.PascalTypes;
+namespace Ixvotix.IntelligenceLab
+{
+//---------------------------------------------------------------------------
+public delegate void ClassifierResultEvent( object Sender, ClassifierResultEventArgs Args );
+
+}

@@ -1,0 +1,16 @@
+using Vcl;
+using System.Drawing.Design;
+using System.ComponentModel.Design;
+using Ixvotix;
+using Ixvotix.PascalTypes;
+namespace Ixvotix.IntelligenceLab
+{
+    public enum NeuronType
+    {
+        Sigmoid,
+        Gaussian,
+        Identity,
+        Custom
+    }
+
+}

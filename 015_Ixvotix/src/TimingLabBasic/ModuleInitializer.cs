@@ -1,0 +1,39 @@
+using System;
+using System.Reflection;
+
+namespace Ixvotix.TimingLabBasic
+{
+    public static class ModuleInitializer
+    {
+        /// <summary>
+        /// Calls every non-generic type's public static ____ForceInit____ so their static
+        /// constructors run and register names. Failures per type and from GetTypes are swallowed,
+        /// so one bad type never stops the rest.
+        /// </summary>
+        public static void Run()
+        {
+            Assembly asm = Assembly.GetExecutingAssembly();
+
+            try
+			{
+				Type[] fTypes = asm.GetTypes();
+
+                foreach(Type type in fTypes )
+                {
+                    try
+                    {
+                        if( type.IsGenericType )
+                            continue;
+
+                        MethodInfo init = type.GetMethod("____ForceInit____");
+
+                        if( init != null )
+                            init.Invoke(null, null);
+                    }
+                    catch {}
+				}
+            }
+            catch {}
+        }
+    }
+}

@@ -1,0 +1,18 @@
+#pragma warning disable 1591
+
+
+using System.ComponentModel.Design;
+using System.Drawing.Design;
+using System.Windows.Forms;
+using System.Windows.Forms.Design;
+
+using Ixvotix;
+using Ixvotix.Design;
+using Ixvotix.Utilities;
+
+namespace Ixvotix.AudioLab
+{
+namespace LocalImports
+{
+}
+}

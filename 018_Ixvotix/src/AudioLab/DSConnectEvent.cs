@@ -1,0 +1,4 @@
+namespace Ixvotix.AudioLab
+{
+public delegate bool DSConnectEvent( object Sender, System.EventArgs Args );
+}

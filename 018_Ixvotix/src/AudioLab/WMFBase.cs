@@ -1,0 +1,12 @@
+using System;
+using System.Drawing.Design;
+using Ixvotix.Types;
+
+namespace Ixvotix.AudioLab
+{
+	/// <summary>
+	/// Handler signature for ASF profile load notifications.
+	/// </summary>
+	public delegate void ASFProfileLoadEvent	(	System.Object Sender,
+												ASFProfileLoadEventArgs Args );
+}

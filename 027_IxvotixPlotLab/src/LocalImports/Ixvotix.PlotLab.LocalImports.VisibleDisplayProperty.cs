@@ -1,0 +1,14 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Ixvotix.PlotLab.LocalImports
+{	
+	class VisibleDisplayProperty
+	{
+		[DllImport("VSSignalLabScopePkg260.bpl", SetLastError=true)]
+		public static extern Boolean SLDataDisplay_o_TSLVisibleDisplayProperty_o_GetProperty_o_Visible( IntPtr _Instance );
+
+		[DllImport("VSSignalLabScopePkg260.bpl", SetLastError=true)]
+		public static extern void SLDataDisplay_o_TSLVisibleDisplayProperty_o_SetProperty_o_Visible( IntPtr _Instance, Boolean _Value );
+	};
+}

@@ -1,0 +1,138 @@
+using System.ComponentModel;
+using OpenWire.Proxy;
+using Vcl;
+
+namespace Ixvotix.SignalLab
+{
+    // <summary>Base abstract class for Integer data filters.</summary>
+    [Description("Base abstract class for Integer data filters.")]
+    [ToolboxItem(false)]
+    public partial class CommonIntegerFilter : CommonFilter
+    {
+        static CommonIntegerFilter()
+        {
+            TGlobalMap.RegisterVclName("TSLCommonIntegerFilter", "Ixvotix.SignalLab.CommonIntegerFilter");
+        }
+
+        public static void ____ForceInit____()
+        {
+        }
+        private SourcePin __m_VCL_OutputPin;
+        [Browsable(true)]
+        [Category("OpenWire")]
+        [Description("The Integer output pin of the filter.")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public virtual OpenWire.Proxy.SourcePin OutputPin
+        {
+            get { return __m_VCL_OutputPin; }
+            set
+            {
+                OpenWire.Proxy.SourcePin OldPin = OutputPin;
+                VclProperty.DisposeElement(ref __m_VCL_OutputPin);
+                __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin(this, "OutputPin", value);
+                OpenWire.Proxy.Pin.OWPinRegister((Pin)OutputPin);
+                OldPin.Dispose();
+            }
+        }
+
+        private SinkPin __m_VCL_InputPin;
+        [Browsable(true)]
+        [Category("OpenWire")]
+        [Description("The Integer input pin of the filter.")]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+        public virtual OpenWire.Proxy.SinkPin InputPin
+        {
+            get { return __m_VCL_InputPin; }
+            set
+            {
+                OpenWire.Proxy.SinkPin OldPin = InputPin;
+                VclProperty.DisposeElement(ref __m_VCL_InputPin);
+                __m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin", value);
+                OpenWire.Proxy.Pin.OWPinRegister((Pin)InputPin);
+                OldPin.Dispose();
+            }
+        }
+
+        public override void _VCL_RegisterPins()
+        {
+            OpenWire.Proxy.Pin.OWPinRegister((Pin)OutputPin);
+            OpenWire.Proxy.Pin.OWPinRegister((Pin)InputPin);
+            base._VCL_RegisterPins();
+        }
+
+        public override void _VCL_UnRegisterPins()
+        {
+            OpenWire.Proxy.Pin.OWPinDeleted((Pin)OutputPin);
+            OpenWire.Proxy.Pin.OWPinDeleted((Pin)InputPin);
+            base._VCL_UnRegisterPins();
+        }
+
+        public CommonIntegerFilter()
+            : base(null, null, true)
+        {
+            _VCL_InitializeDefaults(false, false);
+        }
+
+        public CommonIntegerFilter(IComponent root)
+            : base(null, root, false)
+        {
+            ++m_InUpdate;
+            _VCL_InitializeDefaults((root != null), false);
+            --m_InUpdate;
+        }
+
+        public CommonIntegerFilter(IContainer container)
+            : base(container, null, false)
+        {
+            ++m_InUpdate;
+            _VCL_InitializeDefaults((container != null), false);
+            --m_InUpdate;
+        }
+
+        public CommonIntegerFilter(bool FormInitSection)
+            : base(null, null, false)
+        {
+            _VCL_InitializeDefaults(FormInitSection, false);
+        }
+
+        public CommonIntegerFilter(IComponent root, bool FormInitSection)
+            : base(null, root, false)
+        {
+            ++m_InLayerUpdate;
+            _VCL_InitializeDefaults((root != null), false);
+            --m_InLayerUpdate;
+        }
+
+        protected CommonIntegerFilter(IContainer container, IComponent root, bool from_default)
+            : base(container, root, from_default)
+        {
+        }
+
+        protected void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
+        {
+            base._VCL_InitializeDefaults(FormInitSection, true);
+            VclProperty.DisposeElement(ref __m_VCL_OutputPin);
+            __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin(this, "OutputPin");
+            OpenWire.Proxy.Pin.OWPinRegister((Pin)OutputPin);
+            VclProperty.DisposeElement(ref __m_VCL_InputPin);
+            __m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin");
+            OpenWire.Proxy.Pin.OWPinRegister((Pin)InputPin);
+        }
+
+        ~CommonIntegerFilter()
+        {
+            Dispose(false);
+        }
+
+        protected override void __INT_Disposed(bool disposing)
+        {
+            OpenWire.Proxy.Pin.OWPinDeleted((Pin)OutputPin);
+            OutputPin.Dispose();
+            OpenWire.Proxy.Pin.OWPinDeleted((Pin)InputPin);
+            InputPin.Dispose();
+            VclProperty.DisposeElement(ref __m_VCL_OutputPin);
+            VclProperty.DisposeElement(ref __m_VCL_InputPin);
+            base.__INT_Disposed(disposing);
+        }
+    }
+}

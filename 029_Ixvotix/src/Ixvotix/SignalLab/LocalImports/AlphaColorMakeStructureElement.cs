@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Drawing;
+
+namespace Ixvotix.SignalLab.LocalImports
+{
+    /// <summary>
+    /// Raw entry points into the native package for the alpha colour element. Each call takes the
+    /// native instance handle first.
+    /// </summary>
+    internal class AlphaColorMakeStructureElement
+    {
+        
+		[DllImport("VSSignalLabBasicPkg260.bpl", EntryPoint="SLStructure_o_TSLAlphaColorMakeStructureElement_o_GetProperty_o_InputPin", SetLastError = true)]
+		public static extern IntPtr 	SLStructure_o_TSLAlphaColorMakeStructureElement_o_GetProperty_o_InputPin	( IntPtr _Instance);
+
+
+
+		[DllImport("VSSignalLabBasicPkg260.bpl", EntryPoint="SLStructure_o_TSLAlphaColorMakeStructureElement_o_SetProperty_o_InputPin", SetLastError = true)]
+		public static extern void	 		SLStructure_o_TSLAlphaColorMakeStructureElement_o_SetProperty_o_InputPin				( IntPtr _Instance, IntPtr _Value);
+
+
+		/// <summary>
+		/// Takes a System.Drawing.Color by value, the same managed type the colour element uses.
+		/// </summary>
+		[DllImport("VSSignalLabBasicPkg260.bpl", EntryPoint="SLStructure_o_TSLAlphaColorMakeStructureElement_o_Method_o_SetValue_o_TAlphaColor", SetLastError = true)]
+		public static extern void 	 		SLStructure_o_TSLAlphaColorMakeStructureElement_o_Method_o_SetValue_o_TAlphaColor		( IntPtr _Instance, Color 	 AValue);
+
+
+	}
+}

@@ -1,0 +1,15 @@
+namespace Ixvotix.SignalLab.LocalImports
+{
+  internal class ComplexRealMakeStructureElement
+  {
+    /// <summary>
+    /// The struct is passed by value and must keep the same field layout as the native record.
+    /// </summary>
+    [System.Runtime.InteropServices.DllImport("VSSignalLabBasicPkg260.bpl", EntryPoint = "SLStructure_o_TSLComplexRealMakeStructureElement_o_Method_o_SetValue_o_TComplex", SetLastError = true)]
+    public static extern void SLStructure_o_TSLComplexRealMakeStructureElement_o_Method_o_SetValue_o_TComplex
+    (
+      System.IntPtr _Instance ,
+      [System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.Struct, SizeConst = 0, SafeArraySubType = System.Runtime.InteropServices.VarEnum.VT_VOID)] Ixvotix.SignalLab.Complex AValue
+    );
+  }
+}

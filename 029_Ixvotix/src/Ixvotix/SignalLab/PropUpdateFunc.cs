@@ -1,0 +1,4 @@
+namespace Ixvotix.SignalLab
+{
+    public delegate void PropUpdateFunc(object Sender, System.EventArgs Args);
+}

@@ -1,0 +1,4 @@
+namespace Ixvotix.SignalLab
+{
+	public delegate void RemoveCollectionControl( object Sender, RemoveCollectionControlArgs Args );
+}

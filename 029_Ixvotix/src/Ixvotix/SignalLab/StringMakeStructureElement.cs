@@ -1,0 +1,173 @@
+using System;
+using OpenWire;
+
+namespace Ixvotix.SignalLab
+{
+    /// <summary>
+    /// Hidden from the toolbox. Instances are created through the containers and constructors
+    /// below.
+    /// </summary>
+    [System.ComponentModel.ToolboxItem( false )]
+	public class StringMakeStructureElement : TypedMakeStructureElement
+	{
+		private OpenWire.Proxy.SinkPin __m_VCL_InputPin;
+
+		/// <summary>
+		/// Maps the native class name to this .NET type so native instances of that class can be
+		/// wrapped as this type.
+		/// </summary>
+		static StringMakeStructureElement()
+		{
+			Vcl.TGlobalMap.RegisterVclName( "TSLStringMakeStructureElement", "Ixvotix.SignalLab.StringMakeStructureElement" );
+		}
+
+		/// <summary>
+		/// Empty on purpose. Calling it forces the static constructor, and so the name
+		/// registration, to run.
+		/// </summary>
+		public static void ____ForceInit____()
+		{
+		}
+
+		/// <summary>
+		/// Serialized by the designer under OpenWire so pin links survive a save and reload.
+		/// </summary>
+		[System.ComponentModel.Category("OpenWire"), System.ComponentModel.Browsable(true), System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible)]
+		virtual public OpenWire.Proxy.SinkPin InputPin
+        {
+            get { return __m_VCL_InputPin; }
+
+            set
+            {
+                // Keep the assigned pin and the current one, because the field is overwritten
+                // before the old pin is released.
+                OpenWire.Proxy.SinkPin VCL_NewValue = (OpenWire.Proxy.SinkPin)value;
+                OpenWire.Proxy.SinkPin VCL_OldValue = this.InputPin;
+                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
+                // The replacement copies the assigned pin's settings and is registered before the
+                // old pin is released.
+                __m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin", VCL_NewValue);
+                OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_InputPin);
+                VCL_OldValue.Dispose();
+            }
+        }
+		/// <summary>
+		/// Virtual, so a subclass can change how text reaches the native element. A null string
+		/// reaches the native side as a null pointer.
+		/// </summary>
+		virtual public void	 	SetValue				( string 	 AValue)
+		{
+			LocalImports.StringMakeStructureElement.SLStructure_o_TSLStringMakeStructureElement_o_Method_o_SetValue_o_String(this.Get_Own_Handle(), AValue);
+		}
+
+
+      /// <summary>
+      /// Own pin is registered first, then the base pins.
+      /// </summary>
+      public override void _VCL_RegisterPins()
+      {
+			OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_InputPin);
+			base._VCL_RegisterPins();
+
+      }
+
+      /// <summary>
+      /// Own pin is unregistered first, then the base pins, the same order as registration.
+      /// </summary>
+      public override void _VCL_UnRegisterPins()
+      {
+			OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)__m_VCL_InputPin);
+			base._VCL_UnRegisterPins();
+
+      }
+
+      /// <summary>
+      /// Runs once from every constructor, after the base constructor. With other, the pin copies
+      /// other's pin. With null, it starts with default settings. Either way it is registered
+      /// immediately.
+      /// </summary>
+      private void _VCL_InitMembers( Vcl.IVclContainer container, StringMakeStructureElement other )
+      {
+         if( other != null )
+         {
+			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", other.InputPin );
+			OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_InputPin);
+         }
+         else
+         {
+			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
+			OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_InputPin);
+		 }
+      }
+
+	  public StringMakeStructureElement() : 
+		    base()
+	  {
+
+			_VCL_InitMembers( null, null );
+	  }
+
+      public StringMakeStructureElement( Vcl.IVclContainer container ) : 
+		    base( container )
+	  {
+
+			_VCL_InitMembers( container, null );
+      }
+
+
+      public StringMakeStructureElement( Vcl.IVclContainer container, string property_name ) : 
+		    base( container, property_name )
+	  {
+
+			_VCL_InitMembers( container, null );
+      }
+
+
+      public StringMakeStructureElement( Vcl.IVclContainer container, string property_name, StringMakeStructureElement other ) : 
+		    base( container, property_name, other )
+      {
+
+	  		_VCL_InitMembers( container, other );
+      }
+
+      public StringMakeStructureElement( Vcl.IVclContainer container, IntPtr handle ) : 
+		    base( container, handle )
+	  {
+
+			_VCL_InitMembers( container, null );
+      }
+
+      public StringMakeStructureElement( Vcl.IVclContainer container, IntPtr handle, StringMakeStructureElement other ) : 
+		    base( container, handle, other )
+      {
+
+	  		_VCL_InitMembers( container, other );
+      }
+
+
+      public StringMakeStructureElement( IntPtr handle ) : 
+		    base( handle )
+	  {
+
+			_VCL_InitMembers( null, null );
+	  }
+
+	  /// <summary>
+	  /// Finalizer path: disposing is false here.
+	  /// </summary>
+	  ~StringMakeStructureElement()
+      {
+         this.Dispose( false );
+      }
+
+      /// <summary>
+      /// The pin is released before the base class tears down the element it belongs to.
+      /// </summary>
+      protected override void __INT_Disposed( bool disposing )
+      {
+			OpenWire.Proxy.Pin.OWPinDispose((OpenWire.Proxy.Pin)__m_VCL_InputPin);
+			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
+			base.__INT_Disposed( disposing );
+      }
+	}
+}

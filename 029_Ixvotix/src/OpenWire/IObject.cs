@@ -1,0 +1,9 @@
+namespace OpenWire
+{
+	public interface IObject
+	{
+		void RegisterObjectReff();
+		void UnregisterObjectReff();
+        void SetInDispose( bool aStart );
+	}
+}

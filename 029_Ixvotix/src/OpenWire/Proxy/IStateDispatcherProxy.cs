@@ -1,0 +1,9 @@
+using System;
+
+namespace OpenWire.Proxy
+{
+    public interface IStateDispatcherProxy : OpenWire.IStateDispatcher
+    {
+        IntPtr GetVCLHandle();
+    }
+}

@@ -1,0 +1,8 @@
+namespace Vcl
+{
+    public interface IVclSet
+	{
+		int AsInt();
+		void FromInt( int value );
+	};
+}

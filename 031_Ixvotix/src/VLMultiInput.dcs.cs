@@ -1,0 +1,8 @@
+using Microsoft.Win32.SafeHandles;
+
+namespace Ixvotix
+{
+namespace VideoLab
+{
+}
+}

@@ -1,0 +1,5 @@
+using Vcl;
+
+namespace Ixvotix.VideoLab.LocalImports
+{
+}

@@ -1,0 +1,5 @@
+using Vcl;
+
+class LPResFinder
+{
+}

@@ -1,0 +1,6 @@
+using Vcl;
+using Ixvotix.PascalTypes;
+
+namespace Ixvotix.VisionLab.LocalImports
+{
+}

@@ -1,0 +1,4 @@
+namespace ScopeGLTools
+{
+	public delegate void DataPrep(VBO VertObj, uint ID);
+}
