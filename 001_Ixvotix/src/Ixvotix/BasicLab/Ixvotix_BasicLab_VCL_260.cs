@@ -70,6 +70,3 @@ static public IntPtr Get_Package()
   }
 }
 
-class LPResFinder
-{
-}

@@ -17,8 +17,4 @@ namespace Ixvotix.SignalLab
 		Center
 	}
 
-	public struct ImageRect
-	{
-		public Int32 X, Y, Width, Height;
-	}
 }

@@ -168,14 +168,6 @@ public delegate void ProcessRealMatrixNotify(object Sender, ProcessRealMatrixNot
 namespace Ixvotix.SignalLab
 {
 
-/// <summary>
-/// Signature for block-buffer generation handlers, taking the sender and a BlockBufferGenEventArgs.
-/// </summary>
-public delegate void BlockBufferGenEvent(object Sender, BlockBufferGenEventArgs Args);
 
-/// <summary>
-/// Signature for block-processing notifications, taking the sender and a ProcessBlockNotifyArgs.
-/// </summary>
-public delegate void ProcessBlockNotify(object Sender, ProcessBlockNotifyArgs Args);
 
 } // namespace Ixvotix.SignalLab

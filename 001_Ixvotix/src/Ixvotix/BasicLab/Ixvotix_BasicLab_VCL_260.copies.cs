@@ -1,0 +1,6 @@
+// Copies of classes that stand in another file of the core; kept out of the build (see README).
+	using System;
+
+class LPResFinder
+{
+}
