@@ -1,12 +1,9 @@
 using System;
 using System.ComponentModel;
 
-using Vcl.Types.Drawing;
-using Vcl.Types.Drawing.Charts;
 using System.Drawing.Design;
 
 using OpenWire;
-using OpenWire.Serialization;
 using Ixvotix.PlotLab;
 
 namespace Ixvotix.PlotLab

@@ -1,6 +1,4 @@
     using System;
-    using Vcl.Types.Drawing;
-    using Vcl.Types.Drawing.Charts;
     using System.Drawing.Design;
 
     namespace Ixvotix.PlotLab

@@ -8,7 +8,6 @@ using System.Windows.Forms.Design;
 
 using Ixvotix;
 using Ixvotix.Design;
-using Ixvotix.Utilities;
 
 namespace Ixvotix.AudioLab
 {

@@ -12,8 +12,6 @@ using System.Windows.Forms.Design;
 
 using Ixvotix;
 using Ixvotix.Design;
-using Ixvotix.Utilities;
-using Ixvotix.PascalTypes;
 using System.Security.Cryptography;
 
 using Vcl;
@@ -241,7 +239,6 @@ namespace LocalImports
 	using System;
 	using System.Runtime.InteropServices;
 	using Ixvotix.Design;
-	using Ixvotix.Utilities;
 	using System.CodeDom.Compiler;
 	using System.Security.Cryptography;
 	using System.Security.Cryptography.X509Certificates;
@@ -508,7 +505,6 @@ namespace LocalImports
 	using System;
 	using System.Runtime.InteropServices;
 	using Ixvotix.Design;
-	using Ixvotix.Utilities;
 	using System.CodeDom.Compiler;
 	using System.Security.Cryptography;
 	using System.Security.Cryptography.X509Certificates;

@@ -1,5 +1,4 @@
 using OpenWire;
-using OpenWire.SourceFilters;
 using System;
 using System.ComponentModel;
 using System.Drawing;

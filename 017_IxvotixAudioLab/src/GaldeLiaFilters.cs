@@ -11,8 +11,6 @@ using System.Windows.Forms.Design;
 
 using Ixvotix;
 using Ixvotix.Design;
-using Ixvotix.Utilities;
-using Ixvotix.Collections;
 
 namespace Ixvotix.AudioLab
 {
@@ -23,7 +21,6 @@ namespace LocalImports
 	using System;
 	using System.Runtime.InteropServices;
 	using Ixvotix.Design;
-	using Ixvotix.Utilities;
 	using System.CodeDom.Compiler;
 	using System.Security.Cryptography;
 	using System.Security.Cryptography.X509Certificates;
@@ -61,7 +58,6 @@ namespace LocalImports
 	using System;
 	using System.Runtime.InteropServices;
 	using Ixvotix.Design;
-	using Ixvotix.Utilities;
 	using System.CodeDom.Compiler;
 	using System.Security.Cryptography;
 	using System.Security.Cryptography.X509Certificates;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Vcl;
-using Vcl.Interfaces;
 
 namespace Ixvotix.AudioLab
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
 using Vcl;
-using Vcl.Interfaces;
 
 namespace Ixvotix.AudioLab
 {

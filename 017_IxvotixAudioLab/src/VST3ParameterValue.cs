@@ -1,11 +1,9 @@
 using System;
 using System.ComponentModel;
 using Vcl;
-using Vcl.Design;
 
 using Ixvotix.AudioLab.LocalImports;
 
-using Ixvotix.AudioLab.Design;
 
 namespace Ixvotix.AudioLab
 {

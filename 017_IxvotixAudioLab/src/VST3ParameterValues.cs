@@ -4,7 +4,6 @@ using Vcl;
 
 using Ixvotix;
 using Ixvotix.AudioLab.LocalImports;
-using Ixvotix.AudioLab.Design;
 
 namespace Ixvotix.AudioLab
 {

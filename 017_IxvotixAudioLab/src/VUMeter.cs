@@ -11,8 +11,6 @@ using System.Windows.Forms.Design;
 
 using Ixvotix;
 using Ixvotix.Design;
-using Ixvotix.Utilities;
-using Ixvotix.PascalTypes;
 using System.Security.Cryptography;
 
 using Vcl;

@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Vcl.Languages;
 using Vcl;
 using Ixvotix.AudioLab.LocalImports;
-using Ixvotix.PlatformInvoke;
 
 namespace Ixvotix
 {

@@ -1,7 +1,6 @@
 using Vcl;
 using Ixvotix;
 using System;
-using Ixvotix.Windows.Forms;
 
 namespace Ixvotix
 {

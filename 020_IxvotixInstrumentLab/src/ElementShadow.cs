@@ -4,7 +4,6 @@ using System.Drawing.Design;
 
 using Ixvotix.BasicLab;
 using Vcl;
-using Vcl.Atl;
 
 namespace Ixvotix.InstrumentLab
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
 
-using LPClasses;
 using Ixvotix.BasicLab;
 using OpenWire.Proxy;
 

@@ -4,7 +4,6 @@ using Vcl;
 using System.Windows.Forms;
 using System.Drawing;
 
-using LPClasses;
 using Ixvotix.BasicLab;
 
 namespace Ixvotix.InstrumentLab

@@ -4,8 +4,6 @@ using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using Ixvotix.BasicLab;
-using Ixvotix.InstrumentLab.Converters;
-using Ixvotix.InstrumentLab.Design;
 using Vcl;
 
 namespace Ixvotix.InstrumentLab

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Design;
 
 using Vcl;
-using Vcl.Atl;
 
 namespace Ixvotix.InstrumentLab
 {

@@ -4,7 +4,6 @@ namespace Ixvotix.InstrumentLab
 	using Vcl;
 	using System.ComponentModel;
 	using System.Drawing.Design;
-	using Ixvotix.Design.InstrumentLab;
 
 	/// <summary>
 	/// Groups the hours, minutes and seconds hands; each is a child property that this object owns

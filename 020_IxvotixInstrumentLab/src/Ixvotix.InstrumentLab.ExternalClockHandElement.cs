@@ -5,7 +5,6 @@ namespace Ixvotix.InstrumentLab
 	using OpenWire.Proxy;
 	using System.ComponentModel;
 	using System.Drawing.Design;
-	using Ixvotix.Design.InstrumentLab;
 	using System.Drawing;
 
 	[ ToolboxItem(false) , Description("Component element drawing external data analog clock hand.") , ToolboxBitmap( typeof(LPResFinder), "Ixvotix.InstrumentLab.ExternalClockHandElement.bmp" ) , TypeConverter(typeof(VCLCopmonentConverter))]

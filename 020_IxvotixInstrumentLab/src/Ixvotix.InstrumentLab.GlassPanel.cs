@@ -1,4 +1,3 @@
-using LPDelphiUtils;
 using System;
 using System.CodeDom.Compiler;
 using System.ComponentModel;

@@ -4,7 +4,6 @@ namespace Ixvotix.InstrumentLab
 	using Vcl;
 	using System.ComponentModel;
 	using System.Drawing.Design;
-	using Ixvotix.Design.InstrumentLab;
 	using System.Drawing;
 
 	/// <summary>

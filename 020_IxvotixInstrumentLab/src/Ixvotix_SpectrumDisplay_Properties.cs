@@ -1,15 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using Vcl.Drawing;
 using Vcl;
-using Ixvotix.PascalTypes;
-using Ixvotix.Runtime;
-using Ixvotix.Basic;
-using Ixvotix.SystemLab;
 using Ixvotix.UserLab;
-using Ixvotix.DisplayLab;
-using Ixvotix.VCLBinding;
 using Ixvotix.InstrumentLab;
 using Ixvotix.BasicLab;
 using Ixvotix.InstrumentLabDigital;

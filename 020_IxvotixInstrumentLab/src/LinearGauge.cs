@@ -6,9 +6,6 @@ using System.Drawing.Design;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using Ixvotix.BasicLab;
-using Ixvotix.BasicLab.TypeConverters;
-using Ixvotix.InstrumentLab.Converters;
-using Ixvotix.InstrumentLab.Design;
 using Vcl;
 
 namespace Ixvotix.InstrumentLab

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Design;
 
 using Vcl;
-using Vcl.Drawing;
 
 using Ixvotix.BasicLab;
 using OpenWire.Proxy;

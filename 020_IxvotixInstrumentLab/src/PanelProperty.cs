@@ -3,7 +3,6 @@ using System.ComponentModel;
 using Vcl;
 using System.Windows.Forms;
 
-using LPClasses;
 
 namespace Ixvotix.InstrumentLab
 {

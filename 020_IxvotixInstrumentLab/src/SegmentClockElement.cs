@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Ixvotix.Drawing;
 using Ixvotix.BasicLab;
 using Vcl;
 

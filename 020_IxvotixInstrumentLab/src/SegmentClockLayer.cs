@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Ixvotix.Drawing;
 using Vcl;
 
 namespace Ixvotix.InstrumentLab

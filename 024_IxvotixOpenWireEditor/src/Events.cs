@@ -4,10 +4,6 @@
  * signature can subscribe. The argument types come from the imported namespaces, and no logic
  * lives here.
  */
-using Ixvotix.Types.Structures;
-using Ixvotix.CompondTypes;
-using Ixvotix.Types;
-using Vcl.Types;
 
 #pragma warning disable 1591
 

@@ -10,7 +10,6 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Drawing;
 using Ixvotix;
-using Vcl.Types;
 using Vcl;
 
 #pragma warning disable 1591

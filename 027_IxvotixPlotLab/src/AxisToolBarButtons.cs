@@ -1,7 +1,6 @@
 namespace Ixvotix.PlotLab
 {
 using Ixvotix;
-using Ixvotix.Basic;
 
 [System.ComponentModel.Description( "Axis toolbar button settings." )]
 [System.ComponentModel.ToolboxItem(false)]

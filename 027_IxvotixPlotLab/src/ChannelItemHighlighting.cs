@@ -3,7 +3,6 @@ using System.Drawing.Design;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 
-using Ixvotix.NativeDesign;
 using Ixvotix.PlotLab.LocalImports;
 using Ixvotix.Native;
 

@@ -1,7 +1,6 @@
 namespace Ixvotix.PlotLab
 {
 using Ixvotix;
-using Ixvotix.Basic;
 
 /// <summary>
 /// This button adds no members to the base button; it exists so that the native custom button class

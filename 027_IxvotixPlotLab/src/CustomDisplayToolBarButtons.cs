@@ -1,7 +1,6 @@
 namespace Ixvotix.PlotLab
 {
 using Ixvotix;
-using Ixvotix.Basic;
 
 /// <summary>
 /// This collection adds no members; it exists so that the native collection class maps to its own

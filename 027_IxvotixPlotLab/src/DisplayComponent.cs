@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
-using Ixvotix.Types;
-using Vcl.Extensions;
 using Vcl;
 
 #pragma warning disable 109, 114, 219, 429, 168, 162

@@ -1,5 +1,4 @@
 using Vcl;
-using Vcl.LocalInterfaces;
 using System;
 using Ixvotix.PlotLab.LocalImports;
 using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 
-using Ixvotix.TypeConverters;
 using Ixvotix.Design;
 
 namespace Ixvotix.PlotLab

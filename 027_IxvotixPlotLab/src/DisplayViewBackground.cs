@@ -1,7 +1,6 @@
 namespace Ixvotix.PlotLab
 {
 using Ixvotix;
-using Ixvotix.Basic;
 
 [System.ComponentModel.ToolboxItem(false)]
 [System.ComponentModel.Description( "Display Background settings class." )]

@@ -1,7 +1,6 @@
 namespace Ixvotix.PlotLab
 {
 using Ixvotix;
-using Ixvotix.Basic;
 
 [System.ComponentModel.Description( "Display view size parameters class." )]
 [System.ComponentModel.ToolboxItem(false)]

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Vcl.Drawing;
 using Vcl;
 
 namespace Ixvotix.PlotLab

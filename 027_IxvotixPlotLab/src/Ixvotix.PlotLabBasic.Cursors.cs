@@ -9,7 +9,6 @@ using Microsoft.Win32;
 
 using Vcl;
 using Ixvotix.BasicLab;
-using Ixvotix.BasicLab.Design;
 
 using Ixvotix;
 using Ixvotix.PlotLab.LocalImports;

@@ -11,7 +11,6 @@ using System.Runtime.InteropServices;
 
 using Vcl;
 using Ixvotix.BasicLab;
-using Ixvotix.BasicLab.Design;
 
 using Ixvotix;
 using Ixvotix.PlotLab.LocalImports;

@@ -4,9 +4,6 @@ using System.Drawing.Design;
 using Microsoft.Win32;
 using System.Xml.Serialization;
 
-using Ixvotix.BasicLab.Core.VCL;
-using Ixvotix.BasicLab.Core.VCL.Design;
-using Ixvotix.BasicLab.Core;
 
 using Vcl;
 

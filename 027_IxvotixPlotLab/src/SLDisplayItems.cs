@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Vcl;
-using Ixvotix.Design.PlotLabBasic;
-using Ixvotix.NetDispatch;
 
 namespace Ixvotix.PlotLab
 {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using Vcl;
-using Ixvotix.Design.PlotLabBasic;
-using Ixvotix.NetDispatch;
 
 namespace Ixvotix.PlotLab
 {

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using Ixvotix.Types;
-using Vcl.Extensions;
 using Vcl;
 
 #pragma warning disable 109, 114, 219, 429, 168, 162

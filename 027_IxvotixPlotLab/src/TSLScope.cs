@@ -3,16 +3,6 @@ using Vcl;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Vcl.Typinfo;
-using Vcl.Graphics;
-using Vcl.Controls;
-using Vcl.Stdctrls;
-using Vcl.Forms;
-using Vcl.Buttons;
-using Vcl.Extctrls;
-using Vcl.ValEdit;
-using Vcl.Comctrls;
-using LPSystem;
 using System.Runtime.InteropServices;
 
 namespace Ixvotix.PlotLab

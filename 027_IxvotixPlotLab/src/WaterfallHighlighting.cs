@@ -6,7 +6,6 @@ using System.Drawing.Design;
 
 using Ixvotix.Native.PlotLabBasic;
 
-using Ixvotix.TypeConverters;
 using Ixvotix.Design;
 
 namespace Ixvotix.PlotLab

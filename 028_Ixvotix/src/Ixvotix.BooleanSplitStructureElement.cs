@@ -12,7 +12,6 @@ using Vcl;
 using System.ComponentModel;
 using Ixvotix.SignalLab;
 using OpenWire.Proxy;
-using Ixvotix.SignalLab.LocalTypes;
 using OpenWire;
 using Ixvotix.SignalLab.LocalImports;
 

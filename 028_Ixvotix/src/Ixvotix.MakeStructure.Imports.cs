@@ -8,7 +8,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Vcl;
-using Ixvotix.SignalLab.LocalTypes;
 using OpenWire.Proxy;
 
 namespace Ixvotix

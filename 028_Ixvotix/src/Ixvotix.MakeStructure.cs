@@ -14,7 +14,6 @@ using System.ComponentModel;
 using System.Drawing;
 using Ixvotix.SignalLab;
 using OpenWire.Proxy;
-using Ixvotix.SignalLab.LocalTypes;
 using OpenWire;
 using Ixvotix.SignalLab.LocalImports;
 

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using Vcl;
 using Ixvotix.VideoLab.LocalImports;
-using Ixvotix.Plugin.VideoLab.Types;
 
 namespace Ixvotix.VideoLab
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 
 using Vcl;
 using Ixvotix.BasicLab;
-using Ixvotix.DataLab;
 
 #pragma warning disable CS0109 // Member does not hide an inherited member; new keyword is not required
 

@@ -2,16 +2,10 @@ using System;
 using System.Drawing;
 using Vcl;
 using System.Drawing.Design;
-using Vcl.Types;
 using System.ComponentModel;
-using Vcl.VisualConverters;
-using Ixvotix.TypeConverters;
-using Ixvotix.Types;
 using OpenWire.Proxy;
 using Ixvotix.VideoLab.LocalImports;
 using Ixvotix.VideoLab;
-using Ixvotix.Creators;
-using Ixvotix.VclComponents;
 
 namespace Ixvotix.VideoLab
 {

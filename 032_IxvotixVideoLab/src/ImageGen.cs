@@ -2,17 +2,11 @@ using System;
 using System.Drawing;
 using Vcl;
 using System.Drawing.Design;
-using Vcl.Types;
 using System.ComponentModel;
 using System.Linq;
-using Vcl.VisualConverters;
-using Ixvotix.TypeConverters;
-using Ixvotix.Types;
 using OpenWire.Proxy;
 using Ixvotix.VideoLab.LocalImports;
 using Ixvotix.VideoLab;
-using Ixvotix.Creators;
-using Ixvotix.VclComponents;
 
 namespace Ixvotix.VideoLab
 {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Vcl.Types;
 
 namespace Ixvotix.VideoLab
 {

@@ -1,5 +1,4 @@
 using System;
-using Vcl.Types;
 using System.Drawing;
 
 namespace Ixvotix.VideoLab

@@ -6,8 +6,6 @@ using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using Vcl;
-using Vcl.Dialog;
-using Ixvotix.Types;
 
 namespace Ixvotix
 {

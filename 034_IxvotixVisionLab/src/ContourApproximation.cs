@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Vcl;
-using Ixvotix.PascalTypes;
 using Ixvotix.VisionLab.LocalImports;
 using Ixvotix.VisionLab;
 namespace Ixvotix.VisionLab

@@ -8,10 +8,7 @@ using System.Drawing;
 using Vcl;
 using OpenWire.Proxy;
 using OpenWire;
-using Vcl.Design;
 using Ixvotix.SignalLab;
-using Ixvotix.Design.SignalLab;
-using Ixvotix.Types.SignalLab;
 
 namespace Ixvotix.VisionLab
 {

@@ -6,12 +6,8 @@ using System.Security.Policy;
 using Vcl;
 using OpenWire.Proxy;
 using OpenWire;
-using Vcl.Design;
 using Ixvotix.SignalLab;
-using Ixvotix.Design.SignalLab;
-using Ixvotix.Types.SignalLab;
 using System.Drawing.Design;
-using Ixvotix.Drawing;
 
 namespace Ixvotix.VisionLab
 {

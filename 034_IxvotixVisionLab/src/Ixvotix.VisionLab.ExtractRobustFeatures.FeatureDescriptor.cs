@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 
 using Vcl;
-using Vcl.Subjects;
 
 using OpenWire;
 using OpenWire.Proxy;

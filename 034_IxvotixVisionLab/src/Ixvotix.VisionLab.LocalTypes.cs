@@ -4,10 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using Vcl;
-using Vcl.Atomic;
-using Vcl.Types;
-using Vcl.Core;
-using Vcl.Graphics;
 
 namespace Ixvotix.VisionLab
 {

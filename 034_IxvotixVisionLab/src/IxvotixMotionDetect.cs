@@ -3,8 +3,6 @@ using System.Drawing.Design;
 using System.Runtime.InteropServices;
 
 using OpenWire;
-using OpenWire.Design;
-using Ixvotix.Basic;
 using Ixvotix.VideoLab;
 using Ixvotix.VisionLab.LocalImports;
 

@@ -6,7 +6,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using OpenWire;
 
-using Ixvotix.Basic;
 using Ixvotix.VisionLab.LocalImports;
 using System.Runtime.InteropServices;
 

@@ -1,5 +1,6 @@
 using System;
 
+namespace ScopeGLTools {
 public struct VP{
     public float x;
     public float y;
@@ -82,4 +83,5 @@ public class PreData_Publisher{
             raiseEvent(this, e);
         }
     }
+}
 }

@@ -1,4 +1,5 @@
 using System;
+using ScopeGLTools;
 
 namespace ScopeGLTools3D
 {

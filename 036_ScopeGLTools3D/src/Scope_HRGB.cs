@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
+using ScopeGLTools;
 
 namespace ScopeGLTools3D
 {

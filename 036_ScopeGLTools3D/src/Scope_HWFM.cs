@@ -4,6 +4,7 @@ using System.IO;
 using OpenTK;
 using OpenTK.Graphics;
 using OpenTK.Graphics.OpenGL;
+using ScopeGLTools;
 
 namespace ScopeGLTools3D {
 	/// <summary>

@@ -12,6 +12,7 @@ using ScopeGLTools;
 using BitmapHeader;
 
 using GL = OpenTK.Graphics.OpenGL.GL;
+using Boolean = System.Boolean;
 
 #endregion
 

@@ -9,7 +9,6 @@ namespace Ixvotix
 		using Ixvotix;
 		using Ixvotix.SignalLab;
 		using Ixvotix.BasicLab;
-		using Ixvotix.BasicTypes;
 
 		/// <summary>
 		/// COM does not carry base-interface members into a derived IUnknown interface's slot

@@ -14,7 +14,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Drawing.Imaging;
 using System.Globalization;
-using Ixvotix.BasicLab.Types;
 using Microsoft.Win32;
 using System.Reflection;
 

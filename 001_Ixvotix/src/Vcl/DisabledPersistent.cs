@@ -1,6 +1,5 @@
 using System;
 using Vcl.LocalImports;
-using Vcl.Types;
 using Vcl;
 using System.Drawing.Design;
 using System.ComponentModel;

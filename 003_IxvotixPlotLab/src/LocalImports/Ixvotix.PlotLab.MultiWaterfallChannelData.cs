@@ -2,12 +2,9 @@ using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 
-using Vcl.Types.Drawing;
-using Vcl.Types.Drawing.Charts;
 using System.Drawing.Design;
 
 using OpenWire;
-using OpenWire.Serialization;
 using Ixvotix.PlotLab.LocalImports;
 using Ixvotix.PlotLab;
 

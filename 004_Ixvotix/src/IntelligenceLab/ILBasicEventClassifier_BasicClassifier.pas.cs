@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Ixvotix;
 using Ixvotix.SignalLab;
-using Ixvotix.PascalTypes;
 using Ixvotix.BasicLab;
 namespace Ixvotix.IntelligenceLab
 {

@@ -2,7 +2,6 @@ using Vcl;
 using System.Drawing.Design;
 using System.ComponentModel.Design;
 using Ixvotix;
-using Ixvotix.PascalTypes;
 namespace Ixvotix.IntelligenceLab
 {
     public enum NeuronType

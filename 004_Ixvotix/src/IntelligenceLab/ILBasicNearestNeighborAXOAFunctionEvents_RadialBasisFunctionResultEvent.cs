@@ -4,7 +4,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 using Ixvotix;
 using Ixvotix.SignalLab;
-using Ixvotix.PascalTypes;
 namespace Ixvotix.IntelligenceLab
 {
 //---------------------------------------------------------------------------

@@ -4,7 +4,6 @@ using System.Drawing.Design;
 
 using System.Runtime.InteropServices;
 
-using Vcl.Instantiators;
 
 using Vcl;
 

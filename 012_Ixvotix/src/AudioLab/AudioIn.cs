@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Runtime.InteropServices;
 
-using Vcl.Instantiators;
 
 using Vcl;
 

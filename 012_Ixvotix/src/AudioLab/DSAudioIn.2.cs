@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Vcl;
-using Vcl.Animate;
 using Ixvotix;
 using Ixvotix.AudioLab.LocalImports;
 

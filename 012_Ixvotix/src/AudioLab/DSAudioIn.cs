@@ -1,6 +1,5 @@
 using System;
 using Vcl;
-using Vcl.Animate;
 using Ixvotix;
 using Ixvotix.AudioLab;
 

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using Vcl.Types;
-using Vcl.Design;
 using Vcl;
 
 namespace Ixvotix.AudioLab

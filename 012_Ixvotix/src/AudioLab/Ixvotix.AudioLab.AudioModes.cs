@@ -2,8 +2,6 @@
 
 using System.ComponentModel.Design;
 using System;
-using Vcl.Drawing;
-using Vcl.Messages;
 using Vcl;
 using System.ComponentModel;
 

@@ -5,10 +5,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Runtime.InteropServices;
 using Vcl;
-using Ixvotix.Types;
 using Ixvotix.BasicLab;
 using Ixvotix.AudioLab.LocalImports;
-using Ixvotix.PlatformInterop;
 
 
 using Ixvotix.AudioLabEssential;

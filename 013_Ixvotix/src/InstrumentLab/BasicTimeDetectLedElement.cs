@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Drawing.Design;
 using Vcl;
-using Ixvotix.Types;
 using Ixvotix.BasicLab;
 using Ixvotix.UserLabBasic;
 

@@ -1,8 +1,5 @@
 using System;
 using System.ComponentModel;
-using Vcl.Drawing;
-using Ixvotix.BasicLab.Cadencii;
-using Ixvotix.BasicLab.Units;
 
 // Ixvotix.InstrumentLab.ILBaseUtilityElements
 // Version: 8.0.0.30

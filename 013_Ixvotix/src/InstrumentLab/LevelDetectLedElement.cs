@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using Vcl;
-using Ixvotix.Types;
 using Ixvotix.BasicLab;
 using Ixvotix.UserLabBasic;
 

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Vcl;
-using Ixvotix.PlatformBasic;
-using Ixvotix.BasicVCL;
 using Ixvotix.BasicLab;
 
 namespace Ixvotix.TimingLab

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using Vcl;
-using Ixvotix.PlatformBasic;
-using Ixvotix.BasicVCL;
 using Ixvotix.BasicLab;
 
 namespace Ixvotix.TimingLab

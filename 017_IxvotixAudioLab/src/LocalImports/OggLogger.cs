@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
 using Ixvotix.SignalLab;
-using Ixvotix.Basic;
 using Ixvotix.AudioLab;
-using Ixvotix.SignalLab.Processors;
 
 namespace Ixvotix.AudioLab.LocalImports
 {

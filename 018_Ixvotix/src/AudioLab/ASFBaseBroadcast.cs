@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing.Design;
-using Ixvotix.Types;
 using Vcl;
 
 namespace Ixvotix.AudioLab

@@ -4,7 +4,6 @@ using System.ComponentModel;
 #endif // IXVOTIX_BINDING_TEST
 using Ixvotix;
 using Ixvotix.BasicLab;
-using Ixvotix.PascalTypes;
 using Ixvotix.SignalLab;
 using Vcl;
 

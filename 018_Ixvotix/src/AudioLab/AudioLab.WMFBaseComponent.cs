@@ -7,7 +7,6 @@ using Ixvotix.BasicLab;
 using Ixvotix.BasicLab.LocalImports;
 using Ixvotix.SignalLab;
 using Ixvotix.SignalLab.LocalImports;
-using Ixvotix.PascalTypes;
 using Ixvotix.AudioLab.LocalImports;
 using Vcl;
 

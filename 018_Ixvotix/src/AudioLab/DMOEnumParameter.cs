@@ -5,7 +5,6 @@ using Microsoft.Win32;
 using Vcl;
 using Ixvotix;
 using Ixvotix.AudioLab;
-using Vcl.Core.Messages;
 using System.Diagnostics.CodeAnalysis;
 using Ixvotix.AudioLab;
 

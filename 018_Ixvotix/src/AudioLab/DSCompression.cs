@@ -1,5 +1,4 @@
 using System.Security.Permissions;
-using Vcl.DesignUtils;
 
 
 

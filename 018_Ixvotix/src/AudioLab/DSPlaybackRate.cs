@@ -2,7 +2,6 @@ using Ixvotix.BasicLab;
 using System;
 using System.ComponentModel;
 using Vcl;
-using Vcl.Drawing;
 
 namespace Ixvotix.AudioLab
 {

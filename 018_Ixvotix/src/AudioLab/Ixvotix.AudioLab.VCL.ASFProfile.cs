@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using Microsoft.Win32;
 using Vcl;
-using Ixvotix.SimpleModules;
 
 namespace Ixvotix.AudioLab
 {

@@ -3,7 +3,6 @@ using System.Runtime;
 using System.Runtime.InteropServices;
 using System.Drawing.Design;
 using Microsoft.Win32;
-using Ixvotix.SimpleModules;
 using Vcl;
 
 namespace Ixvotix.AudioLab

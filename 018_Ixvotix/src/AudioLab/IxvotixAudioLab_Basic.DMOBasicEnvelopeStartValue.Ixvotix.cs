@@ -5,7 +5,6 @@ using System.ComponentModel.Design;
 using System.Runtime.InteropServices;
 using Vcl;
 using Ixvotix;
-using Ixvotix.PropertyEditors;
 
 namespace Ixvotix.AudioLab
 {

@@ -4,9 +4,7 @@ using System.ComponentModel.Design.Serialization;
 using Microsoft.Win32;
 using System.Security.Permissions;
 using Vcl;
-using Ixvotix.Basic;
 using System.Drawing.Design;
-using Ixvotix.PlatformBasic;
 using Ixvotix.SignalLab;
 
 namespace Ixvotix.AudioLab

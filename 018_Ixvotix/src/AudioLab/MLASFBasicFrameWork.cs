@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Ixvotix.Types;
 
 namespace Ixvotix.AudioLab
 {

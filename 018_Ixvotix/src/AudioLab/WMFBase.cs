@@ -1,6 +1,5 @@
 using System;
 using System.Drawing.Design;
-using Ixvotix.Types;
 
 namespace Ixvotix.AudioLab
 {

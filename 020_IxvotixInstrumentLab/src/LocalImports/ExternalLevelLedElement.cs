@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Vcl.Drawing;
 
 #pragma warning disable 1591
 

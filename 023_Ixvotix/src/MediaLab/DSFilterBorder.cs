@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Ixvotix.Types;
 using Vcl;
 
 namespace Ixvotix.MediaLab

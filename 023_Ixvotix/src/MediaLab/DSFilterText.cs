@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Vcl;
-using Ixvotix.Types;
 
 namespace Ixvotix.MediaLab
 {

@@ -2,8 +2,6 @@
 using System;
 using OpenWire;
 using OpenWire.Proxy;
-using OpenWire.Serialization;
-using OpenWire.TypeInfo;
 using Vcl;
 #region LPPackage
 

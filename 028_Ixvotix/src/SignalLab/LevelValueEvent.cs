@@ -5,8 +5,6 @@ using OpenWire;
 
 
 using Vcl;
-using Vcl.Interop;
-using Vcl.Utility;
 
 using Ixvotix.SignalLab;
 namespace Ixvotix.SignalLab

@@ -1,6 +1,5 @@
 using System;
 using Vcl;
-using Vcl.Types;
 using System.Runtime.InteropServices;
 using OpenWire;
 

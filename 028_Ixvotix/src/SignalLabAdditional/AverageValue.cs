@@ -8,8 +8,6 @@ using System.Drawing;
 using System.Drawing.Design;
 
 using Vcl;
-using Vcl.Interop;
-using Vcl.Utility;
 
 using OpenWire;
 using OpenWire.Proxy;
@@ -383,7 +381,6 @@ namespace Ixvotix.SignalLab
 namespace Ixvotix.SignalLab.LocalImports
 {
     using Vcl;
-    using Vcl.Interop;
 
     using OpenWire;
     using OpenWire.Proxy;

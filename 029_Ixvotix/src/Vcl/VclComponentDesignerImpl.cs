@@ -6,7 +6,6 @@
  * into DesignerNotify, which either marks the design modified or runs a property's UITypeEditor.
  */
 using System;
-using Vcl.Native;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.ComponentModel.Design;

@@ -2,14 +2,6 @@ using System;
 using System.ComponentModel;
 using Vcl;
 using Ixvotix.BasicLab;
-using Ixvotix.BasicLab_Types;
-using Ixvotix.BasicLab_Types.Channels;
-using Ixvotix.BasicLab.Types.Convert;
-using Ixvotix.Constants.Math;
-using Ixvotix.Constants.Time.Convert;
-using Ixvotix.VideoLab.Basic_Types;
-using Ixvotix.AudioLab_Types;
-using Ixvotix.VideoLab.Basic_Enums;
 using System.Drawing.Design;
 
 namespace Ixvotix.VideoLab

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using Vcl;
-using Vcl.Types;
 
 namespace Ixvotix.VideoLab
 {

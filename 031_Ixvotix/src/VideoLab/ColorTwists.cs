@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using Vcl;
-using Vcl.Types;
 
 namespace Ixvotix.VideoLab
 {

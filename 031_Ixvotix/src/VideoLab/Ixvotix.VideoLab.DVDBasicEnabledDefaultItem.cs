@@ -1,6 +1,4 @@
 using System;
-using Vcl.Types;
-using Vcl.Types.Exts;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using Vcl;

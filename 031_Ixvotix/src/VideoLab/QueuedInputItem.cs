@@ -19,7 +19,6 @@ using System.Runtime.InteropServices;
 
 #region Designer Imports
 using Ixvotix.VideoLab.LocalImports;
-using Ixvotix.Design.VideoLab;
 using Ixvotix.VideoLab;
 #endregion
 

@@ -3,15 +3,7 @@ using System.Linq;
 using System.ComponentModel;
 using Vcl;
 using Ixvotix.BasicLab;
-using Ixvotix.BasicLab_Types;
-using Ixvotix.BasicLab_Types.Channels;
-using Ixvotix.BasicLab.Types.Convert;
-using Ixvotix.Constants.Math;
-using Ixvotix.Constants.Time.Convert;
 using System.Drawing;
-using Ixvotix.VideoLab.Basic_Types;
-using Ixvotix.AudioLab_Types;
-using Ixvotix.VideoLab.Basic_Enums;
 
 namespace Ixvotix.VideoLab
 {

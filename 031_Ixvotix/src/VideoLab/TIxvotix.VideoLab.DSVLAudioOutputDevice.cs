@@ -7,7 +7,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Vcl;
-using Ixvotix.PlatformInterop;
 using Ixvotix.VideoLab.LocalImports;
 using Ixvotix.AudioLab;
 using Ixvotix.BasicLab;

@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Vcl;
-using Ixvotix.PlatformInterop;
 using Ixvotix.VideoLab.LocalImports;
 using Ixvotix.AudioLab.LocalImports;
 using Ixvotix.AudioLab;

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using OpenWire;
 using OpenWire.Proxy;
 using Vcl;
-using Vcl.Types;
 
 namespace Ixvotix.VideoLab
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Vcl;
-using Vcl.Types;
 
 namespace Ixvotix.VideoLab
 {

@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using System.Drawing;
 using Ixvotix.BasicLab;
 using Vcl;
-using Vcl.Types;
 
 namespace Ixvotix.VideoLab
 {

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Runtime.InteropServices;
 using Vcl;
-using Vcl.Types;
 
 namespace Ixvotix.VideoLab
 {

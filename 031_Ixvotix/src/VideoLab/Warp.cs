@@ -6,7 +6,6 @@ using System.Drawing.Design;
 using System.Drawing;
 using Ixvotix.BasicLab;
 using Ixvotix.AudioLab;
-using Ixvotix.PlatformDependent;
 
 namespace Ixvotix.VideoLab
 {

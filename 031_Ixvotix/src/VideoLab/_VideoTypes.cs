@@ -1,16 +1,9 @@
 using System;
 using System.Runtime.InteropServices;
 
-using vcl;
-using vcle;
-using VclTools;
-using VCLDatatypeConversions;
-using VCLUserVarNameGUIDs;
 
 using Ixvotix;
-using Ixvotix.BasicVCLConversions;
 using Ixvotix.AudioLabBasic;
-using Ixvotix.VideoLabBasic;
 using Ixvotix.VideoLab;
 using Ixvotix.VideoLab.LocalImports;
 

@@ -1,5 +1,4 @@
 using System;
-using Vcl.Types;
 
 namespace Ixvotix.VideoLab.LocalImports
 {

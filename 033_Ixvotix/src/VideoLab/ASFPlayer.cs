@@ -7,7 +7,6 @@ using System.ComponentModel.Design;
 using System.Drawing.Design;
 
 using Vcl;
-using Vcl.Forms;
 using OpenWire;
 
 namespace Ixvotix.VideoLab

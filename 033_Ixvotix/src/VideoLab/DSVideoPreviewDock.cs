@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Vcl;
 using OpenWire;
 using OpenWire.Proxy;
-using Vcl.Types;
 using Ixvotix.VideoLab.LocalImports;
 namespace Ixvotix.VideoLab
 {

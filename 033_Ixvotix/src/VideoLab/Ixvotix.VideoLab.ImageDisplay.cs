@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Vcl;
 using OpenWire;
-using Vcl.Types;
 using Ixvotix.VideoLab.LocalImports;
 namespace Ixvotix.VideoLab
 {

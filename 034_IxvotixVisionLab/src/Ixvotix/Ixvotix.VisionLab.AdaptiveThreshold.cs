@@ -51,8 +51,6 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
 using Vcl;
-using Vcl.Types;
-using Vcl.Interfaces;
 using Ixvotix.VideoLab;
 using Ixvotix.VisionLab.LocalImports;
 

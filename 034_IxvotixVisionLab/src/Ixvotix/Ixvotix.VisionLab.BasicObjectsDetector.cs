@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using Vcl.Types;
 using Vcl;
 using OpenWire;
 using Ixvotix.SignalLab;
 using System.Runtime.InteropServices;
-using Vcl.Drawing;
 
 
 namespace Ixvotix

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using Vcl.Types;
 using Vcl;
 using OpenWire;
-using Vcl.Drawing;
 
 
 namespace Ixvotix

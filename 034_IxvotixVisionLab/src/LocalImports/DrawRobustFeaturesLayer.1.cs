@@ -3,7 +3,6 @@ using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.Runtime.InteropServices;
 using Vcl;
-using Ixvotix.PascalTypes;
 using Ixvotix.VisionLab;
 using Ixvotix.VisionLab.LocalImports;
 namespace Ixvotix.VisionLab.LocalImports

@@ -1,5 +1,4 @@
 using Vcl;
-using Ixvotix.PascalTypes;
 
 namespace Ixvotix.VisionLab.LocalImports
 {

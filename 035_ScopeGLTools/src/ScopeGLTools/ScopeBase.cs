@@ -8,7 +8,7 @@ using QuickFont;
 
 namespace ScopeGLTools
 {
-    public abstract class ScopeBase
+    public abstract partial class ScopeBase
     { 
         public delegate void DataPrep(VBO VertObj);
         public PreData_Publisher DataPrep_Pub;
@@ -18,7 +18,14 @@ namespace ScopeGLTools
             NotSet,
             Video,
             Audio,
-            AV
+            AV,
+            // the 3D video scopes (036)
+            Large,
+            _3DScope,
+            Type_RGB,
+            HIST_3D,
+            SCOPE_YUV_C,
+            Aux_3DScope
         }
 
         public enum ScopeMode
@@ -33,7 +40,15 @@ namespace ScopeGLTools
             YUV,
             OSC,
             PPM,
-            PHA
+            PHA,
+            // the 3D scopes (036), and the names that they and ModularScopeDisplay use for every mode
+            RGBC, YUVC, HVTR, HWFM, HRGB, HYUV,
+            TRIAL_MODE = Trial, NO_OVERLAY_MODE = OFF, WFM_OVERLAY_MODE = WFM, VTR_OVERLAY_MODE = VTR,
+            HISTOGRAM_MODE = HST, RGB_PARADE_MODE = RGB, YUV_PARADE_MODE = YUV, OSC_OVERLAY_MODE = OSC,
+            PARTICLE_OVERLAY_MODE = PPM, PHASE_OVERLAY_MODE = PHA,
+            RGB_PARADE_CIRCLES_MODE = RGBC, VECT_RGB = RGBC, YUV_PARADE_CIRCLES_MODE = YUVC, SCOPE_YUV_C = YUVC,
+            HORIZONTAL_MODE = HVTR, OTR = HVTR, W_OVERLAY_MODE = HWFM, RGB_MODE = HRGB, RGBRGB = HRGB,
+            YUV_MODE = HYUV, Histogram_3D = HYUV
         };
 
         public enum LayoutFormat

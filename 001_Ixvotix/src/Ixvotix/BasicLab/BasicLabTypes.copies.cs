@@ -7,10 +7,7 @@ using System.Drawing.Design;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using Ixvotix.AudioLab;
-using Ixvotix.Designer;
 using Vcl;
-using Vcl.Design;
-using Vcl.Types;
 
 namespace Ixvotix.BasicLab
 {

@@ -1,8 +1,5 @@
 using System;
 
-using Vcl.Types;
-using Vcl.Types.Exports;
-using Vcl.Graphics.Exports;
 using Vcl;
 
 using OpenWire;

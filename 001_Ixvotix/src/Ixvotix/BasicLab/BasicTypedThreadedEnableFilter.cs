@@ -1,6 +1,3 @@
-using Vcl.Types;
-using Vcl.Types.Exports;
-using Vcl.Graphics.Exports;
 using Vcl;
 
 using OpenWire;

@@ -6,8 +6,6 @@ using System.Runtime.Serialization.Formatters;
 using Microsoft.Win32;
 using Vcl;
 using Ixvotix.BasicLab;
-using Ixvotix.Streaming;
-using Ixvotix.Types;
 using OpenWire.Proxy;
 
 namespace Ixvotix.BasicLab

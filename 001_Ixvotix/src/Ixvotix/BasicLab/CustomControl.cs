@@ -2,9 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using Vcl.Forms;
-using Vcl.Graphics;
-using Vcl.Controls;
 
 namespace Ixvotix.BasicLab
 {

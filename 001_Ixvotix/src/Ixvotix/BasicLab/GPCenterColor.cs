@@ -9,7 +9,6 @@
 using System;
 using Vcl;
 using System.ComponentModel;
-using Vcl.Drawing;
 using System.Drawing;
 using System.Drawing.Design;
 

@@ -10,7 +10,6 @@
 using System;
 using Vcl;
 using System.ComponentModel;
-using Vcl.Drawing;
 using System.Drawing.Design;
 
 namespace Ixvotix.BasicLab

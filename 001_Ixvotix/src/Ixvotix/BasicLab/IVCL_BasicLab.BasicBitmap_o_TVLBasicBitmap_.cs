@@ -5,7 +5,6 @@ using System.Drawing.Design;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Vcl;
-using Vcl.Design;
 
 namespace Ixvotix.BasicLab
 {

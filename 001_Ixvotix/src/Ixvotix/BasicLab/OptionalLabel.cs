@@ -4,13 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
-using Vcl.Forms;
-using Vcl.Graphics;
-using Vcl.Controls;
-using Vcl.StdCtrls;
-using Vcl.Menus;
-using Vcl.Consts;
-using Vcl.Dialogs;
 
 namespace Ixvotix.BasicLab
 {

@@ -6,7 +6,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using Vcl;
-using Vcl.Design;
 
 namespace Ixvotix.Imports
 {

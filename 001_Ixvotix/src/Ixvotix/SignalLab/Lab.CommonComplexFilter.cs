@@ -8,7 +8,6 @@ using OpenWire;
 using OpenWire.Proxy;
 
 using System.Runtime.InteropServices;
-using Vcl.Types;
 
 using Vcl;
 

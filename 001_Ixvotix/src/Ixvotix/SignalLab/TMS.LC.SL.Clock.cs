@@ -1,6 +1,5 @@
 using System;
 using Vcl;
-using Ixvotix.PascalTypes;
 namespace Ixvotix.SignalLab
 {   [System.ComponentModel.ToolboxItem(false)]
 [System.ComponentModel.Description("Collection of clock component elements.")]

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Vcl;
-using Ixvotix.PascalTypes;
 namespace Ixvotix.SignalLab
 {
 namespace LocalImports

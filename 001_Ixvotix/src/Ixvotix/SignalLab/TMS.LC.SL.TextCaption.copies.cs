@@ -2,7 +2,6 @@
 using System;
 using System.Runtime.InteropServices;
 using Vcl;
-using Ixvotix.PascalTypes;
 
 namespace Ixvotix.SignalLab
 {

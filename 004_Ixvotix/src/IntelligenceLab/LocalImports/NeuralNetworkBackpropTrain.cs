@@ -2,7 +2,6 @@ using Ixvotix.IntelligenceLab;
 using System;
 using Vcl;
 using System.Drawing.Design;
-using Ixvotix.Types;
 
 
 namespace Ixvotix.IntelligenceLab.LocalImports

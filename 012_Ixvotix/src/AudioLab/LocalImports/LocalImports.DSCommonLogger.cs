@@ -1,9 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Vcl.Controls;
-using Vcl.Forms;
-using Vcl.Buttons;
-using Vcl.StdCtrls;
 
 namespace Ixvotix.AudioLab.LocalImports
 {

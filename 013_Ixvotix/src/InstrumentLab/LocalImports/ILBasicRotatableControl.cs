@@ -1,7 +1,4 @@
 using System;
-using Vcl.Drawing;
-using Ixvotix.BasicLab.Cadencii;
-using Ixvotix.BasicLab.Units;
 
 // Ixvotix.InstrumentLab.ILBasicRotatableControl
 // Version: 8.0.0.30

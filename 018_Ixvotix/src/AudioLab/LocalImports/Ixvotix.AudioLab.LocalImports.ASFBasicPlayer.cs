@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Drawing.Design;
 using Microsoft.Win32;
 using Vcl;
-using Ixvotix.SimpleModules;
 
 namespace Ixvotix.AudioLab.LocalImports
 {

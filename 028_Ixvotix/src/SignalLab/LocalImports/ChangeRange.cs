@@ -6,8 +6,6 @@ using System.Diagnostics.Contracts;
 using System.Drawing.Design;
 
 using Vcl;
-using Vcl.Interop;
-using Vcl.Utility;
 
 using OpenWire;
 using OpenWire.Proxy;
@@ -17,7 +15,6 @@ using Ixvotix.SignalLab;
 namespace Ixvotix.SignalLab.LocalImports
 {
     using Vcl;
-    using Vcl.Interop;
 
     using OpenWire;
     using OpenWire.Proxy;

@@ -14,7 +14,6 @@ using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Vcl;
-using Vcl.Types;
 
 
 namespace Ixvotix.SignalLab

@@ -10,7 +10,6 @@ using System;
 using System.ComponentModel;
 using Vcl;
 
-using Vcl.Drawing;
 
 using System.Drawing.Design;
 

@@ -8,7 +8,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Vcl;
-using Vcl.Types;
 
 
 namespace Ixvotix.SignalLab

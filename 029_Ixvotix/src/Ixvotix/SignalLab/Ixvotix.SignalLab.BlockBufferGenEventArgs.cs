@@ -7,7 +7,6 @@
  */
 using System;
 using System.Runtime.InteropServices;
-using Vcl.Complex;
 using Vcl;
 
 namespace Ixvotix.SignalLab

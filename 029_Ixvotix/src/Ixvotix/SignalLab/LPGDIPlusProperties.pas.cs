@@ -3,13 +3,6 @@ using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Drawing;
 using Vcl;
-using Vcl.Types;
-using Vcl.Graphics;
-using Vcl.ImgList;
-using Vcl.ActnList;
-using Vcl.StdCtrls;
-using Vcl.Controls;
-using Vcl.Forms;
 using System.Drawing.Design;
 
 namespace Ixvotix.SignalLab

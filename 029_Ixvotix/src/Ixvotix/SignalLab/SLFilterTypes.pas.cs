@@ -2,13 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using Vcl;
-using Vcl.Types;
-using Vcl.Graphics;
-using Vcl.ImgList;
-using Vcl.ActnList;
-using Vcl.StdCtrls;
-using Vcl.Controls;
-using Vcl.Forms;
 using System.Drawing.Design;
 
 namespace Ixvotix.SignalLab

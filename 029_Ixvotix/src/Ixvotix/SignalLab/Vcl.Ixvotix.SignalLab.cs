@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Drawing.Design;
 
 using Vcl;
-using Vcl.Emulation;
 using Ixvotix.SignalLab;
 
 namespace Ixvotix.SignalLab

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using System.Drawing.Design;
-using Ixvotix.PlatformInterop;
 using DirectShow;
 using DirectShowUtils;
 

@@ -1,14 +1,6 @@
 using System;
 using Vcl;
 using Ixvotix.BasicLab;
-using Ixvotix.BasicLab_Types;
-using Ixvotix.BasicLab_Types.Channels;
-using Ixvotix.BasicLab.Types.Convert;
-using Ixvotix.Constants.Math;
-using Ixvotix.Constants.Time.Convert;
-using Ixvotix.VideoLab.Basic_Types;
-using Ixvotix.AudioLab_Types;
-using Ixvotix.VideoLab.Basic_Enums;
 
 namespace Ixvotix.VideoLab.LocalImports
 {

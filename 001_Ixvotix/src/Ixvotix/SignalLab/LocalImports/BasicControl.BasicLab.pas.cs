@@ -4,7 +4,6 @@ using Vcl;
 using System;
 using System.Windows.Forms;
 using System.Drawing.Design;
-using Vcl.DragDrop;
 
 using System.Runtime.InteropServices;
 

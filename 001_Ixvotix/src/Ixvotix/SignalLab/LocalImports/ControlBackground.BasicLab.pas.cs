@@ -6,7 +6,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing.Design;
-using Vcl.DragDrop;
 
 using System.Runtime.InteropServices;
 
