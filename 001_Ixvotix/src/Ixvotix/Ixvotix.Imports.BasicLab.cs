@@ -406,7 +406,7 @@ namespace Ixvotix
 			[PreserveSig]
 			void Convolve( ISLRealBuffer ASrc, ISLRealBuffer AH );
 			[PreserveSig]
-			double Norm( ISLRealBuffer ASrc, NormType AType );
+			double Norm( ISLRealBuffer ASrc, Ixvotix.BasicLab.NormType AType );
 			[PreserveSig]
 			double GetMinValue();
 			[PreserveSig]

@@ -389,7 +389,13 @@ public abstract class VclCollectionBase : System.Collections.CollectionBase, Vcl
 		return this;
 	}
 
+	// The other version spells it VCL_DestroyIntStorge; its overrides are reached from here.
 	public virtual void VCL_DestroyIntStorage()
+	{
+	  VCL_DestroyIntStorge();
+	}
+
+	public virtual void VCL_DestroyIntStorge()
 	{
 	}
 

@@ -15,7 +15,7 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 
 namespace Vcl {
-	using BasicLab;
+	using Ixvotix.BasicLab;
 
 	[ToolboxItem(false)]
 	public class VclComponent : Component, IVclContainer, OpenWire.IPinContainer, IVclComponent, ISupportInitialize, ICustomTypeDescriptor {
@@ -270,7 +270,12 @@ namespace Vcl {
 			return false;
 		}
 
+		// The other version spells it VCL_DestroyIntStorge; its overrides are reached from here.
 		public virtual void VCL_DestroyIntStorage() {
+			VCL_DestroyIntStorge();
+		}
+
+		public virtual void VCL_DestroyIntStorge() {
 		}
 
 		public virtual void VCL_RefreshStorage() {

@@ -584,7 +584,13 @@ public class VclProperty : IVclContainer, IPinContainer, IDisposable
 	return this;
   }
 
+  // The other version spells it VCL_DestroyIntStorge; its overrides are reached from here.
   public virtual void VCL_DestroyIntStorage()
+  {
+    VCL_DestroyIntStorge();
+  }
+
+  public virtual void VCL_DestroyIntStorge()
   {
   }
 
@@ -814,7 +820,13 @@ public class VclCollectionItem : IVclContainer, IPinContainer, IDisposable
 	}
   }
 
+  // The other version spells it VCL_DestroyIntStorge; its overrides are reached from here.
   public virtual void VCL_DestroyIntStorage()
+  {
+    VCL_DestroyIntStorge();
+  }
+
+  public virtual void VCL_DestroyIntStorge()
   {
   }
 

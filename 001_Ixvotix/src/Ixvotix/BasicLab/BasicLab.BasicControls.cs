@@ -23,9 +23,9 @@ namespace Ixvotix.BasicLab
     /// The three sub-property objects are created in _VCL_InitMembers on every constructor path, so
     /// they are non-null until disposal.
     /// </summary>
-    private Ixvotix.BasicLab.ControlBevel __m_VCL_BevelOuter;
+    private Ixvotix.SignalLab.ControlBevel __m_VCL_BevelOuter;
 
-    private Ixvotix.BasicLab.ControlInnerBevel __m_VCL_BevelInner;
+    private Ixvotix.SignalLab.ControlInnerBevel __m_VCL_BevelInner;
 
     private Ixvotix.BasicLab.ElementSize __m_VCL_Width;
 
@@ -91,7 +91,7 @@ namespace Ixvotix.BasicLab
     [System.ComponentModel.Editor( "Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
     [System.ComponentModel.Description( "Specifies the outer bevel of the border." )]
     [System.ComponentModel.Browsable( true )]
-    public virtual Ixvotix.BasicLab.ControlBevel BevelOuter
+    public virtual Ixvotix.SignalLab.ControlBevel BevelOuter
     {
       get
       {
@@ -103,7 +103,7 @@ namespace Ixvotix.BasicLab
         // been built from value.
         System.IDisposable __temp_disposable = __m_VCL_BevelOuter;
         Remove_VCL_Child( __m_VCL_BevelOuter );
-        __m_VCL_BevelOuter = new Ixvotix.BasicLab.ControlBevel( this, "BevelOuter", value );
+        __m_VCL_BevelOuter = new Ixvotix.SignalLab.ControlBevel( this, "BevelOuter", value );
         Vcl.VclProperty.DisposeElement( ref __temp_disposable );
         // The passed object is disposed once its values have been taken into the new sub-property,
         // so a caller must not use it after assigning it here.
@@ -115,7 +115,7 @@ namespace Ixvotix.BasicLab
     [System.ComponentModel.Description( "Specifies the inner bevel of the border." )]
     [System.ComponentModel.Editor( "Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
     [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
-    public virtual Ixvotix.BasicLab.ControlInnerBevel BevelInner
+    public virtual Ixvotix.SignalLab.ControlInnerBevel BevelInner
     {
       get
       {
@@ -127,7 +127,7 @@ namespace Ixvotix.BasicLab
         // then dispose the old object and value.
         System.IDisposable __temp_disposable = __m_VCL_BevelInner;
         Remove_VCL_Child( __m_VCL_BevelInner );
-        __m_VCL_BevelInner = new Ixvotix.BasicLab.ControlInnerBevel( this, "BevelInner", value );
+        __m_VCL_BevelInner = new Ixvotix.SignalLab.ControlInnerBevel( this, "BevelInner", value );
         Vcl.VclProperty.DisposeElement( ref __temp_disposable );
         value.Dispose();
       }
@@ -234,8 +234,8 @@ namespace Ixvotix.BasicLab
       {
         // Copying from other builds fresh sub-property objects from other's rather than sharing
         // them.
-        __m_VCL_BevelOuter = new Ixvotix.BasicLab.ControlBevel( this, "BevelOuter", other.BevelOuter );
-        __m_VCL_BevelInner = new Ixvotix.BasicLab.ControlInnerBevel( this, "BevelInner", other.BevelInner );
+        __m_VCL_BevelOuter = new Ixvotix.SignalLab.ControlBevel( this, "BevelOuter", other.BevelOuter );
+        __m_VCL_BevelInner = new Ixvotix.SignalLab.ControlInnerBevel( this, "BevelInner", other.BevelInner );
         __m_VCL_Width = new Ixvotix.BasicLab.ElementSize( this, "Width", other.Width );
         // If other is buffering, only a colour it actually assigned is copied. Otherwise its
         // colour is read live, and only when other has a store or a handle, so a bare default is
@@ -260,8 +260,8 @@ namespace Ixvotix.BasicLab
       else
       {
         // With no source, the sub-properties start from their own defaults.
-        __m_VCL_BevelOuter = new Ixvotix.BasicLab.ControlBevel( this, "BevelOuter" );
-        __m_VCL_BevelInner = new Ixvotix.BasicLab.ControlInnerBevel( this, "BevelInner" );
+        __m_VCL_BevelOuter = new Ixvotix.SignalLab.ControlBevel( this, "BevelOuter" );
+        __m_VCL_BevelInner = new Ixvotix.SignalLab.ControlInnerBevel( this, "BevelInner" );
         __m_VCL_Width = new Ixvotix.BasicLab.ElementSize( this, "Width" );
       }
     }
@@ -312,8 +312,8 @@ namespace Ixvotix.BasicLab
     protected override void __INT_Disposed( bool disposing )
     {
       // Sub-properties are released first, then the base class cleanup runs.
-      Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.ControlBevel>( ref __m_VCL_BevelOuter );
-      Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.ControlInnerBevel>( ref __m_VCL_BevelInner );
+      Vcl.VclProperty.DisposeElement<Ixvotix.SignalLab.ControlBevel>( ref __m_VCL_BevelOuter );
+      Vcl.VclProperty.DisposeElement<Ixvotix.SignalLab.ControlInnerBevel>( ref __m_VCL_BevelInner );
       Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.ElementSize>( ref __m_VCL_Width );
       base.__INT_Disposed( disposing );
     }

@@ -12,6 +12,7 @@ using Vcl;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Drawing.Design;
+using ElementOffsets = Ixvotix.SignalLab.ElementOffsets;
 namespace Ixvotix.BasicLab
 {
     namespace LocalImports

@@ -10,6 +10,7 @@ using Vcl;
 using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Drawing.Design;
+using GPSimpleFont = Ixvotix.SignalLab.GPSimpleFont;
 namespace Ixvotix.BasicLab
 {
     namespace LocalImports

@@ -12,6 +12,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using Vcl;
+using GPHatch = Ixvotix.SignalLab.GPHatch;
+using GPInterpolationColors = Ixvotix.SignalLab.GPInterpolationColors;
 namespace Ixvotix.BasicLab
 {
   /// <summary>

@@ -11,6 +11,7 @@ using System.ComponentModel;
 using System.Drawing;
 using Vcl;
 using Ixvotix.BasicLab;
+using GPSimpleBrushFont = Ixvotix.SignalLab.GPSimpleBrushFont;
 namespace Ixvotix.BasicLab
 {
 	[System.ComponentModel.Description( "GDI+ font properties class." )]
@@ -168,7 +169,7 @@ namespace Ixvotix.BasicLab
 			_VCL_InitMembers( container, null );
 		}
 		public GPBrushFont( Vcl.IVclContainer container, System.String property_name, Ixvotix.BasicLab.GPBrushFont other )
-			: base( container, property_name, (Ixvotix.BasicLab.GPSimpleBrushFont)other )
+			: base( container, property_name, (Ixvotix.SignalLab.GPSimpleBrushFont)other )
 		{
 			_VCL_InitMembers( container, other );
 		}
@@ -178,7 +179,7 @@ namespace Ixvotix.BasicLab
 			_VCL_InitMembers( container, null );
 		}
 		public GPBrushFont( Vcl.IVclContainer container, System.IntPtr handle, Ixvotix.BasicLab.GPBrushFont other )
-			: base( container, handle, (Ixvotix.BasicLab.GPSimpleBrushFont)other )
+			: base( container, handle, (Ixvotix.SignalLab.GPSimpleBrushFont)other )
 		{
 			_VCL_InitMembers( container, other );
 		}

@@ -10,6 +10,7 @@ using System.ComponentModel;
 using System.Drawing;
 using Vcl;
 using Ixvotix.BasicLab;
+using GPSimpleFont = Ixvotix.SignalLab.GPSimpleFont;
 namespace Ixvotix.BasicLab
 {
 	[System.ComponentModel.Description( "GDI+ font properties class." )]

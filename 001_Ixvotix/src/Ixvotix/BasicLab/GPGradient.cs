@@ -12,6 +12,7 @@ using Vcl;
 using System.ComponentModel;
 using System.Drawing.Design;
 
+using GPColors = Ixvotix.SignalLab.GPColors;
 namespace Ixvotix.BasicLab
 {
 [Description("GDI+ gradient properties class.")]
@@ -112,7 +113,7 @@ public partial class GPGradient : Vcl.VclProperty
     
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     [Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
-    public virtual Ixvotix.BasicLab.GPColors Colors
+    public virtual Ixvotix.SignalLab.GPColors Colors
     {
         get { return __m_VCL_Colors; }
         set
@@ -120,7 +121,7 @@ public partial class GPGradient : Vcl.VclProperty
             // The color array is replaced the same way: copy in, then dispose both the old child
             // and the given value.
             IDisposable Temp = __m_VCL_Colors; Remove_VCL_Child( __m_VCL_Colors );
-            __m_VCL_Colors = new Ixvotix.BasicLab.GPColors( this, "Colors", value );
+            __m_VCL_Colors = new Ixvotix.SignalLab.GPColors( this, "Colors", value );
             DisposeElement( ref Temp ); value.Dispose(); 
         }
     }
@@ -219,7 +220,7 @@ public partial class GPGradient : Vcl.VclProperty
             // The children are copied before the flag, and each copy constructor copies its own
             // subtree.
             __m_VCL_Path = new Ixvotix.BasicLab.GPPoints( this, "Path", other.Path );
-            __m_VCL_Colors = new Ixvotix.BasicLab.GPColors( this, "Colors", other.Colors );
+            __m_VCL_Colors = new Ixvotix.SignalLab.GPColors( this, "Colors", other.Colors );
             __m_VCL_CenterColor = new Ixvotix.BasicLab.GPCenterColor( this, "CenterColor", other.CenterColor );
             
             # region Assigning from instance...
@@ -240,7 +241,7 @@ public partial class GPGradient : Vcl.VclProperty
         {
              // With no source, all three children are created empty under their property names.
              __m_VCL_Path = new Ixvotix.BasicLab.GPPoints( this, "Path" );
-             __m_VCL_Colors = new Ixvotix.BasicLab.GPColors( this, "Colors" );
+             __m_VCL_Colors = new Ixvotix.SignalLab.GPColors( this, "Colors" );
              __m_VCL_CenterColor = new Ixvotix.BasicLab.GPCenterColor( this, "CenterColor" );
         }
     }

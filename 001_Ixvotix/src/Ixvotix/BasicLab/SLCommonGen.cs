@@ -48,7 +48,7 @@ namespace Ixvotix.BasicLab
 /// </summary>
 [System.ComponentModel.Description( "Abstract base class for all the signal generators.")]
 [System.ComponentModel.ToolboxItem( false )]
-public class CommonGen : Ixvotix.BasicLab.BasicCommonGen
+public class CommonGen : Ixvotix.SignalLab.BasicCommonGen
 {
     #region Properties
 

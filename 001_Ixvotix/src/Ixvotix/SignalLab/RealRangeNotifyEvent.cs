@@ -1,4 +1,4 @@
 namespace Ixvotix.SignalLab
 {
-	public delegate void RealRangeNotifyEvent( object Sender, RealRangeNotifyEventArgs Args );
+	public delegate void RealRangeNotifyEvent( object Sender, Ixvotix.BasicLab.RealRangeNotifyEventArgs Args );
 }

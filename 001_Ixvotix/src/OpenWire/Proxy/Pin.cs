@@ -9,6 +9,8 @@
  * entries carry owner, event and state names for the plain name that follows. Registration flags
  * pair each AddOwnerID and Notification.AddPin with exactly one matching removal.
  */
+using Imports = Vcl.Imports;
+
 namespace OpenWire.Proxy
 {
     public class Pin : BasePin, IPinProxy
@@ -280,7 +282,7 @@ namespace OpenWire.Proxy
             // Both owners refresh their root names before the native connect call.
             m_Owner.RefreshRootName();
             IOther.GetPinOwner().RefreshRootName();
-            bool Result = Proxy.Imports.VCL_ConnectPins(GetVCLHandle(), IOther.GetVCLHandle());
+            bool Result = Imports.VCL_ConnectPins(GetVCLHandle(), IOther.GetVCLHandle());
             // After a successful link both pins are marked as changed. If the native side reports
             // the link as going through a state dispatcher, each dispatcher of this pin that also
             // holds the other pin is reported as changed and as connected to both pins; break
@@ -293,7 +295,7 @@ namespace OpenWire.Proxy
                 if (IsConnectedByStateTo(other))
                     for (int i = 0; i < ConnectedDispatcherCount; i++)
                     {
-                        Proxy.IStateDispatcher ADispatcher = GetDispatcher(i);
+                        IStateDispatcher ADispatcher = GetDispatcher(i);
                         for (int j = 0; j < ADispatcher.GetPinCount(); j++)
                             if (object.ReferenceEquals(ADispatcher.GetPin(j), other))
                             {
@@ -344,7 +346,7 @@ namespace OpenWire.Proxy
             m_Owner.RefreshRootName();
             IOther.GetPinOwner().RefreshRootName();
             IAfter_pin.GetPinOwner().RefreshRootName();
-            bool Result = Proxy.Imports.VCL_ConnectAfterPins(GetVCLHandle(), IOther.GetVCLHandle(), IAfter_pin.GetVCLHandle());
+            bool Result = Imports.VCL_ConnectAfterPins(GetVCLHandle(), IOther.GetVCLHandle(), IAfter_pin.GetVCLHandle());
             if (Result)
             {
                 Notification.ChangePin(this);
@@ -352,7 +354,7 @@ namespace OpenWire.Proxy
                 if (IsConnectedByStateTo(other))
                     for (int i = 0; i < ConnectedDispatcherCount; i++)
                     {
-                        Proxy.IStateDispatcher ADispatcher = GetDispatcher(i);
+                        IStateDispatcher ADispatcher = GetDispatcher(i);
                         for (int j = 0; j < ADispatcher.GetPinCount(); j++)
                             if (object.ReferenceEquals(ADispatcher.GetPin(j), other))
                             {
@@ -378,7 +380,7 @@ namespace OpenWire.Proxy
         {
             for (int i = 0; i < ConnectedDispatcherCount; i++)
             {
-                Proxy.IStateDispatcher ADispatcher = GetDispatcher(i);
+                IStateDispatcher ADispatcher = GetDispatcher(i);
                 if (ADispatcher.GetPinCount() == 2)
                 {
                     for (int j = 0; j < ADispatcher.GetPinCount(); j++)
@@ -395,14 +397,14 @@ namespace OpenWire.Proxy
             System.Collections.Generic.List<IPin> conns = new System.Collections.Generic.List<IPin>();
             for (int i = 0; i < ConnectedPinCount; i++)
             {
-                Proxy.IPin ACount = GetPin(i);
+                IPin ACount = GetPin(i);
                 conns.Add(ACount);
                 Notification.DisconnectedPins(this, ACount);
             }
 
             // The native call drops all of this pin's links at once; the former partners are then
             // told one by one.
-            Proxy.Imports.VCL_DisconnectPin(GetVCLHandle());
+            Imports.VCL_DisconnectPin(GetVCLHandle());
             foreach (var AValue in conns)
                 ((Proxy.IPinProxy)(AValue)).IntGotDisconnected();
         }
@@ -685,7 +687,7 @@ namespace OpenWire.Proxy
             {
                 for (int i = 0; i < ConnectedDispatcherCount; i++)
                 {
-                    Proxy.IStateDispatcher ADispatcher = GetDispatcher(i);
+                    IStateDispatcher ADispatcher = GetDispatcher(i);
                     for (int j = 0; j < ADispatcher.GetPinCount(); j++)
                         if (object.ReferenceEquals(ADispatcher.GetPin(j), other))
                         {
@@ -698,7 +700,7 @@ namespace OpenWire.Proxy
             else
                 Notification.DisconnectedPins(this, other);
 
-            Proxy.Imports.VCL_DisconnectPinFrom(GetVCLHandle(), IOther.GetVCLHandle());
+            Imports.VCL_DisconnectPinFrom(GetVCLHandle(), IOther.GetVCLHandle());
             ((Proxy.IPinProxy)(other)).IntGotDisconnected();
         }
 
@@ -729,7 +731,7 @@ namespace OpenWire.Proxy
                 return false;
 
             Proxy.IPinProxy IOther = (Proxy.IPinProxy)other;
-            bool Result = Proxy.Imports.VCL_ConnectPinsByState(GetVCLHandle(), IOther.GetVCLHandle());
+            bool Result = Imports.VCL_ConnectPinsByState(GetVCLHandle(), IOther.GetVCLHandle());
             if (Result)
             {
                 Notification.ChangePin(this);
@@ -737,7 +739,7 @@ namespace OpenWire.Proxy
                 if (IsConnectedByStateTo(other))
                     for (int i = 0; i < ConnectedDispatcherCount; i++)
                     {
-                        Proxy.IStateDispatcher ADispatcher = GetDispatcher(i);
+                        IStateDispatcher ADispatcher = GetDispatcher(i);
                         for (int j = 0; j < ADispatcher.GetPinCount(); j++)
                             if (object.ReferenceEquals(ADispatcher.GetPin(j), other))
                             {
@@ -783,7 +785,7 @@ namespace OpenWire.Proxy
                 if (IsConnectedByStateTo(other))
                     for (int i = 0; i < ConnectedDispatcherCount; i++)
                     {
-                        Proxy.IStateDispatcher ADispatcher = GetDispatcher(i);
+                        IStateDispatcher ADispatcher = GetDispatcher(i);
                         for (int j = 0; j < ADispatcher.GetPinCount(); j++)
                             if (object.ReferenceEquals(ADispatcher.GetPin(j), other))
                             {
@@ -815,7 +817,7 @@ namespace OpenWire.Proxy
             if (!(other is Proxy.IPinProxy))
                 return false;
 
-            return Proxy.Imports.VCL_CanConnectToPin(GetVCLHandle(), ((Proxy.IPinProxy)other).GetVCLHandle());
+            return Imports.VCL_CanConnectToPin(GetVCLHandle(), ((Proxy.IPinProxy)other).GetVCLHandle());
         }
 
         /// <summary>
@@ -839,7 +841,7 @@ namespace OpenWire.Proxy
             Proxy.IPinProxy IOther = (Proxy.IPinProxy)other;
             Proxy.IPinProxy IAfter_pin = (Proxy.IPinProxy)after_pin;
 
-            return Proxy.Imports.VCL_CanConnectAfterPin(GetVCLHandle(), IOther.GetVCLHandle(), IAfter_pin.GetVCLHandle());
+            return Imports.VCL_CanConnectAfterPin(GetVCLHandle(), IOther.GetVCLHandle(), IAfter_pin.GetVCLHandle());
         }
 
         /// <summary>
@@ -853,7 +855,7 @@ namespace OpenWire.Proxy
             if (!(state is Proxy.IStateDispatcherProxy))
                 return false;
 
-            return Proxy.Imports.VCL_CanConnectToState(GetVCLHandle(), ((Proxy.IStateDispatcherProxy)state).GetVCLHandle());
+            return Imports.VCL_CanConnectToState(GetVCLHandle(), ((Proxy.IStateDispatcherProxy)state).GetVCLHandle());
         }
 
         /// <summary>
@@ -865,7 +867,7 @@ namespace OpenWire.Proxy
             if (state == null)
                 return true;
 
-            return Proxy.Imports.VCL_ConnectToState(GetVCLHandle(), ((Proxy.IStateDispatcherProxy)state).GetVCLHandle());
+            return Imports.VCL_ConnectToState(GetVCLHandle(), ((Proxy.IStateDispatcherProxy)state).GetVCLHandle());
         }
 
         /// <summary>
@@ -883,7 +885,7 @@ namespace OpenWire.Proxy
             if ((after_pin != null) && !(after_pin is Proxy.IPinProxy))
                 return false;
 
-            return Proxy.Imports.VCL_ConnectToStateAfterPin(GetVCLHandle(), ((Proxy.IStateDispatcherProxy)state).GetVCLHandle(), (((Proxy.IPinProxy)(after_pin)).GetVCLHandle()));
+            return Imports.VCL_ConnectToStateAfterPin(GetVCLHandle(), ((Proxy.IStateDispatcherProxy)state).GetVCLHandle(), (((Proxy.IPinProxy)(after_pin)).GetVCLHandle()));
         }
 
         /// <summary>
@@ -934,7 +936,7 @@ namespace OpenWire.Proxy
             if (!(state is Proxy.IStateDispatcherProxy))
                 return false;
 
-            return Proxy.Imports.VCL_IsConnectedToState(GetVCLHandle(), ((Proxy.IStateDispatcherProxy)state).GetVCLHandle());
+            return Imports.VCL_IsConnectedToState(GetVCLHandle(), ((Proxy.IStateDispatcherProxy)state).GetVCLHandle());
         }
 
         public override bool IsConnectedAfter(IPin other, IPin after_pin)
@@ -954,7 +956,7 @@ namespace OpenWire.Proxy
             Proxy.IPinProxy IOther = (Proxy.IPinProxy)other;
             Proxy.IPinProxy IAfter_pin = (Proxy.IPinProxy)after_pin;
 
-            return Proxy.Imports.VCL_IsConnectedAfter(GetVCLHandle(), IOther.GetVCLHandle(), IAfter_pin.GetVCLHandle());
+            return Imports.VCL_IsConnectedAfter(GetVCLHandle(), IOther.GetVCLHandle(), IAfter_pin.GetVCLHandle());
         }
 
         public override bool IsConnectedByStateAfter(IPin other, IPin after_pin)
@@ -974,7 +976,7 @@ namespace OpenWire.Proxy
             Proxy.IPinProxy IOther = (Proxy.IPinProxy)other;
             Proxy.IPinProxy IAfter_pin = (Proxy.IPinProxy)after_pin;
 
-            return Proxy.Imports.VCL_IsConnectedByStateAfter(GetVCLHandle(), IOther.GetVCLHandle(), IAfter_pin.GetVCLHandle());
+            return Imports.VCL_IsConnectedByStateAfter(GetVCLHandle(), IOther.GetVCLHandle(), IAfter_pin.GetVCLHandle());
         }
 
         /// <summary>
@@ -1385,12 +1387,12 @@ namespace OpenWire.Proxy
             return ConnectedPinCount;
         }
 
-        public override Proxy.IPin GetPin(int index)
+        public override IPin GetPin(int index)
         {
             return this[index];
         }
 
-        public override Proxy.IPin GetConnectedAfterPin(int index)
+        public override IPin GetConnectedAfterPin(int index)
         {
             return get_AfterPins(index);
         }
@@ -1400,7 +1402,7 @@ namespace OpenWire.Proxy
             return ConnectedDispatcherCount;
         }
 
-        public override Proxy.IStateDispatcher GetDispatcher(int index)
+        public override IStateDispatcher GetDispatcher(int index)
         {
             return get_ConnectedDispatcher(index);
         }
@@ -1428,7 +1430,7 @@ namespace OpenWire.Proxy
         /// <summary>
         /// Dispatcher form of GetConnectionID, with the same guards.
         /// </summary>
-        public override System.Guid GetConnectionID(Proxy.IStateDispatcher other)
+        public override System.Guid GetConnectionID(IStateDispatcher other)
         {
             if (other == null)
                 return new System.Guid("{00000000-0000-0000-0000-000000000000}");
@@ -1448,9 +1450,9 @@ namespace OpenWire.Proxy
         /// Maps the native owner list back to its managed wrapper through g_PinListMap. The result
         /// is null if the pin has no native list or the list has no wrapper.
         /// </summary>
-        public override Proxy.IPinList GetOwnerPinList()
+        public override IPinList GetOwnerPinList()
         {
-            System.IntPtr handle = Proxy.Imports.VCL_GetOwnerPinList(GetVCLHandle());
+            System.IntPtr handle = Imports.VCL_GetOwnerPinList(GetVCLHandle());
             if (handle == System.IntPtr.Zero)
                 return null;
 
@@ -1493,7 +1495,7 @@ namespace OpenWire.Proxy
 
         public override void GetFullIdents(System.IntPtr AValue)
         {
-            Proxy.Imports.VCL_GetFullIdents(GetVCLHandle(), AValue);
+            Imports.VCL_GetFullIdents(GetVCLHandle(), AValue);
         }
 
         public override string GetFullSaveName()
@@ -1577,7 +1579,7 @@ namespace OpenWire.Proxy
                 if (Receiver == System.IntPtr.Zero)
                     return m_Name;
 
-                return Proxy.Imports.VCL_GetPinDisplayName(GetVCLHandle());
+                return Imports.VCL_GetPinDisplayName(GetVCLHandle());
             }
         }
 
@@ -1589,7 +1591,7 @@ namespace OpenWire.Proxy
                 if (Receiver == System.IntPtr.Zero)
                     return m_Name;
 
-                return Proxy.Imports.VCL_GetPinShortDisplayName(GetVCLHandle());
+                return Imports.VCL_GetPinShortDisplayName(GetVCLHandle());
             }
         }
 

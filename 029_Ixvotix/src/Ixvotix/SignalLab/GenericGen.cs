@@ -27,7 +27,7 @@ public class GenericGen :
 	/// callback; the dispatcher is null before _VCL_InitializeDefaults runs and again after
 	/// delegates are released.
 	/// </summary>
-	private VclEventStorage<BlockBufferGenEvent, Imports.__t_VCL_OnGenerate> __m_VCL_OnGenerate;
+	private VclEventStorage<BlockBufferGenEvent, LocalImports.GenericGen.__t_VCL_OnGenerate> __m_VCL_OnGenerate;
 
 	static GenericGen()
 	{
@@ -147,7 +147,7 @@ public class GenericGen :
 		// Passes true so the base does not open a second native object.
 		base._VCL_InitializeDefaults( FormInitSection, true );
 
-		__m_VCL_OnGenerate.Dispatch = new Imports.__t_VCL_OnGenerate( this );
+		__m_VCL_OnGenerate.Dispatch = new LocalImports.GenericGen.__t_VCL_OnGenerate( this );
 	}
 
 	private void VCL_Int_ReleaseDelegates()

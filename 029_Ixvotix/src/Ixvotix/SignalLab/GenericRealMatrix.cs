@@ -568,10 +568,10 @@ namespace Ixvotix.SignalLab.LocalImports
 		public static extern void SLGenericRealMatrix_o_TSLGenericRealMatrix_o_Method_o_SendData_o_ISLRealBufferArray( System.IntPtr _Instance, global::Ixvotix.Imports.ISLRealBufferArray AOutBuffer);
 		
 		/* VCL Delagate Wrapper for TSLProcessRealMatrixNotify*/
-		internal class __t_VCL_OnProcessData : Ixvotix.SignalLab.LocalImports._TSLProcessRealMatrixNotify_EventHandler_
+		internal class __t_VCL_OnProcessData : Ixvotix.SignalLab._TSLProcessRealMatrixNotify_EventHandler_
 		{
 			[System.Runtime.InteropServices.DllImport( "VSSignalLabBasicPkg260.bpl", SetLastError = true)]
-			private static extern System.IntPtr SLGenericRealMatrix_o_TSLGenericRealMatrix_o_SetProperty_o_OnProcessData( System.IntPtr _Instance, Ixvotix.SignalLab.LocalImports._TSLProcessRealMatrixNotify_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance);
+			private static extern System.IntPtr SLGenericRealMatrix_o_TSLGenericRealMatrix_o_SetProperty_o_OnProcessData( System.IntPtr _Instance, Ixvotix.SignalLab._TSLProcessRealMatrixNotify_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance);
 			[System.Runtime.InteropServices.DllImport( "VSSignalLabBasicPkg260.bpl", SetLastError = true)]
 			private static extern void SLGenericRealMatrix_o_TSLGenericRealMatrix_o_ClearProperty_o_OnProcessData( System.IntPtr _Instance);
 			
@@ -587,7 +587,7 @@ namespace Ixvotix.SignalLab.LocalImports
 			/// Routes registration to the native event setter; the pointer the setter returns is
 			/// discarded.
 			/// </summary>
-			protected override void RegisterDelegate(System.IntPtr aVCLHandle, Ixvotix.SignalLab.LocalImports._TSLProcessRealMatrixNotify_EventHandler_.CallbackDelegateType aDelegate, System.IntPtr aInstance)
+			protected override void RegisterDelegate(System.IntPtr aVCLHandle, Ixvotix.SignalLab._TSLProcessRealMatrixNotify_EventHandler_.CallbackDelegateType aDelegate, System.IntPtr aInstance)
 			{
 				SLGenericRealMatrix_o_TSLGenericRealMatrix_o_SetProperty_o_OnProcessData( aVCLHandle, aDelegate, aInstance);
 			}

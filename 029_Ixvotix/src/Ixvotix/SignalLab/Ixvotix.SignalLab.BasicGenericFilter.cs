@@ -14,7 +14,7 @@ namespace Ixvotix.SignalLab {
   /// <summary><para>Base class for generic binary filters.</para></summary>
   [System.ComponentModel.ToolboxItem(false)]
   [System.ComponentModel.Description("Base class for generic binary filters.")]
-  public class BasicGenericFilter : BasicLab.CommonBinaryFilter
+  public class BasicGenericFilter : SignalLab.CommonBinaryFilter
   {
     /// <summary>
     /// Pairs the managed Stopped delegate chain with the dispatch object that registers it

@@ -4,7 +4,6 @@
  * apply defaults. Some constructors raise an update counter before default setup and lower it
  * after, so setup runs while that counter is nonzero.
  */
-using System.Support;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Vcl;

@@ -120,7 +120,7 @@ public abstract class _TSLProcessRealNotify_EventHandler_ : _VCLBasicEventHandle
 	[ToolboxItem(false)]
 	public class BasicGenericReal : Ixvotix.BasicLab.CommonRealFilter
 {
-	private VclEventStorage<EventHandler, Imports.__t_VCL_OnStop> __m_VCL_OnStop;
+	private VclEventStorage<EventHandler, LocalImports.BasicGenericReal.__t_VCL_OnStop> __m_VCL_OnStop;
 	/// <summary>
 	/// Holds SynchronizeType while the value cannot go straight to the native object; it is null
 	/// after a restore or after VCL_DestroyIntStorage.
@@ -381,7 +381,7 @@ public abstract class _TSLProcessRealNotify_EventHandler_ : _VCLBasicEventHandle
 	{
 		base._VCL_InitializeDefaults( FormInitSection, true );
 
-		__m_VCL_OnStop.Dispatch = new Imports.__t_VCL_OnStop( this );
+		__m_VCL_OnStop.Dispatch = new LocalImports.BasicGenericReal.__t_VCL_OnStop( this );
 	}
 
 	private void VCL_Int_ReleaseDelegates()

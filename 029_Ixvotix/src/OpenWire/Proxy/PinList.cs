@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.ComponentModel;
+using Imports = Vcl.Imports;
 
 namespace OpenWire.Proxy
 {
