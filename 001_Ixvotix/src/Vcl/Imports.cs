@@ -245,6 +245,12 @@ namespace Vcl
 		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "VCL_RemovePinNotifier" ) ]
 		public static extern void VCL_RemovePinNotifier( IntPtr ANotifierID );
 
+		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "VCL_AddPinListNotifier" ) ]
+		internal static extern IntPtr VCL_AddPinListNotifier( OpenWire.Proxy.VCLPinListSynchronizer.FUNC_PINLIST_NOTIFY ACallback, IntPtr ACustomData );
+
+		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "VCL_RemovePinListNotifier" ) ]
+		public static extern void VCL_RemovePinListNotifier( IntPtr ANotifierID );
+
 		// Pins and state dispatchers
 
 		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "VCL_ConnectPins" ) ]
@@ -390,6 +396,26 @@ namespace Vcl
 
 		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "VCL_GetPinListPinType" ) ]
 		public static extern OpenWire.Proxy.NET_PIN_TYPE VCL_GetPinListPinType( IntPtr APinList, int AIndex );
+
+		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "VCL_GetPinListCategories" ) ]
+		public static extern int VCL_GetPinListCategories( IntPtr APinList );
+
+		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "VCL_GetDispatcherPinCount" ) ]
+		public static extern int VCL_GetDispatcherPinCount( IntPtr ADispatcher );
+
+		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "VCL_DisconnectDispatcher" ) ]
+		public static extern void VCL_DisconnectDispatcher( IntPtr ADispatcher );
+
+		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "VCL_DispatcherCanConnectAfter" ) ]
+		[ return: MarshalAs(UnmanagedType.U1) ]
+		public static extern bool VCL_DispatcherCanConnectAfter( IntPtr ADispatcher, IntPtr APin, IntPtr AAfterPin );
+
+		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, CharSet = CharSet.Unicode, EntryPoint = "VCL_GetDispatcherName" ) ]
+		[ return: MarshalAs(UnmanagedType.LPWStr) ]
+		public static extern string VCL_GetDispatcherName( IntPtr ADispatcher );
+
+		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, CharSet = CharSet.Unicode, EntryPoint = "VCL_SetDispatcherName" ) ]
+		public static extern void VCL_SetDispatcherName( IntPtr ADispatcher, [MarshalAs(UnmanagedType.LPWStr)] string AName );
 
 		// Property editors; the string getters return string instances
 

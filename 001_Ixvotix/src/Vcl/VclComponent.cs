@@ -18,7 +18,7 @@ namespace Vcl {
 	using Ixvotix.BasicLab;
 
 	[ToolboxItem(false)]
-	public class VclComponent : Component, IVclContainer, OpenWire.IPinContainer, IVclComponent, ISupportInitialize, ICustomTypeDescriptor {
+	public class VclComponent : Component, IVclContainer, Vcl.IPinContainer, IVclComponent, ISupportInitialize, ICustomTypeDescriptor {
 		internal VclComponentCollection m_ComponentCollection;
 		/// <summary>
 		/// Can be true while m_ComponentCollection is still null, because the constructor sets it

@@ -13,7 +13,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using OpenWire;
-using IPinContainer = OpenWire.IPinContainer;
+using IPinContainer = Vcl.IPinContainer;
 
 namespace Vcl {
 [ TypeConverter( typeof(VclPropertyConverter) ), ToolboxItem(false) ]

@@ -103,6 +103,11 @@ public string GetListName()
 	return m_Name;
 }
 
+public int GetCategories()
+{
+	return Imports.VCL_GetPinListCategories( Get_VCL_Handle() );
+}
+
 public int GetPinCount()
 {
 	return Count;
