@@ -117,7 +117,7 @@ namespace Ixvotix.BasicLab
 				
 				__m_VCL_CustomDash = new Ixvotix.BasicLab.GPCustomDash( this, "CustomDash", value );
 				
-				Vcl.VclProperty.DisposeElement<System.IDisposable>( ref old );
+				Vcl.VclProperty.DisposeElement( ref old );
 				
 				value.Dispose();
 			}

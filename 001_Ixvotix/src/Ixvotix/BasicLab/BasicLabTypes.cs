@@ -124,7 +124,7 @@ public enum ExtendedWindowType
 	public delegate void RealRangedNotifyEvent( object Sender, RealRangedNotifyEventArgs Args );
 
 ////////////////////////////////////////////////////////////////////////////////////////
-	public delegate void StartNotify( object Sender, StartNotifyArgs Args );
+	public delegate void StartNotify( object Sender, Ixvotix.SignalLab.StartNotifyArgs Args );
 	/// <summary>
 	/// Index at which the started operation begins.
 	/// </summary>

@@ -38,7 +38,7 @@ namespace Ixvotix.BasicLab
         // texture slot and VCL_PopulateFromStorage pushes this field to the native object later.
         __m_VCL_Texture = value;
         if( Get_Own_Handle() != IntPtr.Zero)
-            Imports.VCL_AssignPictureProperty( Get_Own_Handle(), "Texture", value );
+            Vcl.Imports.VCL_AssignPictureProperty( Get_Own_Handle(), "Texture", value );
       }
     }
   
@@ -421,7 +421,7 @@ namespace Ixvotix.BasicLab
       if( hInstance != IntPtr.Zero )
         {
           // The texture is always re-sent, because storage never holds it.
-          Imports.VCL_AssignPictureProperty( hInstance, "Texture", __m_VCL_Texture );
+          Vcl.Imports.VCL_AssignPictureProperty( hInstance, "Texture", __m_VCL_Texture );
   
           if( __VCL_TMP_Storage__ != null )
             {

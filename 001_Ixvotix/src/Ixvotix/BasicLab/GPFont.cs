@@ -166,7 +166,7 @@ namespace Ixvotix.BasicLab
 			_VCL_InitMembers( container, null );
 		}
 		public GPFont( Vcl.IVclContainer container, System.String property_name, Ixvotix.BasicLab.GPFont other )
-			: base( container, property_name, (Ixvotix.BasicLab.GPSimpleFont)other )
+			: base( container, property_name, (Ixvotix.SignalLab.GPSimpleFont)other )
 		{
 			_VCL_InitMembers( container, other );
 		}
@@ -176,7 +176,7 @@ namespace Ixvotix.BasicLab
 			_VCL_InitMembers( container, null );
 		}
 		public GPFont( Vcl.IVclContainer container, System.IntPtr handle, Ixvotix.BasicLab.GPFont other )
-			: base( container, handle, (Ixvotix.BasicLab.GPSimpleFont)other )
+			: base( container, handle, (Ixvotix.SignalLab.GPSimpleFont)other )
 		{
 			_VCL_InitMembers( container, other );
 		}

@@ -67,7 +67,7 @@ namespace Ixvotix.BasicLab
 				Remove_VCL_Child( __m_VCL_Engines );
 
 				__m_VCL_Engines = new Ixvotix.BasicLab.ProcessingEngines( this, "Engines", value );
-				Vcl.VclProperty.DisposeElement<System.IDisposable>( ref DisposedObject );
+				Vcl.VclProperty.DisposeElement( ref DisposedObject );
 				value.Dispose();
 			}
 		}

@@ -47,7 +47,7 @@ public abstract class _TSLStartNotify_EventHandler_ : Vcl._VCLBasicEventHandler_
 
     void Dispatch( System.Object P1, double P2 )
     {
-		mCallBack( mOwner, new Ixvotix.BasicLab.StartNotifyArgs( P2 ) );
+		mCallBack( mOwner, new Ixvotix.SignalLab.StartNotifyArgs( P2 ) );
     }
 
     /// <summary>

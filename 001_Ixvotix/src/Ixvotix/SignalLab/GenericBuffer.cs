@@ -18,6 +18,7 @@ namespace Ixvotix.SignalLab
 		protected IntPtr FDataPtr;
 		protected uint FByteSize;
 		protected uint FSize;
+		protected Imports.ISLGenericBuffer pGenericPasBuffer;
 
 		[DllImport("VSIxvotix_BasicLab260.bpl",EntryPoint="SLCopyMemory", SetLastError=true)]
 		protected static extern void SLCopyMemory(IntPtr AFrom, IntPtr ATo, int ASize);

@@ -47,7 +47,7 @@ namespace Ixvotix.SignalLab
         [Browsable(true)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-        public virtual Ixvotix.SignalLab.ThreadingQueue Queue { get { return __m_VCL_Queue; } set { var OldValue = __m_VCL_Queue; Remove_VCL_Child( __m_VCL_Queue ); __m_VCL_Queue = new Ixvotix.SignalLab.ThreadingQueue( this, "Queue", value ); Vcl.VclProperty.DisposeElement< System.IDisposable >( ref OldValue ); value.Dispose(); } }
+        public virtual Ixvotix.SignalLab.ThreadingQueue Queue { get { return __m_VCL_Queue; } set { var OldValue = __m_VCL_Queue; Remove_VCL_Child( __m_VCL_Queue ); __m_VCL_Queue = new Ixvotix.SignalLab.ThreadingQueue( this, "Queue", value ); Vcl.VclProperty.DisposeElement( ref OldValue ); value.Dispose(); } }
         private Ixvotix.SignalLab.ThreadingQueue __m_VCL_Queue;
         
         /// <summary>
@@ -554,7 +554,7 @@ namespace Ixvotix.SignalLab
         [Browsable(true)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-        public virtual Ixvotix.SignalLab.Threading Threading { get { return __m_VCL_Threading; } set { var OldValue = __m_VCL_Threading; Remove_VCL_Child( __m_VCL_Threading ); __m_VCL_Threading = new Ixvotix.SignalLab.Threading( this, "Threading", value ); Vcl.VclProperty.DisposeElement< System.IDisposable >( ref OldValue ); value.Dispose(); } }
+        public virtual Ixvotix.SignalLab.Threading Threading { get { return __m_VCL_Threading; } set { var OldValue = __m_VCL_Threading; Remove_VCL_Child( __m_VCL_Threading ); __m_VCL_Threading = new Ixvotix.SignalLab.Threading( this, "Threading", value ); Vcl.VclProperty.DisposeElement( ref OldValue ); value.Dispose(); } }
         /// <summary>
         /// Created in `_VCL_InitializeDefaults`; until that runs, it is null.
         /// </summary>
@@ -641,7 +641,7 @@ namespace Ixvotix.SignalLab
             // The new child registers itself under the name `"Threading"` with this component as
             // its container.
             __m_VCL_Threading = new Ixvotix.SignalLab.Threading( this, "Threading" );
-            Vcl.VclProperty.DisposeElement< System.IDisposable >( ref OldValue );
+            Vcl.VclProperty.DisposeElement( ref OldValue );
         }
         
         /// <summary>

@@ -51,7 +51,7 @@ namespace Ixvotix.SignalLab
 			if(__Handle == IntPtr.Zero)
 				return "";
 
-			return Imports.VCL_GetStringFromInstance_Release(Ixvotix.SignalLab.LocalImports.Language.LPComponent_o_TLPLanguage_o_GetProperty_o_LocalizedName(__Handle));
+			return Vcl.Imports.VCL_GetStringFromInstance_Release(Ixvotix.SignalLab.LocalImports.Language.LPComponent_o_TLPLanguage_o_GetProperty_o_LocalizedName(__Handle));
 		}
 
 		public Language() : 

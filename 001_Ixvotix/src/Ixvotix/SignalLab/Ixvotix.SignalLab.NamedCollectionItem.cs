@@ -99,7 +99,7 @@ namespace Ixvotix.SignalLab
 				return __VCL_TMP_Storage__.Name.Get();
                        
 			if( Get_Own_Handle() != IntPtr.Zero )
-				return Imports.VCL_GetStringFromInstance_Release(Ixvotix.SignalLab.LocalImports.NamedCollectionItem.LPComponent_o_TLPNamedCollectionItem_o_GetProperty_o_Name(Get_Own_Handle()));
+				return Vcl.Imports.VCL_GetStringFromInstance_Release(Ixvotix.SignalLab.LocalImports.NamedCollectionItem.LPComponent_o_TLPNamedCollectionItem_o_GetProperty_o_Name(Get_Own_Handle()));
 
 			return _default_value_;
 		}

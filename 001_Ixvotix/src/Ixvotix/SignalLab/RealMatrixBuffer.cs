@@ -365,7 +365,7 @@ public Imports.ISLRealBufferArray GetDelphiProxy()
 
 protected override Imports.ISLGenericBuffer GetIntPasBuffer()
 {
-	return pPasBuffer;
+	return (Imports.ISLGenericBuffer)pPasBuffer;
 }
 }
 }

@@ -95,7 +95,7 @@ namespace Ixvotix.SignalLab
 		{
 			IntPtr HBitmap = ABitmap.GetHbitmap();
 			LocalImports.TransparentControl.LPTransparentControl_o_TLPTransparentControl_o_Method_o_SetTransparentBackground_o_TBitmap( Get_Own_Handle(), ref HBitmap);
-			Imports.DeleteObject( HBitmap );
+			Vcl.Imports.DeleteObject( HBitmap );
 		}
 		public override void VCL_DestroyIntStorge()
 		{

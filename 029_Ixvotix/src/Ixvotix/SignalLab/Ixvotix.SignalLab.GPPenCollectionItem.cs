@@ -33,7 +33,7 @@ namespace Ixvotix.SignalLab
 				var VCL_Temp = __m_VCL_Pen;
 				Remove_VCL_Child( __m_VCL_Pen );
 				__m_VCL_Pen = new Ixvotix.SignalLab.GPPen( this, "Pen", value );
-				DisposeElement( ref VCL_Temp );
+				VclProperty.DisposeElement( ref VCL_Temp );
 				value.Dispose();					
 			}
 		}
@@ -97,7 +97,7 @@ GPPen __m_VCL_Pen;
 			_VCL_InitMembers( container, other );
 		}
 
-		public GPPenCollectionItem( IVclContainer container, IntPtr handle ) : base( container, handle, false )
+		public GPPenCollectionItem( IVclContainer container, IntPtr handle ) : base( container, handle, null )
 		{
 			_VCL_InitMembers( container, null );
 		}
@@ -122,7 +122,7 @@ GPPen __m_VCL_Pen;
 		/// </summary>
 		protected override void __INT_Disposed( bool disposing )
 		{
-			DisposeElement( ref __m_VCL_Pen );
+			VclProperty.DisposeElement( ref __m_VCL_Pen );
 			base.__INT_Disposed( disposing );
 		}
 
@@ -136,7 +136,7 @@ GPPen __m_VCL_Pen;
 			var VCL_Temp = __m_VCL_Pen;
 			Remove_VCL_Child( __m_VCL_Pen );
 			__m_VCL_Pen = new Ixvotix.SignalLab.GPPen( this, "Pen");
-			DisposeElement( ref VCL_Temp );
+			VclProperty.DisposeElement( ref VCL_Temp );
 		}
 	}
 }

@@ -226,7 +226,7 @@ public abstract class _TSLProcessRealNotify_EventHandler_ : _VCLBasicEventHandle
 					return;
 				}
 
-				Imports.SLBasicGenericReal_o_TSLBasicGenericReal_o_SetProperty_o_SynchronizeType( Get_Own_Handle(), value );
+				LocalImports.BasicGenericReal.SLBasicGenericReal_o_TSLBasicGenericReal_o_SetProperty_o_SynchronizeType( Get_Own_Handle(), value );
 			}
 		}
 
@@ -240,7 +240,7 @@ public abstract class _TSLProcessRealNotify_EventHandler_ : _VCLBasicEventHandle
 
 			if( Get_Own_Handle() != IntPtr.Zero )
 			{
-				return Imports.SLBasicGenericReal_o_TSLBasicGenericReal_o_GetProperty_o_SynchronizeType( Get_Own_Handle() );
+				return LocalImports.BasicGenericReal.SLBasicGenericReal_o_TSLBasicGenericReal_o_GetProperty_o_SynchronizeType( Get_Own_Handle() );
 			}
 
             return _default_value_;
@@ -305,18 +305,18 @@ public abstract class _TSLProcessRealNotify_EventHandler_ : _VCLBasicEventHandle
 	/// </summary>
 	public void SendStartCommand( Double ARate )
 	{
-		Imports.SLBasicGenericReal_o_TSLBasicGenericReal_o_Method_o_SendStartCommand_o_Real( Get_Own_Handle(), ARate );
+		LocalImports.BasicGenericReal.SLBasicGenericReal_o_TSLBasicGenericReal_o_Method_o_SendStartCommand_o_Real( Get_Own_Handle(), ARate );
 	}
 
 	public void SendStopCommand()
 	{
-		Imports.SLBasicGenericReal_o_TSLBasicGenericReal_o_Method_o_SendStopCommand( Get_Own_Handle() );
+		LocalImports.BasicGenericReal.SLBasicGenericReal_o_TSLBasicGenericReal_o_Method_o_SendStopCommand( Get_Own_Handle() );
 
 	}
 
 	public void ClearQueue()
 	{
-		Imports.SLBasicGenericReal_o_TSLBasicGenericReal_o_Method_o_ClearQueue( Get_Own_Handle() );
+		LocalImports.BasicGenericReal.SLBasicGenericReal_o_TSLBasicGenericReal_o_Method_o_ClearQueue( Get_Own_Handle() );
 
 	}
 
