@@ -35,6 +35,12 @@ public struct VC{
         g = G;
         b = B;
     }
+
+    public void newVC(OpenTK.Vector3 C){
+        r = C.X;
+        g = C.Y;
+        b = C.Z;
+    }
       
  }
 

@@ -954,8 +954,8 @@ namespace ScopeGLTools3D
                     BitmapHeader.Windows3XHeader FileHdr;
                     FileHdr = new BitmapHeader.Windows3XHeader(HT_File);
 
-                    bool FHeader_24 = (FileHdr.BitsPerPixel == BitmapHeader.BPP_24);
-                    bool FHeader_32 = (FileHdr.BitsPerPixel == BitmapHeader.BPP_32);
+                    bool FHeader_24 = (FileHdr.BitsPerPixel == BitmapHeader.Windows3XHeader.BPP_24);
+                    bool FHeader_32 = (FileHdr.BitsPerPixel == BitmapHeader.Windows3XHeader.BPP_32);
                     bool FHeader_test = (!FileHdr.IsBitmapValid(true));
 
                     if (!System.IO.File.Exists(HT_File) || FHeader_test)

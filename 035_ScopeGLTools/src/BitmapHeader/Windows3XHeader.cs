@@ -8,6 +8,8 @@ namespace BitmapHeader
 	public class Windows3XHeader
 	{
 		public const int HeaderSize = 54;
+		public const int BPP_24 = 24;
+		public const int BPP_32 = 32;
 
 		private ushort signature;
 		private uint fileSize;

@@ -140,9 +140,9 @@ namespace ScopeGLTools
         protected float m_windowWidth;       //Actual Window object width
         protected float m_windowHeight;       //Actual Window Object height
         protected float m_Zdelta;
-        protected byte m_Red;
-        protected byte m_Grn;
-        protected byte m_Blu;
+        protected int m_Red;
+        protected int m_Grn;
+        protected int m_Blu;
         protected float m_Lum;
         protected float m_U;
         protected float m_V;
@@ -292,12 +292,12 @@ namespace ScopeGLTools
             get { return m_windowHeight; }
         }
 
-         public float Img_Width
+         public uint Img_Width
         {
             get { return m_ImgX; }
         }
 
-         public float Img_Hieght
+         public uint Img_Hieght
         {
             get { return m_ImgY; }
         }

@@ -65,7 +65,7 @@ namespace ScopeGLTools
         {
             GL.ClearColor(0, 0, 0, 0);
 
-            int i = m_fontListBase;
+            int i = (int)m_fontListBase;
             GL.PolygonMode(MaterialFace.FrontAndBack, PolygonMode.Fill);
 
             if (ImgSizeX % 2 != 0)
@@ -97,7 +97,7 @@ namespace ScopeGLTools
             this.bitsPerSample = bitsPerSample;
 
             GL.ClearColor(0, 0, 0, 0);
-            int i = m_fontListBase;  // For some reason this does not work if m_fontListBase is not called once prior to this point. Ignores the window coords ->bizarre but simple solution. Little fix for little problems.
+            int i = (int)m_fontListBase;  // For some reason this does not work if m_fontListBase is not called once prior to this point. Ignores the window coords ->bizarre but simple solution. Little fix for little problems.
             GL.PolygonMode(MaterialFace.FrontAndBack, PolygonMode.Fill);
 
             Setup();

@@ -10,7 +10,7 @@ using QuickFont;
 
 namespace ScopeGLTools
 {
-    class Scope_PHA : ScopeBase
+    public class Scope_PHA : ScopeBase
     {
         // Phase C#/OpenGL
 
