@@ -475,7 +475,7 @@ namespace Vcl {
 		/// formInitSection true, base.DesignMode true and m_FromDesignMode false give a design flag
 		/// of false.
 		/// </summary>
-		protected void OpenVcl ( string name, bool formInitSection, bool makeInstance, bool InternalControl ) {
+		protected void OpenVcl ( string name, bool formInitSection, bool makeInstance, bool InternalControl = false ) {
 			 m_IsHostedControl = InternalControl;
 			 m_Name = name;
 			if (makeInstance) {

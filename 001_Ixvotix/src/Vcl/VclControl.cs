@@ -16,8 +16,6 @@ using System.ComponentModel.Design;
 using System.Windows.Forms;
 
 namespace Vcl {
-	using Ixvotix.BasicLab;
-
 	[ToolboxItem(false)]
 	public class VclControl : Control, IVclContainer, Vcl.IPinContainer, IVclComponent, ISupportInitialize, ICustomTypeDescriptor {
 		internal VclComponentCollection m_ComponentCollection;
