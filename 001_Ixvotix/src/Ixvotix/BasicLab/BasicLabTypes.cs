@@ -310,7 +310,13 @@ public enum ExtendedWindowType
     {
       None,
       SingleBuffer,
-      Queue
+      Queue,
+      DoubleBuffer,
+      Thread,
+      TryCriticalSection,
+      NoSync,
+      Crossthread,
+      Safe
     }
 
 ////////////////////////////////////////////////////////////////////////////////////////
