@@ -130,7 +130,7 @@ namespace OBBEVIK
 					string PatSTR = Module_Public.CurrentPatient.Picture;
 					// Unlike the else branch, this path loads the file without a Dir existence
 					// check.
-					Patient_Pic.Image = System.Drawing.Image.FromFile(PatSTR);
+					Patient_Pic.Image = System.Drawing.Image.FromFile(PatSTR.Replace('\\', '/'));
 				}
 				else
 				{
@@ -138,7 +138,7 @@ namespace OBBEVIK
 					Patient_Pic.SizeMode = PictureBoxSizeMode.StretchImage;
 					// The placeholder image is looked for in the configured picture folder.
 					string NoPicStr = Module_Public.OBBEVIK_INI.INI_PictureName + "\\NOImage.jpg";
-					Patient_Pic.Image = System.Drawing.Image.FromFile(NoPicStr);
+					Patient_Pic.Image = System.Drawing.Image.FromFile(NoPicStr.Replace('\\', '/'));
 				}
 
 				//ResultViewの内容もクリアする
@@ -178,7 +178,7 @@ namespace OBBEVIK
 					// leaves the previous image in place instead of loading.
 					if (FileSystem.Dir(NowPatPicture) != "")
 					{
-						Patient_Pic.Image = System.Drawing.Image.FromFile(NowPatPicture);
+						Patient_Pic.Image = System.Drawing.Image.FromFile(NowPatPicture.Replace('\\', '/'));
 					}
 				}
 				else
@@ -188,7 +188,7 @@ namespace OBBEVIK
 					string NoPicStr = Module_Public.OBBEVIK_INI.INI_PictureName + "\\NOImage.jpg";
 					if (FileSystem.Dir(NoPicStr) != "")
 					{
-						Patient_Pic.Image = System.Drawing.Image.FromFile(NoPicStr);
+						Patient_Pic.Image = System.Drawing.Image.FromFile(NoPicStr.Replace('\\', '/'));
 					}
 				}
 			}
@@ -478,7 +478,7 @@ namespace OBBEVIK
 					string PatSTR = lisv.SubItems[11].Text;
 					if (FileSystem.Dir(PatSTR) != "")
 					{
-						Patient_Pic.Image = System.Drawing.Image.FromFile(PatSTR);
+						Patient_Pic.Image = System.Drawing.Image.FromFile(PatSTR.Replace('\\', '/'));
 					}
 				}
 				else
@@ -488,7 +488,7 @@ namespace OBBEVIK
 					string NoPicStr = Module_Public.OBBEVIK_INI.INI_PictureName + "\\NOImage.jpg";
 					if (FileSystem.Dir(NoPicStr) != "")
 					{
-						Patient_Pic.Image = System.Drawing.Image.FromFile(NoPicStr);
+						Patient_Pic.Image = System.Drawing.Image.FromFile(NoPicStr.Replace('\\', '/'));
 					}
 				}
 

@@ -98,7 +98,7 @@ namespace OBBEVIK
 					var picbox = Patient_Pic;
 					picbox.SizeMode = PictureBoxSizeMode.StretchImage;
 					var VarImage = Module_Public.CurrentPatient.Picture;
-					picbox.Image = Image.FromFile(VarImage);
+					picbox.Image = Image.FromFile(VarImage.Replace('\\', '/'));
 					TextBox_Video.Text = Module_Public.CurrentPatient.Picture;
 
 				} else {
@@ -109,7 +109,7 @@ namespace OBBEVIK
 					// empty. TextBox_Video is cleared so the placeholder path is never saved.
 					string noimagePath = OBBEVIK.My.MyProject.Application.Info.DirectoryPath + "\\picture\\" + "NOImage.jpg";
 					if (Strings.StrComp(FileSystem.Dir(noimagePath, FileAttribute.Normal), "", 0) != 0) {
-						picbox.Image = Image.FromFile(noimagePath);
+						picbox.Image = Image.FromFile(noimagePath.Replace('\\', '/'));
 						TextBox_Video.Text = "";
 					}
 				}
@@ -404,7 +404,7 @@ namespace OBBEVIK
 				VarImage = OpenFileDialog.FileName;
 				// The chosen path goes into TextBox_Video and CurrentPatient.Picture at once,
 				// before any save.
-				Patient_Pic.Image = Image.FromFile(VarImage);
+				Patient_Pic.Image = Image.FromFile(VarImage.Replace('\\', '/'));
                 //被験者情報に入れる
                 TextBox_Video.Text = OpenFileDialog.FileName;
 				Module_Public.CurrentPatient.Picture =TextBox_Video.Text;
@@ -472,14 +472,14 @@ namespace OBBEVIK
             try
             {
                 //画像
-				Pic_Img.Image.Save(StrPath, System.Drawing.Imaging.ImageFormat.Jpeg);
+				Pic_Img.Image.Save(StrPath.Replace('\\', '/'), System.Drawing.Imaging.ImageFormat.Jpeg);
                 //画像
                 var picbox = Patient_Pic;
                 // The photo box reloads the saved JPEG, and TextBox_Video takes its path so the
                 // next save stores it.
                 picbox.SizeMode = PictureBoxSizeMode.StretchImage;
 				var VarImage = StrPath;
-                picbox.Image = Image.FromFile(VarImage);
+                picbox.Image = Image.FromFile(VarImage.Replace('\\', '/'));
                 //被験者情報に入れる
 				TextBox_Video.Text = StrPath;
 			} catch (Exception) {

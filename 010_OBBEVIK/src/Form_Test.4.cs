@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 namespace OBBEVIK
 {
-    [DesignerGenerated()]
     public partial class Form_Test : Form
     {
         internal virtual Label Label_Time16 { [DebuggerNonUserCode()] get { return _Label_Time16; } [DebuggerNonUserCode(), MethodImpl(MethodImplOptions.Synchronized)] set { _Label_Time16 = value; } }

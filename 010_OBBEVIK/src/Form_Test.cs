@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 namespace OBBEVIK
 {
-    [DesignerGenerated]
     public partial class Form_Test : Form
     {
         private IContainer components;
@@ -241,7 +240,7 @@ namespace OBBEVIK
 
         public bool IsCamera;
 
-        public Size mPicSize;
+        public System.Drawing.Size mPicSize;
 
         private string mSaveFile;
 
