@@ -7,21 +7,21 @@ namespace Ixvotix.TimingLab
 ////////////////////////////////////////////////////////////////////////////////////////////////
 
 [System.ComponentModel.Designer( "Ixvotix.Design.TimingLabBasic.LocalComponentDesigner, Ixvotix.TimingLabBasic.Design" )]
-[System.Drawing.ToolboxBitmap( typeof(Ixvotix.LPResFinder), "Ixvotix.TimingLabBasic.FrequencyMeter.bmp" )]
+[System.Drawing.ToolboxBitmap( typeof(LPResFinder), "Ixvotix.TimingLabBasic.FrequencyMeter.bmp" )]
 [System.ComponentModel.ToolboxItem(true)]
-[System.ComponentModel.TypeConverter( typeof(Ixvotix.Vcl.VCLCopmonentConverter) )]
+[System.ComponentModel.TypeConverter( typeof(Vcl.VCLCopmonentConverter) )]
 [System.ComponentModel.Description( "Measures frequency of events." )]
 public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<double>
 {
 	private const Ixvotix.BasicLab.ClockSource __VCL_DEFAULT_VALUE_ClockSource = default( Ixvotix.BasicLab.ClockSource );
 
-	private Ixvotix.Vcl.VclEventStorage<Ixvotix.BasicLab.RealNotifyEvent, Ixvotix.TimingLab.LocalImports.FrequencyMeter.__t_VCL_OnResult> __m_VCL_OnResult;
+	private Vcl.VclEventStorage<Ixvotix.BasicLab.RealNotifyEvent, Ixvotix.TimingLab.LocalImports.FrequencyMeter.__t_VCL_OnResult> __m_VCL_OnResult;
 
 	private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
 
 	static FrequencyMeter()
 	{
-		Ixvotix.Vcl.TGlobalMap.RegisterVclName( "TTLFrequencyMeter", "Ixvotix.TimingLab.FrequencyMeter" );
+		Vcl.TGlobalMap.RegisterVclName( "TTLFrequencyMeter", "Ixvotix.TimingLab.FrequencyMeter" );
 	}
 
 	public static void ____ForceInit____()
@@ -91,7 +91,7 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 	{
 		add
 		{
-			ref Ixvotix.Vcl.VclEventStorage<Ixvotix.BasicLab.RealNotifyEvent, Ixvotix.TimingLab.LocalImports.FrequencyMeter.__t_VCL_OnResult> VclStorageEvent = ref __m_VCL_OnResult;
+			ref Vcl.VclEventStorage<Ixvotix.BasicLab.RealNotifyEvent, Ixvotix.TimingLab.LocalImports.FrequencyMeter.__t_VCL_OnResult> VclStorageEvent = ref __m_VCL_OnResult;
 			// The managed delegate list is updated first, so AddReff receives the combined list.
 			VclStorageEvent.Value = (Ixvotix.BasicLab.RealNotifyEvent) System.Delegate.Combine( VclStorageEvent.Value, value );
 
@@ -100,7 +100,7 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 
 		remove
 		{
-			ref Ixvotix.Vcl.VclEventStorage<Ixvotix.BasicLab.RealNotifyEvent, Ixvotix.TimingLab.LocalImports.FrequencyMeter.__t_VCL_OnResult> VclStorageEvent = ref __m_VCL_OnResult;
+			ref Vcl.VclEventStorage<Ixvotix.BasicLab.RealNotifyEvent, Ixvotix.TimingLab.LocalImports.FrequencyMeter.__t_VCL_OnResult> VclStorageEvent = ref __m_VCL_OnResult;
 			VclStorageEvent.Value = (Ixvotix.BasicLab.RealNotifyEvent) System.Delegate.Remove( VclStorageEvent.Value, value );
 
 			// Receives the reduced list; when the last handler has been removed, Value is null at
@@ -127,7 +127,7 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 			// The previous pin is captured before its field is replaced, because it is only
 			// disposed once the new pin is registered.
 			OpenWire.Proxy.SourcePin TempValue = OutputPin;
-			Ixvotix.Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
+			Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 			// The new pin is built from the assigned one under the same name, so the component
 			// keeps its own pin object rather than sharing the caller's.
 			this.__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
@@ -156,7 +156,7 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 			// Same replace-then-dispose order as OutputPin: register the new pin before releasing
 			// the old one.
 			OpenWire.Proxy.MultiSinkPin TempValue = ExternalClockPin;
-			Ixvotix.Vcl.VclProperty.DisposeElement( ref __m_VCL_ExternalClockPin );
+			Vcl.VclProperty.DisposeElement( ref __m_VCL_ExternalClockPin );
 			this.__m_VCL_ExternalClockPin = new OpenWire.Proxy.MultiSinkPin( this, "ExternalClockPin", value );
 			OpenWire.Proxy.Pin.OWPinRegister( this.__m_VCL_ExternalClockPin );
 			TempValue.Dispose();
@@ -186,7 +186,7 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 			Remove_VCL_Child( __m_VCL_Averaging );
 			this.__m_VCL_Averaging = new Ixvotix.BasicLab.Averaging( this, "Averaging", value );
 
-			Ixvotix.Vcl.VclProperty.DisposeElement( ref TempValue );
+			Vcl.VclProperty.DisposeElement( ref TempValue );
 			// The assigned value is disposed after it has been copied; callers must not keep using
 			// the object they passed in.
 			value.Dispose();
@@ -263,7 +263,7 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 	[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 	[System.ComponentModel.Browsable(false)]
 	[System.ComponentModel.DefaultValue( null )]
-	public override Ixvotix.Vcl.VclBinaryData InternalData
+	public override Vcl.VclBinaryData InternalData
 	{
 		get
 		{
@@ -380,7 +380,7 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 	/// </summary>
 	private class __T_VCL_TMP_STORAGE__
 	{
-		public Ixvotix.Vcl.VclTmpStorage< Ixvotix.BasicLab.ClockSource > ClockSource; 
+		public Vcl.VclTmpStorage< Ixvotix.BasicLab.ClockSource > ClockSource; 
 	}
 
 	public FrequencyMeter() : 
@@ -454,12 +454,12 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 		// Any previous Averaging object is released, so repeated initialization does not leak
 		// children or pins.
 		this.__m_VCL_Averaging = new Ixvotix.BasicLab.Averaging( this, "Averaging");
-		Ixvotix.Vcl.VclProperty.DisposeElement( ref TempValue );
+		Vcl.VclProperty.DisposeElement( ref TempValue );
 
-		Ixvotix.Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 		this.__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
 		OpenWire.Proxy.Pin.OWPinRegister( this.__m_VCL_OutputPin );
-		Ixvotix.Vcl.VclProperty.DisposeElement( ref __m_VCL_ExternalClockPin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_ExternalClockPin );
 		this.__m_VCL_ExternalClockPin = new OpenWire.Proxy.MultiSinkPin( this, "ExternalClockPin" );
 		OpenWire.Proxy.Pin.OWPinRegister( this.__m_VCL_ExternalClockPin );
 	}
@@ -501,10 +501,10 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 
 		OpenWire.Proxy.Pin.OWPinDispose( this.__m_VCL_ExternalClockPin );
 
-		Ixvotix.Vcl.VclProperty.DisposeElement( ref __m_VCL_Averaging );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_Averaging );
 
-		Ixvotix.Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
-		Ixvotix.Vcl.VclProperty.DisposeElement( ref __m_VCL_ExternalClockPin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_ExternalClockPin );
 
 		base.__INT_Disposed( disposing );
 	}

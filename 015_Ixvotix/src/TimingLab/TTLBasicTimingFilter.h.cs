@@ -13,7 +13,7 @@ public class BasicTimingFilter : Ixvotix.TimingLab.BasicClockedFilter
 	/// </summary>
 	static BasicTimingFilter()
 	{
-		Ixvotix.Vcl.TGlobalMap.RegisterVclName( "TTLBasicTimingFilter", "Ixvotix.TimingLab.BasicTimingFilter" ); 
+		Vcl.TGlobalMap.RegisterVclName( "TTLBasicTimingFilter", "Ixvotix.TimingLab.BasicTimingFilter" ); 
 	}
 
 	public static void ____ForceInit____()
@@ -37,7 +37,7 @@ public class BasicTimingFilter : Ixvotix.TimingLab.BasicClockedFilter
 			// The old pin is kept until the replacement is built and registered, then disposed; it
 			// must not be null at this point.
 			OpenWire.Proxy.SourcePin TempValue = ClockOutputPin;
-			Ixvotix.Vcl.VclProperty.DisposeElement( ref __m_VCL_ClockOutputPin );
+			Vcl.VclProperty.DisposeElement( ref __m_VCL_ClockOutputPin );
 			// Builds a new pin from the assigned one under the same name, so the component owns
 			// its own pin object.
 			this.__m_VCL_ClockOutputPin = new OpenWire.Proxy.SourcePin( this, "ClockOutputPin", value );
@@ -116,7 +116,7 @@ public class BasicTimingFilter : Ixvotix.TimingLab.BasicClockedFilter
 
 		// Re-initialization releases the previous pin before creating a new one, so pins are not
 		// registered twice.
-		Ixvotix.Vcl.VclProperty.DisposeElement( ref __m_VCL_ClockOutputPin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_ClockOutputPin );
 		this.__m_VCL_ClockOutputPin = new OpenWire.Proxy.SourcePin( this, "ClockOutputPin" );
 		OpenWire.Proxy.Pin.OWPinRegister( this.__m_VCL_ClockOutputPin );
 	}
@@ -132,7 +132,7 @@ public class BasicTimingFilter : Ixvotix.TimingLab.BasicClockedFilter
 		// before the base teardown.
 		OpenWire.Proxy.Pin.OWPinDispose( this.__m_VCL_ClockOutputPin );
 
-		Ixvotix.Vcl.VclProperty.DisposeElement( ref __m_VCL_ClockOutputPin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_ClockOutputPin );
 
 		base.__INT_Disposed( disposing );
 	}

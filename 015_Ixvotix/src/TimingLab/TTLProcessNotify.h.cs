@@ -20,7 +20,7 @@ public class ProcessNotifyArgs : System.EventArgs
 
 }
 
-public abstract class _TTLProcessNotify_EventHandler_ : Ixvotix.Vcl._VCLBasicEventHandler_< Ixvotix.TimingLab.ProcessNotify >
+public abstract class _TTLProcessNotify_EventHandler_ : Vcl._VCLBasicEventHandler_< Ixvotix.TimingLab.ProcessNotify >
 {
 	private void Dispatch( object P1, ref bool P2 )
 	{

@@ -89,13 +89,13 @@ namespace Ixvotix.TimingLab
 		[Editor( "Ixvotix.Design.TimingLabBasic.LocalPropertyEditor, Ixvotix.TimingLabBasic.Design", typeof(UITypeEditor))]
 		[Browsable(true)]
 		[Description("Specifies the clock generator priority in full speed mode.")]
-		[DefaultValue(Vcl.ThreadPriority.tpNormal)]
+		[DefaultValue(Vcl.ThreadPriority.Normal)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 		public virtual Vcl.ThreadPriority  Priority
 		{
 			get
 			{
-				return __VCL_Getter_Priority( Vcl.ThreadPriority.tpNormal );
+				return __VCL_Getter_Priority( Vcl.ThreadPriority.Normal );
 			}
 			set
 			{
@@ -153,7 +153,7 @@ namespace Ixvotix.TimingLab
 			int[] EnumsList = new int[ Count ];
 			bool EmptyList = true;
 			EnumsList[ 0 ] = (int)Priority;
-			if( Priority != Vcl.ThreadPriority.tpNormal ) 
+			if( Priority != Vcl.ThreadPriority.Normal ) 
 				EmptyList = false;
 			if( a_InEnums == null ) {
 				if( EmptyList )

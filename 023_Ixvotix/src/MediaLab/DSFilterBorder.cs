@@ -18,11 +18,11 @@ namespace Ixvotix.MediaLab
 			public static void ____ForceInit____()
 			{
 			}
-			private Ixvotix.BasicLab.GPPen __m_VCL_Pen;
+			private Ixvotix.SignalLab.GPPen __m_VCL_Pen;
 			[System.ComponentModel.EditorAttribute("Ixvotix.Design.MediaLabBasic.LocalPropertyEditor, Ixvotix.MediaLabBasic.Design",typeof(System.Drawing.Design.UITypeEditor))]
 			[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 			[System.ComponentModel.Browsable(true)]
-			public virtual Ixvotix.BasicLab.GPPen Pen
+			public virtual Ixvotix.SignalLab.GPPen Pen
 			{
 				get
 				{
@@ -36,7 +36,7 @@ namespace Ixvotix.MediaLab
 					// The old pen is detached first so the name "Pen" is held by only one child at
 					// a time.
 					Remove_VCL_Child(__m_VCL_Pen);
-					__m_VCL_Pen = new Ixvotix.BasicLab.GPPen(this, "Pen", value);
+					__m_VCL_Pen = new Ixvotix.SignalLab.GPPen(this, "Pen", value);
 					// The old pen is disposed only after its replacement exists.
 					VclProperty.DisposeElement(ref m_VCL_TEMP_Pen);
 					value.Dispose();
@@ -54,11 +54,11 @@ namespace Ixvotix.MediaLab
 			{
 				if ((other != null))
 				{
-					__m_VCL_Pen = new Ixvotix.BasicLab.GPPen(this, "Pen", other.Pen);
+					__m_VCL_Pen = new Ixvotix.SignalLab.GPPen(this, "Pen", other.Pen);
 				}
 				else
 				{
-					__m_VCL_Pen = new Ixvotix.BasicLab.GPPen(this, "Pen");
+					__m_VCL_Pen = new Ixvotix.SignalLab.GPPen(this, "Pen");
 				}
 			}
 			public DSFilterBorder() : 
@@ -105,7 +105,7 @@ namespace Ixvotix.MediaLab
 			/// </summary>
 			protected override void __INT_Disposed(bool disposing)
 			{
-				Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.GPPen>(ref __m_VCL_Pen);
+				Vcl.VclProperty.DisposeElement<Ixvotix.SignalLab.GPPen>(ref __m_VCL_Pen);
 				base.__INT_Disposed(disposing);
 			}
 	}

@@ -112,7 +112,7 @@ namespace Ixvotix.MediaLab
 					return __VCL_TMP_Storage__.Color.Get();
 
 				if (Get_Own_Handle() != System.IntPtr.Zero)
-					return Imports.GetFromAlphaColorVCL( Ixvotix.MediaLab.LocalImports.DSFilterConnections.MLDSGraphView_o_TMLDSFilterConnections_o_GetProperty_o_Color(Get_Own_Handle()) );
+					return Vcl.Imports.GetFromAlphaColorVCL( Ixvotix.MediaLab.LocalImports.DSFilterConnections.MLDSGraphView_o_TMLDSFilterConnections_o_GetProperty_o_Color(Get_Own_Handle()) );
 
 				return _default_value_;
 			}

@@ -89,11 +89,11 @@ namespace Ixvotix.MediaLab
 			/// This pen hides the base type's members of the same kind; it is a separate child of
 			/// this object.
 			/// </summary>
-			private Ixvotix.BasicLab.GPPen __m_VCL_Pen;
+			private Ixvotix.SignalLab.GPPen __m_VCL_Pen;
 			[System.ComponentModel.Browsable(true)]
 			[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 			[System.ComponentModel.EditorAttribute("Ixvotix.Design.MediaLabBasic.LocalPropertyEditor, Ixvotix.MediaLabBasic.Design",typeof(System.Drawing.Design.UITypeEditor))]
-			public virtual Ixvotix.BasicLab.GPPen Pen
+			public virtual Ixvotix.SignalLab.GPPen Pen
 			{
 				get
 				{
@@ -104,7 +104,7 @@ namespace Ixvotix.MediaLab
 				{
 					System.IDisposable m_VCL_TEMP_Pen = __m_VCL_Pen;
 					Remove_VCL_Child(__m_VCL_Pen);
-					__m_VCL_Pen = new Ixvotix.BasicLab.GPPen(this, "Pen", value);
+					__m_VCL_Pen = new Ixvotix.SignalLab.GPPen(this, "Pen", value);
 					VclProperty.DisposeElement(ref m_VCL_TEMP_Pen);
 					value.Dispose();
 				}
@@ -148,7 +148,7 @@ namespace Ixvotix.MediaLab
 					return __VCL_TMP_Storage__.Color.Get();
 
 				if (Get_Own_Handle() != System.IntPtr.Zero)
-					return Imports.GetFromAlphaColorVCL( Ixvotix.MediaLab.LocalImports.DSFilterPins.MLDSGraphView_o_TMLDSFilterPins_o_GetProperty_o_Color(Get_Own_Handle()) );
+					return Vcl.Imports.GetFromAlphaColorVCL( Ixvotix.MediaLab.LocalImports.DSFilterPins.MLDSGraphView_o_TMLDSFilterPins_o_GetProperty_o_Color(Get_Own_Handle()) );
 
 				return _default_value_;
 			}
@@ -186,7 +186,7 @@ namespace Ixvotix.MediaLab
 					return __VCL_TMP_Storage__.ConnectedColor.Get();
 
 				if (Get_Own_Handle() != System.IntPtr.Zero)
-					return Imports.GetFromAlphaColorVCL( Ixvotix.MediaLab.LocalImports.DSFilterPins.MLDSGraphView_o_TMLDSFilterPins_o_GetProperty_o_ConnectedColor(Get_Own_Handle()) );
+					return Vcl.Imports.GetFromAlphaColorVCL( Ixvotix.MediaLab.LocalImports.DSFilterPins.MLDSGraphView_o_TMLDSFilterPins_o_GetProperty_o_ConnectedColor(Get_Own_Handle()) );
 
 				return _default_value_;
 			}
@@ -207,7 +207,7 @@ namespace Ixvotix.MediaLab
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				if ((other != null))
 				{
-					__m_VCL_Pen = new Ixvotix.BasicLab.GPPen(this, "Pen", other.Pen);
+					__m_VCL_Pen = new Ixvotix.SignalLab.GPPen(this, "Pen", other.Pen);
 					// Held values of the source are copied one by one, so unset entries stay unset
 					// here too.
 					if( other.__VCL_TMP_Storage__ != null )
@@ -228,7 +228,7 @@ namespace Ixvotix.MediaLab
 				}
 				else
 				{
-					__m_VCL_Pen = new Ixvotix.BasicLab.GPPen(this, "Pen");
+					__m_VCL_Pen = new Ixvotix.SignalLab.GPPen(this, "Pen");
 				}
 			}
 			public DSFilterPins() : 
@@ -274,7 +274,7 @@ namespace Ixvotix.MediaLab
 			}
 			protected override void __INT_Disposed(bool disposing)
 			{
-				Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.GPPen>(ref __m_VCL_Pen);
+				Vcl.VclProperty.DisposeElement<Ixvotix.SignalLab.GPPen>(ref __m_VCL_Pen);
 				base.__INT_Disposed(disposing);
 			}
 	}

@@ -37,9 +37,9 @@ namespace Ixvotix.MediaLabBasic
                 Assembly assembly = System.Reflection.Assembly.GetExecutingAssembly();
                 // The first library is loaded only for its side effect, and its handle is not
                 // kept.
-                Imports.VCL_LoadLibrary( assembly, DelphiPackageName );
+                Vcl.Imports.VCL_LoadLibrary( assembly, DelphiPackageName );
                 // Only this handle is stored, and it is the library named in every import here.
-                _LibraryHandle = Imports.VCL_LoadLibrary( assembly, VSPackageName );
+                _LibraryHandle = Vcl.Imports.VCL_LoadLibrary( assembly, VSPackageName );
             }
 
             return _LibraryHandle;
