@@ -15,7 +15,7 @@ public class ExternalLedElement : Ixvotix.InstrumentLab.ExternalLed
 	/// <summary>
 	/// Specifies the X,Y position of the element.
 	/// </summary>
-	Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+	Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 
 	/* TILExternalLedElement.Size - Specifies the size of the element. */
 	/// <summary>
@@ -45,7 +45,7 @@ public class ExternalLedElement : Ixvotix.InstrumentLab.ExternalLed
 	[System.ComponentModel.Browsable( true )]
 	[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLabDigital.LocalPropertyEditor, Ixvotix.InstrumentLabDigital.Design", typeof( System.Drawing.Design.UITypeEditor ))]
-	public virtual Ixvotix.BasicLab.ElementOffsets Position
+	public virtual Ixvotix.SignalLab.ElementOffsets Position
 	{
 		get
 		{
@@ -57,7 +57,7 @@ public class ExternalLedElement : Ixvotix.InstrumentLab.ExternalLed
 			Remove_VCL_Child( __m_VCL_Position );
 			// The given position is copied into a new owned object, and the object the caller
 			// passed in is disposed.
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 			Vcl.VclProperty.DisposeElement( ref LocalOldValue );
 			((Vcl.VclProperty)value).Dispose();
 		}
@@ -161,7 +161,7 @@ public class ExternalLedElement : Ixvotix.InstrumentLab.ExternalLed
 		System.IDisposable LocalOld;
 		LocalOld = __m_VCL_Position;
 		Remove_VCL_Child( __m_VCL_Position );
-		__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+		__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
 		Vcl.VclProperty.DisposeElement( ref LocalOld );
 		LocalOld = __m_VCL_Size;
 		Remove_VCL_Child( __m_VCL_Size );

@@ -13,7 +13,7 @@ namespace InstrumentLab
       /// Position and Size are owned wrapper objects, replaced and disposed in the same way as the
       /// base properties.
       /// </summary>
-      private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+      private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
       private Ixvotix.BasicLab.Element2DSize __m_VCL_Size;
 
 		/// <summary>
@@ -35,7 +35,7 @@ protected override int GetIntColorType()
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLabDigital.LocalPropertyEditor, Ixvotix.InstrumentLabDigital.Design", typeof(System.Drawing.Design.UITypeEditor))]
 	[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
-	public virtual Ixvotix.BasicLab.ElementOffsets Position
+	public virtual Ixvotix.SignalLab.ElementOffsets Position
 	{
 		get
 		{
@@ -45,7 +45,7 @@ protected override int GetIntColorType()
 		{
    System.IDisposable _tmp = Position;
    Remove_VCL_Child((Vcl.IVclContainer)Position);
-   __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets(this, "Position", value);
+   __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position", value);
    Vcl.VclProperty.DisposeElement<System.IDisposable>(ref _tmp);
    value.Dispose();
 		}
@@ -151,7 +151,7 @@ protected void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
 			}
 			System.IDisposable _tmp = Position;
 			Remove_VCL_Child((Vcl.IVclContainer)Position);
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position");
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position");
 			Vcl.VclProperty.DisposeElement<System.IDisposable>(ref _tmp);
 			System.IDisposable _tmp1 = Size;
 			Remove_VCL_Child((Vcl.IVclContainer)Size);
@@ -168,7 +168,7 @@ protected void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
 	/// </summary>
 	protected override void __INT_Disposed(bool disposing)
 	{
-		Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.ElementOffsets>(ref __m_VCL_Position);
+		Vcl.VclProperty.DisposeElement<Ixvotix.SignalLab.ElementOffsets>(ref __m_VCL_Position);
 		Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.Element2DSize>(ref __m_VCL_Size);
 			base.__INT_Disposed( disposing);
 	}

@@ -146,7 +146,7 @@ public class AnalogGaugeRange : VclCollectionItem
 			return __VCL_TMP_Storage__.Color.Get();
 
 			if(Get_Own_Handle() != System.IntPtr.Zero)
-				return Imports.GetFromAlphaColorVCL(LocalImports.AnalogGaugeRange.ILAnalogInstrument_o_TILAnalogGaugeRange_o_GetProperty_o_Color(Get_Own_Handle()));
+				return Vcl.Imports.GetFromAlphaColorVCL(LocalImports.AnalogGaugeRange.ILAnalogInstrument_o_TILAnalogGaugeRange_o_GetProperty_o_Color(Get_Own_Handle()));
 
 		return _default_value_;
 	}

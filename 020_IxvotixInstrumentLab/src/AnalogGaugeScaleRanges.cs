@@ -164,7 +164,7 @@ public class AnalogGaugeScaleRanges : OptionalInstrumentElement
 			return __VCL_TMP_Storage__.Color.Get();
 
 			if(this.Get_Own_Handle() != System.IntPtr.Zero)
-				return Imports.GetFromAlphaColorVCL(LocalImports.AnalogGaugeScaleRanges.ILAnalogInstrument_o_TILAnalogGaugeScaleRanges_o_GetProperty_o_Color(this.Get_Own_Handle()));
+				return Vcl.Imports.GetFromAlphaColorVCL(LocalImports.AnalogGaugeScaleRanges.ILAnalogInstrument_o_TILAnalogGaugeScaleRanges_o_GetProperty_o_Color(this.Get_Own_Handle()));
 
 		return _default_value_;
 	}

@@ -20,7 +20,7 @@ namespace Ixvotix.InstrumentLab
             // Children are always created, so the getters never return null after construction.
             if ( other != null )
             {
-                __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", other.Position );
+                __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", other.Position );
                 __m_VCL_Bottom = new AnalogGaugeCenterItem( this, "Bottom", other.Bottom );
                 __m_VCL_Top = new AnalogGaugeCenterItem( this, "Top", other.Top );
                 __m_VCL_Shadow = new ElementShadow( this, "Shadow", other.Shadow );
@@ -28,7 +28,7 @@ namespace Ixvotix.InstrumentLab
 
             else
             {
-                __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+                __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
                 __m_VCL_Bottom = new AnalogGaugeCenterItem( this, "Bottom" );
                 __m_VCL_Top = new AnalogGaugeCenterItem( this, "Top" );
                 __m_VCL_Shadow = new ElementShadow( this, "Shadow" );
@@ -80,12 +80,12 @@ namespace Ixvotix.InstrumentLab
         #endregion
         #region Properties
 
-        Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+        Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor) )]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Description( "Specifies the position of the center.")]
-        public virtual Ixvotix.BasicLab.ElementOffsets Position
+        public virtual Ixvotix.SignalLab.ElementOffsets Position
         {
             get	{ return __m_VCL_Position; }
             set	
@@ -97,7 +97,7 @@ namespace Ixvotix.InstrumentLab
               Remove_VCL_Child( __m_VCL_Position );
               // The stored object is a new copy parented to this instance, never the caller's
               // object.
-              __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+              __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
               // Release the old child only after the field already points at its replacement.
               Vcl.VclProperty.DisposeElement( ref _DestroyObject );
               // The assigned object is consumed and must not be used by the caller afterwards.

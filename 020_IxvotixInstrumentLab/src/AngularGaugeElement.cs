@@ -19,7 +19,7 @@ namespace Ixvotix.InstrumentLab
     [System.ComponentModel.TypeConverterAttribute( typeof( Vcl.VCLCopmonentConverter ) )]
 	public class AngularGaugeElement : BasicAngularGaugeElement
 	{
-		Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+		Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 		Ixvotix.BasicLab.Element2DSize __m_VCL_Size;
 
 		static AngularGaugeElement()
@@ -43,11 +43,11 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
 		[Browsable(true)]
 		[Description("Specifies the X,Y position of the element.")]
-		public virtual Ixvotix.BasicLab.ElementOffsets Position
+		public virtual Ixvotix.SignalLab.ElementOffsets Position
 		{
 			get
 			{
-				return (Ixvotix.BasicLab.ElementOffsets)__m_VCL_Position;
+				return (Ixvotix.SignalLab.ElementOffsets)__m_VCL_Position;
 			}
 
 			set
@@ -58,7 +58,7 @@ namespace Ixvotix.InstrumentLab
 				Remove_VCL_Child( __m_VCL_Position );
 				// The new wrapper copies from the incoming value, so the incoming object is no
 				// longer needed and is disposed below.
-				__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+				__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 				VclProperty.DisposeElement<IDisposable>( ref FOld );
 				((VclProperty)value).Dispose();
 			}
@@ -157,7 +157,7 @@ namespace Ixvotix.InstrumentLab
 
 		private static IntPtr _LoadVCLLibrary_()
 		{
-			return LPClasses.Package.Get_Package();
+			return Package.Get_Package();
 		}
 
 		/// <summary>
@@ -183,7 +183,7 @@ fInInit = t__fInInit;
 			// are detached and disposed.
 			IDisposable Old_Position = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
 			VclProperty.DisposeElement<IDisposable>( ref Old_Position );
 
 			IDisposable Old_Size = __m_VCL_Size;
@@ -202,7 +202,7 @@ fInInit = t__fInInit;
 		/// </summary>
 		protected override void __INT_Disposed(bool disposing)
 		{
-			VclProperty.DisposeElement<Ixvotix.BasicLab.ElementOffsets>( ref __m_VCL_Position );
+			VclProperty.DisposeElement<Ixvotix.SignalLab.ElementOffsets>( ref __m_VCL_Position );
 			VclProperty.DisposeElement<Ixvotix.BasicLab.Element2DSize>( ref __m_VCL_Size );
 			base.__INT_Disposed( disposing );
 		}

@@ -71,7 +71,7 @@ namespace Ixvotix.InstrumentLab
 			// disposed afterwards and must not be reused.
 			set
 			{
-				var _loc_2 = __m_VCL_Range;
+				System.IDisposable _loc_2 = __m_VCL_Range;
 				Remove_VCL_Child(__m_VCL_Range);
 				__m_VCL_Range = new GaugeHandMinMax(this, "Range", value);
 				VclProperty.DisposeElement<System.IDisposable>(ref _loc_2);
@@ -180,7 +180,7 @@ namespace Ixvotix.InstrumentLab
     protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )
   	{
       base._VCL_InitializeDefaults( FormInitSection, true );
-      var _loc_1 = __m_VCL_Range;
+      System.IDisposable _loc_1 = __m_VCL_Range;
       Remove_VCL_Child(__m_VCL_Range);
       __m_VCL_Range = new GaugeHandMinMax(this, "Range");
       VclProperty.DisposeElement<System.IDisposable>(ref _loc_1);

@@ -11,7 +11,7 @@ namespace Ixvotix.InstrumentLab
 	/// </summary>
 	[ToolboxItem(false)]
 	[Description("Basic scale properties class.")]
-	public class BasicScale: Ixvotix.BasicLab.ControlElement
+	public class BasicScale: Ixvotix.SignalLab.ControlElement
 	{
 		private ScalePrecision __m_VCL_Precision;
 

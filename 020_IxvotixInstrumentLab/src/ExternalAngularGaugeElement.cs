@@ -321,7 +321,7 @@ namespace Ixvotix.InstrumentLab
 
 		private static IntPtr _LoadVCLLibrary_()
 		{
-			return LPClasses.Package.Get_Package();
+			return Package.Get_Package();
 		}
 
 		protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened)

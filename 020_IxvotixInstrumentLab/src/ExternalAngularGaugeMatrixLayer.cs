@@ -94,7 +94,7 @@ namespace Ixvotix.InstrumentLab
 
 		private static IntPtr _LoadVCLLibrary_()
 		{
-			return LPClasses.Package.Get_Package();
+			return Package.Get_Package();
 		}
 
 		/// <summary>

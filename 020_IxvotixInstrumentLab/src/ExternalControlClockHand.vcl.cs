@@ -144,7 +144,7 @@ namespace Ixvotix.InstrumentLab
 
 			// Imports.GetFromAlphaColorVCL converts the packed native uint back into a Color.
 			if( Get_Own_Handle() != IntPtr.Zero )
-				return Imports.GetFromAlphaColorVCL(Ixvotix.InstrumentLab.LocalImports.ExternalControlClockHand.ILAnalogClock_o_TILExternalControlClockHand_o_GetProperty_o_SelectedColor( Get_Own_Handle() ));
+				return Vcl.Imports.GetFromAlphaColorVCL(Ixvotix.InstrumentLab.LocalImports.ExternalControlClockHand.ILAnalogClock_o_TILExternalControlClockHand_o_GetProperty_o_SelectedColor( Get_Own_Handle() ));
 
 			return _default_value_;
 		}
@@ -187,7 +187,7 @@ namespace Ixvotix.InstrumentLab
 					return __VCL_TMP_Storage__.MouseOverColor.Get();
 
 			if( Get_Own_Handle() != IntPtr.Zero )
-				return Imports.GetFromAlphaColorVCL(Ixvotix.InstrumentLab.LocalImports.ExternalControlClockHand.ILAnalogClock_o_TILExternalControlClockHand_o_GetProperty_o_MouseOverColor( Get_Own_Handle() ));
+				return Vcl.Imports.GetFromAlphaColorVCL(Ixvotix.InstrumentLab.LocalImports.ExternalControlClockHand.ILAnalogClock_o_TILExternalControlClockHand_o_GetProperty_o_MouseOverColor( Get_Own_Handle() ));
 
 			return _default_value_;
 		}
@@ -230,7 +230,7 @@ namespace Ixvotix.InstrumentLab
 					return __VCL_TMP_Storage__.SelectedMouseOverColor.Get();
 
 			if( Get_Own_Handle() != IntPtr.Zero )
-				return Imports.GetFromAlphaColorVCL(Ixvotix.InstrumentLab.LocalImports.ExternalControlClockHand.ILAnalogClock_o_TILExternalControlClockHand_o_GetProperty_o_SelectedMouseOverColor( Get_Own_Handle() ));
+				return Vcl.Imports.GetFromAlphaColorVCL(Ixvotix.InstrumentLab.LocalImports.ExternalControlClockHand.ILAnalogClock_o_TILExternalControlClockHand_o_GetProperty_o_SelectedMouseOverColor( Get_Own_Handle() ));
 
 			return _default_value_;
 		}

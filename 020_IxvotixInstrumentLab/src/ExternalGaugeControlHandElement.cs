@@ -259,7 +259,7 @@ namespace Ixvotix.InstrumentLab.LocalImports
 		internal class __t_VCL_OnChange : Ixvotix.BasicLab._TSLRealRangedNotifyEvent_EventHandler_
 		{
 			[System.Runtime.InteropServices.DllImport( "VSInstrumentLabPkg260.bpl", EntryPoint="ILAngularGauge_o_TILExternalGaugeControlHandElement_o_SetProperty_o_OnChange", SetLastError = true )]
-			private static extern System.IntPtr ILAngularGauge_o_TILExternalGaugeControlHandElement_o_SetProperty_o_OnChange( System.IntPtr _Instance, _TSLRealRangedNotifyEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance );
+			private static extern System.IntPtr ILAngularGauge_o_TILExternalGaugeControlHandElement_o_SetProperty_o_OnChange( System.IntPtr _Instance, Ixvotix.BasicLab._TSLRealRangedNotifyEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance );
 			[System.Runtime.InteropServices.DllImport( "VSInstrumentLabPkg260.bpl", EntryPoint="ILAngularGauge_o_TILExternalGaugeControlHandElement_o_ClearProperty_o_OnChange", SetLastError = true )]
 			private static extern void ILAngularGauge_o_TILExternalGaugeControlHandElement_o_ClearProperty_o_OnChange( System.IntPtr _Instance );
 			

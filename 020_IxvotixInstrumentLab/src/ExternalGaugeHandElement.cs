@@ -59,7 +59,7 @@ namespace Ixvotix.InstrumentLab
 
 			set
 			{
-				var _loc_2 = __m_VCL_Hand;
+				System.IDisposable _loc_2 = __m_VCL_Hand;
 				Remove_VCL_Child(__m_VCL_Hand);
 				__m_VCL_Hand = new AngularGaugeHand(this, "Hand", value);
 				VclProperty.DisposeElement<System.IDisposable>(ref _loc_2);
@@ -174,7 +174,7 @@ namespace Ixvotix.InstrumentLab
       VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
       __m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin");
       OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_InputPin);
-      var _loc_1 = __m_VCL_Hand;
+      System.IDisposable _loc_1 = __m_VCL_Hand;
       Remove_VCL_Child(__m_VCL_Hand);
       __m_VCL_Hand = new AngularGaugeHand(this, "Hand");
       VclProperty.DisposeElement<System.IDisposable>(ref _loc_1);

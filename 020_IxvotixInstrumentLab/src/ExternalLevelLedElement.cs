@@ -21,12 +21,12 @@ namespace Ixvotix.InstrumentLab
 		{
 		}
 
-        private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+        private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.Description("Specifies the X,Y position of the element.")]
-		public virtual Ixvotix.BasicLab.ElementOffsets Position
+		public virtual Ixvotix.SignalLab.ElementOffsets Position
 		{
 			get
 			{
@@ -39,7 +39,7 @@ namespace Ixvotix.InstrumentLab
 				// assigned value is disposed once copied, so it must not be reused.
 				System.IDisposable oldPosition = __m_VCL_Position;
 				Remove_VCL_Child( __m_VCL_Position );
-				__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+				__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 				Vcl.VclProperty.DisposeElement(ref oldPosition);
 				((Vcl.VclProperty)value).Dispose();
 		
@@ -158,7 +158,7 @@ namespace Ixvotix.InstrumentLab
 			// instance.
 			System.IDisposable oldPosition = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position");
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position");
 			Vcl.VclProperty.DisposeElement(ref oldPosition);
 
 			System.IDisposable oldSize = __m_VCL_Size;

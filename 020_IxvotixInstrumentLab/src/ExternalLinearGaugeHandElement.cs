@@ -525,7 +525,7 @@ namespace Ixvotix.InstrumentLab
 		[DefaultValue(null)]
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-		public override Vcl.VclBinaryData InternalData { get { return __VCL_Getter_InternalData( null ); } set { __VCL_SetBinaryDataProperty( value ); } }
+		public override Vcl.VclBinaryData InternalData { get { return base.InternalData; } set { __VCL_SetBinaryDataProperty( value ); } }
 		/// <summary>
 		/// Layout is Mode in slot 0, followed by the base class's enums. For example, base [3, 5]
 		/// gives [Mode, 3, 5]. When the base has none and Mode is the default Max, null is returned

@@ -31,12 +31,12 @@ public class ExternalMatrixDisplayElement : MatrixDisplay
     /// Position and Size wrap child elements that belong to this component; each setter replaces
     /// the wrapper rather than mutating it.
     /// </summary>
-    BasicLab.ElementOffsets __m_VCL_Position;
+    SignalLab.ElementOffsets __m_VCL_Position;
     [Description( "Specifies the X,Y position of the element." )]
     [DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
     [Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
     [Browsable( true )]
-    virtual public BasicLab.ElementOffsets Position
+    virtual public SignalLab.ElementOffsets Position
     {
         get
         {
@@ -49,7 +49,7 @@ public class ExternalMatrixDisplayElement : MatrixDisplay
         {
             System.IDisposable OldPosition = __m_VCL_Position;
             Remove_VCL_Child(__m_VCL_Position);
-            __m_VCL_Position = new BasicLab.ElementOffsets(this, "Position",value);
+            __m_VCL_Position = new SignalLab.ElementOffsets(this, "Position",value);
             Vcl.VclProperty.DisposeElement( ref OldPosition );
             value.Dispose();
         }
@@ -158,7 +158,7 @@ public class ExternalMatrixDisplayElement : MatrixDisplay
       };
       Vcl.VclProperty.DisposeElement( ref __m_VCL_Position );
       Remove_VCL_Child(__m_VCL_Position);
-      __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets(this, "Position");
+      __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position");
       Vcl.VclProperty.DisposeElement( ref __m_VCL_Size );
       Remove_VCL_Child(__m_VCL_Size);
       __m_VCL_Size = new Ixvotix.BasicLab.Element2DSize(this, "Size");

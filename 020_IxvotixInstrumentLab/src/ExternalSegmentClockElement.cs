@@ -35,12 +35,12 @@ namespace Ixvotix.InstrumentLab
 		/// Wrapper owned by this element. The setter replaces it and never keeps the caller's
 		/// object.
 		/// </summary>
-		private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+		private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.Description("Specifies the X,Y position of the element.")]
-		public virtual Ixvotix.BasicLab.ElementOffsets Position { get {
+		public virtual Ixvotix.SignalLab.ElementOffsets Position { get {
 			return __m_VCL_Position;
 		} 
 		
@@ -48,7 +48,7 @@ namespace Ixvotix.InstrumentLab
 			// The old wrapper is detached from the child list first and disposed only after its
 			// replacement exists. The caller's object is then disposed, so it must not be used
 			// after the assignment.
-			System.IDisposable old_value = __m_VCL_Position; Remove_VCL_Child( __m_VCL_Position ); __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets(this, "Position", value);
+			System.IDisposable old_value = __m_VCL_Position; Remove_VCL_Child( __m_VCL_Position ); __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position", value);
 			Vcl.VclProperty.DisposeElement( ref old_value );
 			value.Dispose();
 		} 
@@ -130,7 +130,7 @@ namespace Ixvotix.InstrumentLab
 		{
 		}
 		private static IntPtr _LoadVCLLibrary_() {
-			return Vcl.Package.Get_Package();
+			return Package.Get_Package();
 		}
 		/// <summary>
 		/// Opened true means a derived class has already opened its own native type. This class
@@ -149,7 +149,7 @@ namespace Ixvotix.InstrumentLab
 			}
 			// Wrappers are rebuilt after base initialisation so they bind to the element's current
 			// state. Each old wrapper is disposed and detached before its replacement is created.
-			Vcl.VclProperty.DisposeElement( ref __m_VCL_Position ); Remove_VCL_Child( __m_VCL_Position ); __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets(this, "Position");
+			Vcl.VclProperty.DisposeElement( ref __m_VCL_Position ); Remove_VCL_Child( __m_VCL_Position ); __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position");
 			Vcl.VclProperty.DisposeElement( ref __m_VCL_Size ); Remove_VCL_Child( __m_VCL_Size ); __m_VCL_Size = new Ixvotix.BasicLab.Element2DSize(this, "Size");
 		}
 		/// <summary>

@@ -58,7 +58,7 @@ namespace Ixvotix.InstrumentLab
 		{
 		}
 		private static IntPtr _LoadVCLLibrary_() {
-			return Vcl.Package.Get_Package();
+			return Package.Get_Package();
 		}
 		/// <summary>
 		/// This hides the element's method. Passing Opened true to the base keeps the element from

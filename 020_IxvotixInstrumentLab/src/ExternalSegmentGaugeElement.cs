@@ -72,12 +72,12 @@ namespace Ixvotix.InstrumentLab
       return 2;
     }
 
-    Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+    Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
     [System.ComponentModel.Browsable( true )]
     [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
     [System.ComponentModel.Description( "Specifies the X,Y position of the element." )]
     [System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-    public virtual Ixvotix.BasicLab.ElementOffsets Position
+    public virtual Ixvotix.SignalLab.ElementOffsets Position
     {
       get
       {
@@ -90,7 +90,7 @@ namespace Ixvotix.InstrumentLab
         // instance.
         System.IDisposable VCL_DisposableVariableOld = __m_VCL_Position;
         Remove_VCL_Child( __m_VCL_Position );
-        __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+        __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
         Vcl.VclProperty.DisposeElement<System.IDisposable>( ref VCL_DisposableVariableOld );
         (value as Vcl.VclProperty).Dispose ();
       }
@@ -150,7 +150,7 @@ namespace Ixvotix.InstrumentLab
     static private IntPtr _LoadVCLLibrary_()
     {
       return 
-        Vcl
+        Ixvotix.InstrumentLab
         .Package
         .Get_Package();
     }
@@ -174,7 +174,7 @@ namespace Ixvotix.InstrumentLab
       }
       { System.IDisposable VCL_DisposableVariableOld = __m_VCL_Position;
         Remove_VCL_Child( __m_VCL_Position );
-        __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+        __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
         Vcl.VclProperty.DisposeElement<System.IDisposable>( ref VCL_DisposableVariableOld ); }
       { System.IDisposable VCL_DisposableVariableOld = __m_VCL_Size;
         Remove_VCL_Child( __m_VCL_Size );
@@ -192,7 +192,7 @@ namespace Ixvotix.InstrumentLab
     /// </summary>
     protected override void __INT_Disposed( bool disposing )
     {
-      Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.ElementOffsets>( ref __m_VCL_Position );
+      Vcl.VclProperty.DisposeElement<Ixvotix.SignalLab.ElementOffsets>( ref __m_VCL_Position );
       Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.Element2DSize>( ref __m_VCL_Size );
       base.__INT_Disposed( disposing );
     }

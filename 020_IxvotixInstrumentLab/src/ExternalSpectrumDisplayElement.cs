@@ -14,7 +14,7 @@ namespace Ixvotix.InstrumentLab
         /// Wrapper for the native Position value. The setter and initialization replace it rather
         /// than change it in place.
         /// </summary>
-        private global::Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+        private global::Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
         private global::Ixvotix.BasicLab.Element2DSize __m_VCL_Size;
         static ExternalSpectrumDisplayElement()
         {
@@ -34,7 +34,7 @@ namespace Ixvotix.InstrumentLab
         [global::System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(global::System.Drawing.Design.UITypeEditor))]
         [global::System.ComponentModel.Description("Specifies the X,Y position of the element.")]
         [global::System.ComponentModel.Browsable(true)]
-        public virtual global::Ixvotix.BasicLab.ElementOffsets Position
+        public virtual global::Ixvotix.SignalLab.ElementOffsets Position
         {
             get
             {
@@ -50,7 +50,7 @@ namespace Ixvotix.InstrumentLab
                 Remove_VCL_Child(__m_VCL_Position);
                 // The new wrapper takes its values from value, and value is then disposed. A
                 // caller must not use the object it assigned after the assignment.
-                __m_VCL_Position = new global::Ixvotix.BasicLab.ElementOffsets(this, "Position", value);
+                __m_VCL_Position = new global::Ixvotix.SignalLab.ElementOffsets(this, "Position", value);
                 global::Vcl.VclProperty.DisposeElement(ref _LocalVar_);
                 value.Dispose();
             }
@@ -160,7 +160,7 @@ namespace Ixvotix.InstrumentLab
             // bind to it. Any earlier wrappers are detached and disposed.
             global::System.IDisposable _LocalVar_ = __m_VCL_Position;
             Remove_VCL_Child(__m_VCL_Position);
-            __m_VCL_Position = new global::Ixvotix.BasicLab.ElementOffsets(this, "Position");
+            __m_VCL_Position = new global::Ixvotix.SignalLab.ElementOffsets(this, "Position");
             global::Vcl.VclProperty.DisposeElement(ref _LocalVar_);
             _LocalVar_ = __m_VCL_Size;
             Remove_VCL_Child(__m_VCL_Size);

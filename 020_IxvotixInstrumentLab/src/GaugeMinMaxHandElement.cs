@@ -82,7 +82,7 @@ namespace Ixvotix.InstrumentLab
 
 			set
 			{
-				var _loc_2 = __m_VCL_Hand;
+				System.IDisposable _loc_2 = __m_VCL_Hand;
 				Remove_VCL_Child(__m_VCL_Hand);
 				// The new hand is built from the passed value, then the old wrapper and the passed
 				// value are both disposed, so the caller's instance must not be used after
@@ -106,7 +106,7 @@ namespace Ixvotix.InstrumentLab
 
 			set
 			{
-				var _loc_2 = __m_VCL_AutoReset;
+				System.IDisposable _loc_2 = __m_VCL_AutoReset;
 				Remove_VCL_Child(__m_VCL_AutoReset);
 				// Same ownership rule as Hand: the assigned value is copied into a new child and
 				// then disposed.
@@ -305,11 +305,11 @@ namespace Ixvotix.InstrumentLab
           OpenVcl( "TILGaugeMinMaxHandElement", FormInitSection, ( m_FromDesignMode || ( m_InUpdate == 0 )), true );
 
       base._VCL_InitializeDefaults( FormInitSection, true );
-      var _loc_1 = __m_VCL_Hand;
+      System.IDisposable _loc_1 = __m_VCL_Hand;
       Remove_VCL_Child(__m_VCL_Hand);
       __m_VCL_Hand = new AngularGaugeHand(this, "Hand");
       VclProperty.DisposeElement<System.IDisposable>(ref _loc_1);
-      var _loc_2 = __m_VCL_AutoReset;
+      System.IDisposable _loc_2 = __m_VCL_AutoReset;
       Remove_VCL_Child(__m_VCL_AutoReset);
       __m_VCL_AutoReset = new GaugeMinMaxAutoReset(this, "AutoReset");
       VclProperty.DisposeElement<System.IDisposable>(ref _loc_2);

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Design;
 using Ixvotix.BasicLab;
+using ElementOffsets = Ixvotix.SignalLab.ElementOffsets;
 using Vcl;
 
 
@@ -18,7 +19,7 @@ namespace Ixvotix.InstrumentLab
 [TypeConverter(typeof(VCLCopmonentConverter))]
 public class AnalogClockElement : Ixvotix.InstrumentLab.BasicAnalogClockElement
 {
-	private Ixvotix.BasicLab.ElementOffsets Fm_VCL_Position;
+	private Ixvotix.SignalLab.ElementOffsets Fm_VCL_Position;
 	private Ixvotix.BasicLab.Element2DSize Fm_VCL_Size;
 
 static AnalogClockElement()

@@ -1,6 +1,7 @@
 using System;
 using Vcl;
 using Ixvotix.BasicLab;
+using ControlElement = Ixvotix.SignalLab.ControlElement;
 using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;

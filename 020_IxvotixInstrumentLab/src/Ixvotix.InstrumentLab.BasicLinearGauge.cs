@@ -302,7 +302,7 @@ namespace Ixvotix.InstrumentLab
 			if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Color.IsAssigned() ) return __VCL_TMP_Storage__.Color.Get() ;
 			if( Get_Own_Handle() != IntPtr.Zero ) 
 			{ 
-				return Imports.GetFromAlphaColorVCL( Ixvotix.InstrumentLab.LocalImports.BasicLinearGauge.ILLinearGauge_o_TILBasicLinearGauge_o_GetProperty_o_Color( Get_Own_Handle() ) ); 
+				return Vcl.Imports.GetFromAlphaColorVCL( Ixvotix.InstrumentLab.LocalImports.BasicLinearGauge.ILLinearGauge_o_TILBasicLinearGauge_o_GetProperty_o_Color( Get_Own_Handle() ) ); 
 			}
 			// With neither storage nor handle, the caller's default is returned, matching the
 			// DefaultValue attribute.

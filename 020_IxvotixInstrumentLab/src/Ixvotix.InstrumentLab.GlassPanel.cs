@@ -190,15 +190,15 @@ namespace Ixvotix.InstrumentLab
 				OpenVcl( "TILGlassPanel", FormInitSection, m_FromDesignMode || m_InUpdate == 0 );
 			base._VCL_InitializeDefaults( FormInitSection, true );
 			
-			if( VCL_Handle != IntPtr.Zero)
+			if( Get_VCL_Handle() != IntPtr.Zero)
 			{
 				// The fInInit flag is saved and restored because setting BackColor and Size may
 				// change it.
 				bool fInInit_prev = fInInit;
-				int color = Imports.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
+				int color = Vcl.Imports.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
 				// BackColor is seeded from the native Color so managed and native agree from the
 				// start; the default size is 200 by 140.
-				this.BackColor = Imports.GetFromColorVCL( color );
+				this.BackColor = Vcl.Imports.GetFromColorVCL( color );
 				{ this.Size = new System.Drawing.Size(200, 140); };
 				fInInit = fInInit_prev;
 			};

@@ -26,13 +26,13 @@ namespace Ixvotix.InstrumentLab
 		/// This Size hides the Control.Size from the base; the element's size lives in the native
 		/// element, not in the control bounds.
 		/// </summary>
-		BasicLab.ElementOffsets				__m_VCL_Position;
+		SignalLab.ElementOffsets				__m_VCL_Position;
 		
 		[Description("Specifies the X,Y position of the element.")]
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design",typeof( UITypeEditor ))]
 		[Browsable(true)]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
-		public virtual BasicLab.ElementOffsets Position { 
+		public virtual SignalLab.ElementOffsets Position { 
 			get
 			{
 				return __m_VCL_Position;
@@ -43,7 +43,7 @@ namespace Ixvotix.InstrumentLab
 			    // the assigned value, and the assigned value is then disposed.
 			    IDisposable VCL_p_a = __m_VCL_Position;
 				Remove_VCL_Child( __m_VCL_Position );
-				__m_VCL_Position = new BasicLab.ElementOffsets( this, "Position", value );
+				__m_VCL_Position = new SignalLab.ElementOffsets( this, "Position", value );
 				VclProperty.DisposeElement( ref VCL_p_a );
 				value.Dispose();
 			}
@@ -128,7 +128,7 @@ namespace Ixvotix.InstrumentLab
 
 			IDisposable VCL_p_a = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
-			__m_VCL_Position = new BasicLab.ElementOffsets( this, "Position" );
+			__m_VCL_Position = new SignalLab.ElementOffsets( this, "Position" );
 			VclProperty.DisposeElement( ref VCL_p_a );
 
 			IDisposable VCL_p_b = __m_VCL_Size;
@@ -148,7 +148,7 @@ namespace Ixvotix.InstrumentLab
 		/// </summary>
 		protected override void __INT_Disposed( bool disposing )
 		{
-			  VclProperty.DisposeElement<BasicLab.ElementOffsets>( ref __m_VCL_Position );  
+			  VclProperty.DisposeElement<SignalLab.ElementOffsets>( ref __m_VCL_Position );  
   
 			  VclProperty.DisposeElement<BasicLab.Element2DSize>( ref __m_VCL_Size );  
   

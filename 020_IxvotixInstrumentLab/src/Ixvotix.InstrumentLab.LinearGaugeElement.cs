@@ -21,12 +21,12 @@ namespace Ixvotix.InstrumentLab
 			return 2;
 		}
 		
-		private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+		private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.Description(@"Specifies the X,Y position of the element.")]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-		public virtual Ixvotix.BasicLab.ElementOffsets Position
+		public virtual Ixvotix.SignalLab.ElementOffsets Position
 		{
 			get
 			{
@@ -39,7 +39,7 @@ namespace Ixvotix.InstrumentLab
 				// disposed last because its contents were taken by the constructor.
 				System.IDisposable FreeOld = __m_VCL_Position;
 				Remove_VCL_Child( __m_VCL_Position );
-				__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+				__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 				Vcl.VclProperty.DisposeElement<System.IDisposable>( ref FreeOld );
 				value.Dispose();
 			}
@@ -145,7 +145,7 @@ namespace Ixvotix.InstrumentLab
 			// an initial value, so earlier managed settings are not carried over.
 			System.IDisposable FreeOld_0 = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
 			Vcl.VclProperty.DisposeElement<System.IDisposable>( ref FreeOld_0 );
 			System.IDisposable FreeOld_1 = __m_VCL_Size;
 			Remove_VCL_Child( __m_VCL_Size );

@@ -29,7 +29,7 @@ namespace Ixvotix.InstrumentLab
 		/// <summary>
 		/// Owned child object, rebuilt in _VCL_InitializeDefaults and released in __INT_Disposed.
 		/// </summary>
-		Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+		Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 
 		/// <summary>
 		/// Specifies the X,Y position of the element.
@@ -38,7 +38,7 @@ namespace Ixvotix.InstrumentLab
 		[System.ComponentModel.Description( "Specifies the X,Y position of the element." )]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.Browsable( true )]
-		public virtual Ixvotix.BasicLab.ElementOffsets Position
+		public virtual Ixvotix.SignalLab.ElementOffsets Position
 		{
 			get{ return __m_VCL_Position; }
 			set
@@ -48,7 +48,7 @@ namespace Ixvotix.InstrumentLab
 					// value, then dispose the old object and the value.
 					System.IDisposable VCL_InVar_0 = __m_VCL_Position;
 					this.Remove_VCL_Child( __m_VCL_Position );
-					__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+					__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 					Vcl.VclProperty.DisposeElement( ref VCL_InVar_0 );
 					System.IDisposable VCL_InVar_1 = value;
 					VCL_InVar_1.Dispose();
@@ -167,7 +167,7 @@ namespace Ixvotix.InstrumentLab
 
 			System.IDisposable VCL_InVar_1 = __m_VCL_Position;
 			this.Remove_VCL_Child(__m_VCL_Position);
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets(this, "Position");
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position");
 			Vcl.VclProperty.DisposeElement( ref VCL_InVar_1 );
 			System.IDisposable VCL_InVar_2 = __m_VCL_Size;
 			this.Remove_VCL_Child(__m_VCL_Size);

@@ -155,7 +155,7 @@ public class Thermometer : Ixvotix.InstrumentLab.ExternalThermometer
 	
 	bool	tmpfInInit;
 	
-		if( VCL_Handle != System.IntPtr.Zero ) 
+		if( Get_VCL_Handle() != System.IntPtr.Zero ) 
 		{
 			tmpfInInit = fInInit;
 			fInInit = tmpfInInit;

@@ -28,12 +28,12 @@ public class ThermometerElement : Ixvotix.InstrumentLab.BasicThermometerElement
   
    	#region Properties 
    
-   Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+   Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
   [BrowsableAttribute( true)]
   [EditorAttribute( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof( System.Drawing.Design.UITypeEditor ))]
   [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
   [DescriptionAttribute( "Specifies the X,Y position of the element.") ]
-  public virtual Ixvotix.BasicLab.ElementOffsets Position
+  public virtual Ixvotix.SignalLab.ElementOffsets Position
   {
 	get { return __m_VCL_Position; }
 	set
@@ -45,7 +45,7 @@ public class ThermometerElement : Ixvotix.InstrumentLab.BasicThermometerElement
 	Remove_VCL_Child( __m_VCL_Position );
 		// Copies the passed offsets into a new owned wrapper; the caller's object is disposed
 		// afterwards and must not be reused.
-		__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+		__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 		VclProperty.DisposeElement( ref _DisposeTemp );
 		((VclProperty)value).Dispose();
 		
@@ -148,7 +148,7 @@ public class ThermometerElement : Ixvotix.InstrumentLab.BasicThermometerElement
 	
 	bool	tmpfInInit;
 	
-		if( VCL_Handle != System.IntPtr.Zero ) 
+		if( Get_VCL_Handle() != System.IntPtr.Zero ) 
 		{
 			tmpfInInit = fInInit;
 			fInInit = tmpfInInit;
@@ -158,7 +158,7 @@ public class ThermometerElement : Ixvotix.InstrumentLab.BasicThermometerElement
 		// Each wrapper is replaced before the old one is disposed, Position first, then Size.
 		_DisposeTemp = __m_VCL_Position;
 		Remove_VCL_Child( __m_VCL_Position );
-		__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+		__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
 		VclProperty.DisposeElement( ref _DisposeTemp );
 	
 		_DisposeTemp = __m_VCL_Size;

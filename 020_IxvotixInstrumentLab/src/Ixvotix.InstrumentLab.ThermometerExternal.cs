@@ -6,24 +6,6 @@ using System.Runtime.InteropServices;
 
 namespace Ixvotix.InstrumentLab                           
 {
-namespace LocalImports
-{
-	static class ExternalThermometer
-	{
-		[DllImport( "VSInstrumentLabPkg260.bpl" , SetLastError = true)]
-		public static extern void ILThermometer_o_TILExternalThermometer_o_SetProperty_o_Value(IntPtr _Instance, double _Value);
-		[DllImport( "VSInstrumentLabPkg260.bpl" , SetLastError = true)]
-		public static extern double ILThermometer_o_TILExternalThermometer_o_GetProperty_o_Value(IntPtr _Instance);
-		[DllImport( "VSInstrumentLabPkg260.bpl" , SetLastError = true)]
-		public static extern void ILThermometer_o_TILExternalThermometer_o_SetProperty_o_Min(IntPtr _Instance, double _Value);
-		[DllImport( "VSInstrumentLabPkg260.bpl" , SetLastError = true)]
-		public static extern double ILThermometer_o_TILExternalThermometer_o_GetProperty_o_Min(IntPtr _Instance);
-		[DllImport( "VSInstrumentLabPkg260.bpl" , SetLastError = true)]
-		public static extern void ILThermometer_o_TILExternalThermometer_o_SetProperty_o_Max(IntPtr _Instance, double _Value);
-		[DllImport( "VSInstrumentLabPkg260.bpl" , SetLastError = true)]
-		public static extern double ILThermometer_o_TILExternalThermometer_o_GetProperty_o_Max(IntPtr _Instance);
-	}
-}
 
     [System.ComponentModel.ToolboxItem(false)]
 	[System.ComponentModel.Description( "Abstract base class for external thermometer components." )]

@@ -98,7 +98,7 @@ public class ThermometerLayer : Ixvotix.InstrumentLab.ExternalThermometer
 	
 	bool	tmpfInInit;
 	
-		if( VCL_Handle != System.IntPtr.Zero ) 
+		if( Get_VCL_Handle() != System.IntPtr.Zero ) 
 		{
 			tmpfInInit = fInInit;
 			fInInit = tmpfInInit;

@@ -190,7 +190,7 @@ namespace Ixvotix.InstrumentLab
 				// The fInInit flag is saved and restored around the TabStop assignment, so copying
 				// the native value does not change the initialization state.
 				bool LOldInInit = fInInit;
-				this.TabStop = ( Imports.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "TabStop" ) != 0 );
+				this.TabStop = ( Vcl.Imports.VCL_GetIntegerProperty( this.Get_VCL_Handle(), "TabStop" ) != 0 );
 				fInInit = LOldInInit;
 			}
 			// The background wrapper is recreated on every initialization; the old one is removed

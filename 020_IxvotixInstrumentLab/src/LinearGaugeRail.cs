@@ -78,7 +78,7 @@ public class LinearGaugeRail : Ixvotix.BasicLab.BasicControlProperty
         [global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
         [global::System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(global::System.Drawing.Design.UITypeEditor))]
         [global::System.ComponentModel.Description( "Specifies the position of the rail." )]
-        public virtual Ixvotix.BasicLab.ElementOffsets Position
+        public virtual Ixvotix.SignalLab.ElementOffsets Position
         {
             get
             {
@@ -91,14 +91,14 @@ public class LinearGaugeRail : Ixvotix.BasicLab.BasicControlProperty
 				// The old child is held here so it can be disposed after its replacement exists.
 				global::System.IDisposable VCL_NewChild = __m_VCL_Position;
                 Remove_VCL_Child(__m_VCL_Position);
-                __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value);
+                __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value);
 				Vcl.VclProperty.DisposeElement<global::System.IDisposable >(ref VCL_NewChild );
                 // value is copied into the new child and then disposed, so this setter takes
                 // ownership of it.
                 value.Dispose();
             }
         }
-        private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+        private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
         [global::System.ComponentModel.Browsable( true )]
         [global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
         [global::System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(global::System.Drawing.Design.UITypeEditor))]
@@ -244,7 +244,7 @@ public class LinearGaugeRail : Ixvotix.BasicLab.BasicControlProperty
         {
             // The children are created before Visible and Color are copied, whatever storage state
             // other is in.
-            __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", other.Position);
+            __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", other.Position);
             __m_VCL_Width = new Ixvotix.BasicLab.ElementSize( this, "Width", other.Width);
             __m_VCL_Length = new Ixvotix.BasicLab.ElementSize( this, "Length", other.Length);
         
@@ -268,7 +268,7 @@ public class LinearGaugeRail : Ixvotix.BasicLab.BasicControlProperty
         }
         else
         {
-            __m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position");
+            __m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position");
             __m_VCL_Width = new Ixvotix.BasicLab.ElementSize( this, "Width");
             __m_VCL_Length = new Ixvotix.BasicLab.ElementSize( this, "Length");
         }
@@ -326,7 +326,7 @@ public class LinearGaugeRail : Ixvotix.BasicLab.BasicControlProperty
     /// </summary>
     protected override void __INT_Disposed(bool disposing)
     {
-        Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.ElementOffsets>(ref __m_VCL_Position );
+        Vcl.VclProperty.DisposeElement<Ixvotix.SignalLab.ElementOffsets>(ref __m_VCL_Position );
         Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.ElementSize>(ref __m_VCL_Width );
         Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.ElementSize>(ref __m_VCL_Length );
         base.__INT_Disposed(disposing);

@@ -429,7 +429,7 @@ public class MatrixDisplay : BasicRotatableControl
     [ System.ComponentModel.DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden ) ]
 	public virtual Color get_DisplayPixels( Int32 ACol, Int32 ARow )
 		{
-        return Imports.GetFromAlphaColorVCL( Ixvotix.InstrumentLab.LocalImports.MatrixDisplay.ILMatrixDisplay_o_TILMatrixDisplay_o_GetProperty_o_DisplayPixels( Get_Own_Handle(), ACol, ARow ) );
+        return Vcl.Imports.GetFromAlphaColorVCL( Ixvotix.InstrumentLab.LocalImports.MatrixDisplay.ILMatrixDisplay_o_TILMatrixDisplay_o_GetProperty_o_DisplayPixels( Get_Own_Handle(), ACol, ARow ) );
 		}
 	
 	[ System.ComponentModel.Browsable( false ) ]
@@ -437,7 +437,7 @@ public class MatrixDisplay : BasicRotatableControl
     [ System.ComponentModel.DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden ) ]
 	public virtual Color get_Pixels( Int32 ACol, Int32 ARow )
 		{
-        return Imports.GetFromAlphaColorVCL( Ixvotix.InstrumentLab.LocalImports.MatrixDisplay.ILMatrixDisplay_o_TILMatrixDisplay_o_GetProperty_o_Pixels( Get_Own_Handle(), ACol, ARow ) );
+        return Vcl.Imports.GetFromAlphaColorVCL( Ixvotix.InstrumentLab.LocalImports.MatrixDisplay.ILMatrixDisplay_o_TILMatrixDisplay_o_GetProperty_o_Pixels( Get_Own_Handle(), ACol, ARow ) );
 		}
 	public void set_Pixels( Int32 ACol, Int32 ARow, Color value )
 		{
@@ -504,7 +504,7 @@ public class MatrixDisplay : BasicRotatableControl
 
     public MatrixDisplay( System.ComponentModel.IComponent root )
         :
-        base( null, root )
+        base( null, root, false )
         {
         // Raising m_InUpdate around initialisation makes OpenVcl receive false for its third
         // argument, unless m_FromDesignMode is set.
@@ -529,7 +529,7 @@ public class MatrixDisplay : BasicRotatableControl
 
     public MatrixDisplay( System.ComponentModel.IComponent root, bool FormInitSection )
         :
-        base( null, root )
+        base( null, root, false )
         {
 
         ++m_InLayerUpdate;

@@ -5,7 +5,7 @@ namespace Ixvotix.InstrumentLab
     /// </summary>
     [System.ComponentModel.ToolboxItem(false)]
     [System.ComponentModel.Description( "Optional element properties class.")]
-    public class OptionalInstrumentElement : Ixvotix.BasicLab.ControlElement
+    public class OptionalInstrumentElement : Ixvotix.SignalLab.ControlElement
     {
         /// <summary>
         /// Null means Visible reads and writes go straight to the native object.

@@ -5,6 +5,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Ixvotix.BasicLab;
+using ElementOffsets = Ixvotix.SignalLab.ElementOffsets;
 using Vcl;
 
 namespace Ixvotix.InstrumentLab
@@ -79,7 +80,7 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Browsable(true)]
 		[Description( "Specifies the X,Y position of the element." )]
-		public virtual Ixvotix.BasicLab.ElementOffsets Position 
+		public virtual Ixvotix.SignalLab.ElementOffsets Position 
 		{ 
 			get { return __m_VCL_Position; }
 			set 
@@ -92,7 +93,7 @@ namespace Ixvotix.InstrumentLab
 				// disposed, so callers must not reuse it after assignment.
 				__m_VCL_Position = new ElementOffsets( this, "Position", value ); 
 				VclProperty.DisposeElement<System.IDisposable>( ref FOld );
-				((Ixvotix.BasicLab.ElementOffsets)( value )).Dispose();
+				((Ixvotix.SignalLab.ElementOffsets)( value )).Dispose();
 			}
 		}
 		#endregion
@@ -206,7 +207,7 @@ namespace Ixvotix.InstrumentLab
 			// behind.
 			IDisposable FOld = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
 			VclProperty.DisposeElement<System.IDisposable>( ref FOld );
 			FOld = __m_VCL_Size;
 			Remove_VCL_Child( __m_VCL_Size );
@@ -224,7 +225,7 @@ namespace Ixvotix.InstrumentLab
 		/// </summary>
 		protected override void __INT_Disposed( bool disposing ) 
 		{
-			VclProperty.DisposeElement<Ixvotix.BasicLab.ElementOffsets>( ref __m_VCL_Position ); 
+			VclProperty.DisposeElement<Ixvotix.SignalLab.ElementOffsets>( ref __m_VCL_Position ); 
 			VclProperty.DisposeElement<Ixvotix.BasicLab.Element2DSize>( ref __m_VCL_Size ); 
 			base.__INT_Disposed( disposing );
 		}

@@ -16,12 +16,12 @@ namespace Ixvotix.InstrumentLab
 	[ToolboxBitmap(typeof(LPResFinder), "Ixvotix.InstrumentLab.SegmentGaugeElement.bmp")]
     public class SegmentGaugeElement : Ixvotix.InstrumentLab.BasicSegmentGaugeElement
     {
-        private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+        private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
         [Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
         [Description( "Specifies the X,Y position of the element." )]
         [Browsable(true)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-        public virtual Ixvotix.BasicLab.ElementOffsets Position
+        public virtual Ixvotix.SignalLab.ElementOffsets Position
         {
             get
             {
@@ -33,7 +33,7 @@ namespace Ixvotix.InstrumentLab
               this.Remove_VCL_Child( __m_VCL_Position );              
               // The new child is built from the assigned one and the old child is disposed only
               // afterwards.
-              this.__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets((Vcl.IVclContainer)( this ), "Position", value); 
+              this.__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets((Vcl.IVclContainer)( this ), "Position", value); 
               Vcl.VclProperty.DisposeElement(ref LOldValue );
 
               // The passed-in object is disposed after it has been copied, so callers must not use
@@ -160,7 +160,7 @@ namespace Ixvotix.InstrumentLab
             // built.
             IDisposable LOldPosition = __m_VCL_Position;
             this.Remove_VCL_Child( __m_VCL_Position );      
-            this.__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets((Vcl.IVclContainer)( this ), "Position"); 
+            this.__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets((Vcl.IVclContainer)( this ), "Position"); 
             Vcl.VclProperty.DisposeElement(ref LOldPosition );
             IDisposable LOldSize = __m_VCL_Size;
             this.Remove_VCL_Child( __m_VCL_Size );      

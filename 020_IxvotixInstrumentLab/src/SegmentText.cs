@@ -117,10 +117,10 @@ namespace Ixvotix.InstrumentLab
 
     /// <summary>
     /// SegmentsType is hidden from designer serialization and is persisted through GetEnumsData and
-    /// SetEnumsData. It falls back to Seg16.
+    /// SetEnumsData. It falls back to Sixteen.
     /// </summary>
     [System.ComponentModel.Browsable( true )]
-    [System.ComponentModel.DefaultValue( Ixvotix.InstrumentLab.SegmentsType.Seg16 )]
+    [System.ComponentModel.DefaultValue( Ixvotix.InstrumentLab.SegmentsType.Sixteen )]
     [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Hidden )]
     [System.ComponentModel.Description( "Specifies the segments type - 7, 9, 14 or 16." )]
     [System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
@@ -128,7 +128,7 @@ namespace Ixvotix.InstrumentLab
     {
       get
       {
-        return (Ixvotix.InstrumentLab.SegmentsType)base.__VCL_Getter_SegmentsType( Ixvotix.InstrumentLab.SegmentsType.Seg16 );
+        return (Ixvotix.InstrumentLab.SegmentsType)base.__VCL_Getter_SegmentsType( Ixvotix.InstrumentLab.SegmentsType.Sixteen );
       }
       set
       {
@@ -248,7 +248,7 @@ namespace Ixvotix.InstrumentLab
 
     /// <summary>
     /// Slot 0 holds SegmentsType and the base values follow. The method returns null only when the
-    /// base has nothing and the type is Seg16. A non-default type with no base data gives a
+    /// base has nothing and the type is Sixteen. A non-default type with no base data gives a
     /// one-element array.
     /// </summary>
     public override int[] GetEnumsData()
@@ -261,7 +261,7 @@ namespace Ixvotix.InstrumentLab
       int[] VCL_result = new int[ VCL_length ];
       bool VCL_Write = true;
       VCL_result[ 0 ] = (int)SegmentsType;
-      if (SegmentsType != Ixvotix.InstrumentLab.SegmentsType.Seg16)
+      if (SegmentsType != Ixvotix.InstrumentLab.SegmentsType.Sixteen)
         VCL_Write = false;
 
       if( VCL_DefaultValue == null )
@@ -380,7 +380,7 @@ namespace Ixvotix.InstrumentLab
     static private IntPtr _LoadVCLLibrary_()
     {
       return 
-        Vcl
+        Ixvotix.InstrumentLab
         .Package
         .Get_Package();
     }

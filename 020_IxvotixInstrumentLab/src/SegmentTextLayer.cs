@@ -74,7 +74,7 @@ namespace Ixvotix.InstrumentLab
     static private IntPtr _LoadVCLLibrary_()
     {
       return 
-        Vcl
+        Ixvotix.InstrumentLab
         .Package
         .Get_Package();
     }

@@ -21,7 +21,7 @@ namespace Ixvotix.InstrumentLab
 	
 	[System.ComponentModel.ToolboxItem(false)]
 	[System.ComponentModel.Description("Segment offsets properties class.")]
-	public class SignSegmentOffsets : Ixvotix.BasicLab.ElementOffsets
+	public class SignSegmentOffsets : Ixvotix.SignalLab.ElementOffsets
 	{
 		/// <summary>
 		/// Owned by this object and always non-null after construction.
@@ -71,7 +71,7 @@ namespace Ixvotix.InstrumentLab
 		{
 			_VCL_InitMembers( container, null );
 		}
-		public SignSegmentOffsets( Vcl.IVclContainer container, string property_name, Ixvotix.InstrumentLab.SignSegmentOffsets other ) : base( container, property_name, (BasicLab.ElementOffsets)other )
+		public SignSegmentOffsets( Vcl.IVclContainer container, string property_name, Ixvotix.InstrumentLab.SignSegmentOffsets other ) : base( container, property_name, (SignalLab.ElementOffsets)other )
 		{
 			_VCL_InitMembers( container, other );
 		}
@@ -79,7 +79,7 @@ namespace Ixvotix.InstrumentLab
 		{
 			_VCL_InitMembers( container, null );
 		}
-		public SignSegmentOffsets( Vcl.IVclContainer container, System.IntPtr handle, Ixvotix.InstrumentLab.SignSegmentOffsets other ) : base( container, handle, (BasicLab.ElementOffsets)other )
+		public SignSegmentOffsets( Vcl.IVclContainer container, System.IntPtr handle, Ixvotix.InstrumentLab.SignSegmentOffsets other ) : base( container, handle, (SignalLab.ElementOffsets)other )
 		{
 			_VCL_InitMembers( container, other );
 		}

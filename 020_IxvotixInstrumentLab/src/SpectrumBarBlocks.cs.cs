@@ -294,7 +294,7 @@ namespace Ixvotix.InstrumentLab
 			if( ( __VCL_TMP_Storage__ != null ) && ( __VCL_TMP_Storage__.Color.IsAssigned() ) )
 				return __VCL_TMP_Storage__.Color.Get();
 			else if( Get_Own_Handle() != IntPtr.Zero )
-				return Imports.GetFromAlphaColorVCL( LocalImports.SpectrumBarPeaks.ILSpectrumDisplay_o_TILSpectrumBarPeaks_o_GetProperty_o_Color( Get_Own_Handle() ) );
+				return Vcl.Imports.GetFromAlphaColorVCL( LocalImports.SpectrumBarPeaks.ILSpectrumDisplay_o_TILSpectrumBarPeaks_o_GetProperty_o_Color( Get_Own_Handle() ) );
 			else
 				return _default_value_;
 		}
@@ -329,7 +329,7 @@ namespace Ixvotix.InstrumentLab
 			if( ( __VCL_TMP_Storage__ != null ) && ( __VCL_TMP_Storage__.DroppingColor.IsAssigned() ) )
 				return __VCL_TMP_Storage__.DroppingColor.Get();
 			else if( Get_Own_Handle() != IntPtr.Zero )
-				return Imports.GetFromAlphaColorVCL( LocalImports.SpectrumBarPeaks.ILSpectrumDisplay_o_TILSpectrumBarPeaks_o_GetProperty_o_DroppingColor( Get_Own_Handle() ) );
+				return Vcl.Imports.GetFromAlphaColorVCL( LocalImports.SpectrumBarPeaks.ILSpectrumDisplay_o_TILSpectrumBarPeaks_o_GetProperty_o_DroppingColor( Get_Own_Handle() ) );
 			else
 				return _default_value_;
 		}

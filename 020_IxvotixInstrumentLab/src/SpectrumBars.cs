@@ -85,12 +85,12 @@ namespace Ixvotix.InstrumentLab
         [System.ComponentModel.Description( "Specifies the height of the spectrum bars." )]
         public virtual Ixvotix.BasicLab.ElementSize Height { get { return __m_VCL_Height; } set { System.IDisposable prop = __m_VCL_Height; Remove_VCL_Child( __m_VCL_Height ); __m_VCL_Height = new Ixvotix.BasicLab.ElementSize( this, "Height", value ); Vcl.VclProperty.DisposeElement( ref prop ); value.Dispose(); } }
 
-        Ixvotix.BasicLab.ElementOffsets __m_VCL_Offset;
+        Ixvotix.SignalLab.ElementOffsets __m_VCL_Offset;
         [System.ComponentModel.Description( "Specifies the offset of the spectrum bars." )]
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         [System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-        public virtual Ixvotix.BasicLab.ElementOffsets Offset { get { return __m_VCL_Offset; } set { System.IDisposable prop = __m_VCL_Offset; Remove_VCL_Child( __m_VCL_Offset ); __m_VCL_Offset = new Ixvotix.BasicLab.ElementOffsets( this, "Offset", value ); Vcl.VclProperty.DisposeElement( ref prop ); value.Dispose(); } }
+        public virtual Ixvotix.SignalLab.ElementOffsets Offset { get { return __m_VCL_Offset; } set { System.IDisposable prop = __m_VCL_Offset; Remove_VCL_Child( __m_VCL_Offset ); __m_VCL_Offset = new Ixvotix.SignalLab.ElementOffsets( this, "Offset", value ); Vcl.VclProperty.DisposeElement( ref prop ); value.Dispose(); } }
 
         SpectrumBarsMax __m_VCL_Max;
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
@@ -240,7 +240,7 @@ namespace Ixvotix.InstrumentLab
             if( other != null ) {
                 __m_VCL_Width = new Ixvotix.BasicLab.ElementSize( this, "Width", other.Width );
                 __m_VCL_Height = new Ixvotix.BasicLab.ElementSize( this, "Height", other.Height );
-                __m_VCL_Offset = new Ixvotix.BasicLab.ElementOffsets( this, "Offset", other.Offset );
+                __m_VCL_Offset = new Ixvotix.SignalLab.ElementOffsets( this, "Offset", other.Offset );
                 __m_VCL_Max = new SpectrumBarsMax( this, "Max", other.Max );
                 __m_VCL_Peaks = new SpectrumBarPeaks( this, "Peaks", other.Peaks );
                 __m_VCL_Blocks = new SpectrumBarBlocks( this, "Blocks", other.Blocks );
@@ -268,7 +268,7 @@ namespace Ixvotix.InstrumentLab
             } else {
                 __m_VCL_Width = new Ixvotix.BasicLab.ElementSize( this, "Width" );
                 __m_VCL_Height = new Ixvotix.BasicLab.ElementSize( this, "Height" );
-                __m_VCL_Offset = new Ixvotix.BasicLab.ElementOffsets( this, "Offset" );
+                __m_VCL_Offset = new Ixvotix.SignalLab.ElementOffsets( this, "Offset" );
                 __m_VCL_Max = new SpectrumBarsMax( this, "Max" );
                 __m_VCL_Peaks = new SpectrumBarPeaks( this, "Peaks" );
                 __m_VCL_Blocks = new SpectrumBarBlocks( this, "Blocks" );

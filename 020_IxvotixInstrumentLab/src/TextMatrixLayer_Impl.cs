@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using System.Drawing.Design;
 using Vcl;
 using Ixvotix.BasicLab;
+using BasicMatrixElement = Ixvotix.SignalLab.BasicMatrixElement;
 
 namespace Ixvotix.InstrumentLab
 {

@@ -20,7 +20,7 @@ namespace Ixvotix.InstrumentLab
 	/// <summary>Thermometer bevel properties class.</summary>
 	[System.ComponentModel.Description("Thermometer bevel properties class.")]
 	[System.ComponentModel.ToolboxItem(false)]
-	public class ThermometerBevel : Ixvotix.BasicLab.ControlBevel
+	public class ThermometerBevel : Ixvotix.SignalLab.ControlBevel
 	{
 		private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
 

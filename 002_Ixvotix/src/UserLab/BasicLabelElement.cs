@@ -29,7 +29,7 @@ namespace Ixvotix.UserLab
 		[DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[Editor("Ixvotix.Design.UserLabBasic.LocalPropertyEditor, Ixvotix.UserLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ))]
 		[Description("Specifies the X,Y position of the element.")]
-		public virtual Ixvotix.BasicLab.ElementOffsets Position
+		public virtual Ixvotix.SignalLab.ElementOffsets Position
 		{
 			get
 			{
@@ -42,13 +42,13 @@ namespace Ixvotix.UserLab
 				// assignment.
 				IDisposable OldValue = __m_VCL_Position;
 				Remove_VCL_Child( __m_VCL_Position );
-				__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+				__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 				VclProperty.DisposeElement( ref OldValue );
 				value.Dispose();
 			}
 		}
 
-		private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+		private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 
 		[Browsable(true)]
 		[DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
@@ -131,7 +131,7 @@ namespace Ixvotix.UserLab
 			
 			IDisposable OldValue = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
 			VclProperty.DisposeElement( ref OldValue );
 
 			OldValue = __m_VCL_Size;

@@ -89,7 +89,7 @@ namespace Ixvotix.UserLab
             {
                 // The picture is kept in a managed field, not in storage, so it is pushed to the
                 // native side on every restore.
-                Imports.VCL_AssignPictureProperty( OwnHandle, "Picture",  __m_VCL_Picture );
+                Vcl.Imports.VCL_AssignPictureProperty( OwnHandle, "Picture",  __m_VCL_Picture );
 
                 if( __VCL_TMP_Storage__ != null )
                 {
@@ -126,7 +126,7 @@ namespace Ixvotix.UserLab
                 // With no handle yet, the value stays in the field and is applied by
                 // VCL_PopulateFromStorage.
                 if( OwnHandle != IntPtr.Zero )
-                    Imports.VCL_AssignPictureProperty( OwnHandle, "Picture",  value );
+                    Vcl.Imports.VCL_AssignPictureProperty( OwnHandle, "Picture",  value );
 			}
 			get
 			{

@@ -37,13 +37,13 @@ namespace Ixvotix.UserLab
 		}
 		//--------------------------------------------------------------------
 
-        private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+        private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 
 		[Description("Specifies the X,Y position of the element.")]
 		[Editor("Ixvotix.Design.UserLabBasic.LocalPropertyEditor, Ixvotix.UserLabBasic.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Browsable(true)]
-		public virtual Ixvotix.BasicLab.ElementOffsets Position
+		public virtual Ixvotix.SignalLab.ElementOffsets Position
 		{
 			set
 			{
@@ -51,7 +51,7 @@ namespace Ixvotix.UserLab
 				// the new one exists; the ordering comment says this must not be rearranged.
 				IDisposable Temp = __m_VCL_Position; // Don't Rearrange With Owner !!!
 				Remove_VCL_Child( __m_VCL_Position );
-				__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+				__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 
 				VclProperty.DisposeElement<IDisposable>( ref Temp );
 
@@ -167,7 +167,7 @@ namespace Ixvotix.UserLab
 					// disposing the previous ones after they are replaced.
 					IDisposable OldPosition = __m_VCL_Position;
 					Remove_VCL_Child( __m_VCL_Position );
-					__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+					__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
 					VclProperty.DisposeElement<IDisposable>( ref OldPosition );
 
 
@@ -187,7 +187,7 @@ namespace Ixvotix.UserLab
 		protected override void __INT_Disposed( bool disposing )
 		{
 			// The wrappers are released before the base, while the native owner still exists.
-			VclProperty.DisposeElement<Ixvotix.BasicLab.ElementOffsets>( ref __m_VCL_Position );
+			VclProperty.DisposeElement<Ixvotix.SignalLab.ElementOffsets>( ref __m_VCL_Position );
 			VclProperty.DisposeElement<Ixvotix.BasicLab.Element2DSize>( ref __m_VCL_Size );
 			base.__INT_Disposed( disposing );
 		}

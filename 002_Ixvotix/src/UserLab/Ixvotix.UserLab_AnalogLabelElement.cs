@@ -23,7 +23,7 @@ namespace Ixvotix.UserLab
 		/// </summary>
 		static AnalogLabelElement()
 		{
-			VCL.TGlobalMap.RegisterVclName( "TULAnalogLabelElement", "Ixvotix.UserLab.AnalogLabelElement" );
+			Vcl.TGlobalMap.RegisterVclName( "TULAnalogLabelElement", "Ixvotix.UserLab.AnalogLabelElement" );
 		}
 
 

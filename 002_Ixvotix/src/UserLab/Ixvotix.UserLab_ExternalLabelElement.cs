@@ -20,7 +20,7 @@ namespace Ixvotix.UserLab
 
 		static ExternalLabelElement()
 		{
-			VCL.TGlobalMap.RegisterVclName( "TULExternalLabelElement", "Ixvotix.UserLab.ExternalLabelElement" );
+			Vcl.TGlobalMap.RegisterVclName( "TULExternalLabelElement", "Ixvotix.UserLab.ExternalLabelElement" );
 		}
 
 
@@ -161,7 +161,7 @@ namespace Ixvotix.UserLab
 				// changes there does not persist.
 				bool oldFInInit= fInInit;
 				// Text is seeded from the native Caption property of the instance just opened.
-				Text= 	Imports.VCL_GetStringProperty(Get_VCL_Handle(), "Caption");
+				Text= 	Vcl.Imports.VCL_GetStringProperty(Get_VCL_Handle(), "Caption");
 				fInInit= oldFInInit;
 			}
 			VclProperty.DisposeElement<SinkPin>( ref __m_VCL_InputPin );

@@ -23,7 +23,7 @@ namespace Ixvotix.UserLab
 		/// </summary>
 		static ExternalLabelMatrixLayer()
 		{
-			VCL.TGlobalMap.RegisterVclName( "TULExternalLabelMatrixLayer", "Ixvotix.UserLab.ExternalLabelMatrixLayer" );
+			Vcl.TGlobalMap.RegisterVclName( "TULExternalLabelMatrixLayer", "Ixvotix.UserLab.ExternalLabelMatrixLayer" );
 		}
 
 

@@ -22,7 +22,7 @@ namespace Ixvotix.UserLab
 		/// </summary>
 		static TimeLabelElement()
 		{
-			VCL.TGlobalMap.RegisterVclName( "TULTimeLabelElement", "Ixvotix.UserLab.TimeLabelElement" );
+			Vcl.TGlobalMap.RegisterVclName( "TULTimeLabelElement", "Ixvotix.UserLab.TimeLabelElement" );
 		}
 
 

@@ -159,9 +159,9 @@ namespace Ixvotix.UserLab
 				// Copies the native Caption and Color into the managed Text and BackColor without
 				// changing the init flag.
 				bool SaveInInit = fInInit;
-           		Text = Imports.VCL_GetStringProperty( Get_VCL_Handle(), "Caption" );
-            	int Color = Imports.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
-            	BackColor = Imports.GetFromColorVCL( Color );
+           		Text = Vcl.Imports.VCL_GetStringProperty( Get_VCL_Handle(), "Caption" );
+            	int Color = Vcl.Imports.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
+            	BackColor = Vcl.Imports.GetFromColorVCL( Color );
 				fInInit = SaveInInit;
             }
             

@@ -90,8 +90,8 @@ namespace Ixvotix.UserLab
             if( Get_VCL_Handle() != IntPtr.Zero )
             {
 				bool SaveInInit = fInInit;
-            	int Color = Imports.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
-            	BackColor = Imports.GetFromColorVCL( Color );
+            	int Color = Vcl.Imports.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
+            	BackColor = Vcl.Imports.GetFromColorVCL( Color );
 				fInInit = SaveInInit;
             }
 		}

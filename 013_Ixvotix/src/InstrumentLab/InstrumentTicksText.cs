@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 namespace Ixvotix.InstrumentLab
 {
-	/*  Ixvotix.InstrumentLab.InstrumentTicksText = class(Ixvotix.BasicLab.ControlElement)
+	/*  Ixvotix.InstrumentLab.InstrumentTicksText = class(Ixvotix.SignalLab.ControlElement)
 	Ticks text properties class.
 	Ixvotix.InstrumentLab.InstrumentTicksText.Font = property (Ixvotix.BasicLab.ControlFont) { PUBLISHED, WRITE SetFont }
 	Specifies the Font of the text.
@@ -17,7 +17,7 @@ namespace Ixvotix.InstrumentLab
 
 	[ToolboxItem(false)]
 	[Description( "Ticks text properties class." )]
-	public class InstrumentTicksText : Ixvotix.BasicLab.ControlElement
+	public class InstrumentTicksText : Ixvotix.SignalLab.ControlElement
 	{
 		/// <summary>
 		/// Holds values assigned while no native handle exists; each slot records whether it was

@@ -108,13 +108,13 @@ namespace Ixvotix.InstrumentLab
 			base.VCL_PopulateFromStorage();
 		}
 
-        private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+        private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 
         [Browsable(true),
 		DesignerSerializationVisibility(DesignerSerializationVisibility.Visible),
 		Description("Specifies the X,Y position of the element."),
 		Editor("Ixvotix.Design.InstrumentLabDigital.LocalPropertyEditor, Ixvotix.InstrumentLabDigital.Design", typeof(System.Drawing.Design.UITypeEditor))]
-        public virtual Ixvotix.BasicLab.ElementOffsets Position
+        public virtual Ixvotix.SignalLab.ElementOffsets Position
         {
             get { return __m_VCL_Position; }
 			// The new wrapper copies value, then both the old wrapper and the passed value are
@@ -124,7 +124,7 @@ namespace Ixvotix.InstrumentLab
 				IDisposable 	l_Old = __m_VCL_Position;
 				
 				Remove_VCL_Child( __m_VCL_Position );
-				__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+				__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 				VclProperty.DisposeElement( ref l_Old );
 				value.Dispose();
 			}
@@ -346,9 +346,9 @@ namespace Ixvotix.InstrumentLab
 			}
 			// Position and Size wrappers are rebuilt on every initialization; the old ones are
 			// detached before replacement and disposed after it.
-			Ixvotix.BasicLab.ElementOffsets __tempVar__Position = __m_VCL_Position;
+			Ixvotix.SignalLab.ElementOffsets __tempVar__Position = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
 			VclProperty.DisposeElement( ref __tempVar__Position );
 			Ixvotix.BasicLab.Element2DSize __tempVar__Size = __m_VCL_Size;
 			Remove_VCL_Child( __m_VCL_Size );

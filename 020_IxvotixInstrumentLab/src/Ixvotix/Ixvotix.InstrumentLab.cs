@@ -322,7 +322,7 @@ Ixvotix.InstrumentLab.SegmentPoints __m_VCL_Points;
 namespace Ixvotix { namespace InstrumentLab {
 	[System.ComponentModel.Description("Segment font properties class.")]
 	[System.ComponentModel.ToolboxItem(false)]
-	public class SegmentFont : Ixvotix.BasicLab.GPBasicFont {
+	public class SegmentFont : Ixvotix.SignalLab.GPBasicFont {
 	public SegmentFont() : base()
 	{
 	_VCL_InitMembers(null, null);

@@ -6,6 +6,7 @@ using System.Drawing.Drawing2D;
 using System.Runtime.InteropServices;
 using Vcl;
 using Ixvotix.BasicLab;
+using ElementOffsets = Ixvotix.SignalLab.ElementOffsets;
 namespace Ixvotix.InstrumentLab.LocalImports
 {
 	internal class ExternalSegmentTextElement

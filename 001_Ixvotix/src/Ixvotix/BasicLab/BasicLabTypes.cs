@@ -148,7 +148,8 @@ public enum ExtendedWindowType
       Above,
       AboveEqual,
       Below,
-      BelowEqual
+      BelowEqual,
+      AtLevel
 	}
 ////////////////////////////////////////////////////////////////////////////////////////
 
@@ -190,7 +191,8 @@ public enum ExtendedWindowType
       Rectangle,
       RoundRectangle,
       Diamond,
-      RoundDiamond
+      RoundDiamond,
+      RoundFrame
 	}
 ////////////////////////////////////////////////////////////////////////////////////////
 

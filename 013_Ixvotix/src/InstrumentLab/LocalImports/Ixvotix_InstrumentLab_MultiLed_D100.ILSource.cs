@@ -643,7 +643,7 @@ public class MultiLedLayer : ExternalMultiLed
 [System.Drawing.ToolboxBitmap( typeof(LPResFinder), "Ixvotix.InstrumentLabDigital.ExternalMultiLedElement.bmp" )]
 public class ExternalMultiLedElement : ExternalMultiLed
 {
-	private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+	private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 	private Ixvotix.BasicLab.Element2DSize __m_VCL_Size;
 	static ExternalMultiLedElement()
 	{
@@ -659,7 +659,7 @@ public class ExternalMultiLedElement : ExternalMultiLed
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.Description( "Specifies the X,Y position of the element." )]
 
-	public virtual Ixvotix.BasicLab.ElementOffsets Position
+	public virtual Ixvotix.SignalLab.ElementOffsets Position
 	{
 		get
 		{
@@ -671,7 +671,7 @@ public class ExternalMultiLedElement : ExternalMultiLed
 			Remove_VCL_Child(__m_VCL_Position);
 			// The assigned position is copied into an object owned by this element, and the
 			// assigned object is then disposed.
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets(this, "Position", value);
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position", value);
 			Vcl.VclProperty.DisposeElement( ref OldValue );
 			value.Dispose();
 		}
@@ -705,7 +705,7 @@ public class ExternalMultiLedElement : ExternalMultiLed
 	/// </summary>
 	public override void VCL_DestroyIntStorage()
 	{
-		((Ixvotix.BasicLab.ElementOffsets)__m_VCL_Position).VCL_DestroyIntStorage();
+		((Ixvotix.SignalLab.ElementOffsets)__m_VCL_Position).VCL_DestroyIntStorage();
 		((Ixvotix.BasicLab.Element2DSize)__m_VCL_Size).VCL_DestroyIntStorage();
 		base.VCL_DestroyIntStorage();
 	}	
@@ -771,7 +771,7 @@ public class ExternalMultiLedElement : ExternalMultiLed
 		}
 		System.IDisposable __INTC_PreviousValue1 = __m_VCL_Position;
 		Remove_VCL_Child(__m_VCL_Position);
-		__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets(this, "Position");
+		__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position");
 		Vcl.VclProperty.DisposeElement( ref __INTC_PreviousValue1 );
 		System.IDisposable __INTC_PreviousValue2 = __m_VCL_Size;
 		Remove_VCL_Child(__m_VCL_Size);
