@@ -7,6 +7,7 @@ using Vcl;
 
 namespace Ixvotix.PlotLab
 {
+using Imports = Vcl.Imports;
 #region Class Declarartions
 
 //! <include file="PlotLab/LocalImports/ExternalMultiWaterfallMatrixLayer/CD/ExternalMultiWaterfallMatrixLayer.xml" path="doc/doc[@for='ExternalMultiWaterfallMatrixLayer']/*" />

@@ -68,7 +68,7 @@ namespace Ixvotix.PlotLab
             // wrapper binds to a named property of the current native instance.
             System.IDisposable _vcl_old_Position = __m_VCL_Position;
             this.Remove_VCL_Child((Vcl.IVclContainer)__m_VCL_Position);
-            this.__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets((Vcl.IVclContainer) this, "Position");
+            this.__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets((Vcl.IVclContainer) this, "Position");
             Vcl.VclProperty.DisposeElement(ref _vcl_old_Position);
             System.IDisposable _vcl_old_Size = __m_VCL_Size;
             this.Remove_VCL_Child((Vcl.IVclContainer)__m_VCL_Size);
@@ -76,13 +76,13 @@ namespace Ixvotix.PlotLab
             Vcl.VclProperty.DisposeElement(ref _vcl_old_Size);
         }
 
-        private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+        private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
         
         [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Visible)]
         [global::System.ComponentModel.Browsable(true)]
         [global::System.ComponentModel.Editor("Ixvotix.Design.PlotLab.LocalPropertyEditor, Ixvotix.PlotLab.Design", typeof(global::System.Drawing.Design.UITypeEditor))]
         [global::System.ComponentModel.Description("Specifies the position of the component element.")]
-        public virtual Ixvotix.BasicLab.ElementOffsets Position
+        public virtual Ixvotix.SignalLab.ElementOffsets Position
         {
             get
             {
@@ -95,7 +95,7 @@ namespace Ixvotix.PlotLab
                 // disposed. The assigned value is disposed too.
                 System.IDisposable _vcl_old = __m_VCL_Position;
                 this.Remove_VCL_Child((Vcl.IVclContainer)__m_VCL_Position);
-                this.__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets((Vcl.IVclContainer) this, "Position", value);
+                this.__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets((Vcl.IVclContainer) this, "Position", value);
                 Vcl.VclProperty.DisposeElement(ref _vcl_old);
                 ((Vcl.VclProperty)value).Dispose();
             }

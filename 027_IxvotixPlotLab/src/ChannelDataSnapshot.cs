@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 
-using Ixvotix.Design;
 
 namespace Ixvotix.PlotLab
 {
@@ -28,15 +27,15 @@ namespace Ixvotix.PlotLab
 		{
 		}
 
-        public ChannelDataSnapshot( Vcl.IVclContainer container, int handle ) : base( container, handle )
+        public ChannelDataSnapshot( Vcl.IVclContainer container, System.IntPtr handle ) : base( container, handle )
 		{
 		}
 
-        public ChannelDataSnapshot( Vcl.IVclContainer container, int handle, ChannelDataSnapshot other )	: base( container, handle, (Vcl.VclProperty)other )
+        public ChannelDataSnapshot( Vcl.IVclContainer container, System.IntPtr handle, ChannelDataSnapshot other )	: base( container, handle, (Vcl.VclProperty)other )
 		{
 		}
 
-        public ChannelDataSnapshot( int handle ) : base( handle )
+        public ChannelDataSnapshot( System.IntPtr handle ) : base( handle )
 		{
 		}
 	}

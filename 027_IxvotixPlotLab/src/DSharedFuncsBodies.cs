@@ -50,7 +50,7 @@ namespace Ixvotix.PlotLab {
         {
             if (m_Delegate == null && aHandle != System.IntPtr.Zero) {
                 m_Delegate = new CallbackDelegateType(StaticDispatch);
-                IntPtr lInstance = GCHandle;
+                IntPtr lInstance = (IntPtr)GCHandle;
                 RegisterDelegate(aHandle, m_Delegate, lInstance);
             }
             
@@ -90,7 +90,7 @@ namespace Ixvotix.PlotLab {
         {
             if (m_Delegate == null && aHandle != System.IntPtr.Zero) {
                 m_Delegate = new CallbackDelegateType(StaticDispatch);
-                IntPtr lInstance = GCHandle;
+                IntPtr lInstance = (IntPtr)GCHandle;
                 RegisterDelegate(aHandle, m_Delegate, lInstance);
             }
             

@@ -10,6 +10,7 @@ using OpenWire.Proxy;
 
 namespace Ixvotix.PlotLab
 {
+using Imports = Vcl.Imports;
 /// <summary>
 /// Basic abstract class for visual data axis.</summary>
 [ToolboxItem(false)]
@@ -105,7 +106,7 @@ public class DisplayAxis : Ixvotix.PlotLab.TrackingOptionalAxis
             {
                 VclProperty.DisposeElement( ref __m_VCL_ZoomPin );
                 __m_VCL_ZoomPin = new OpenWire.Proxy.StatePin( this, "ZoomPin", value );
-                __m_VCL_ZoomPin.OWPinRegister();
+                global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ZoomPin );
             }
         }
     }
@@ -471,13 +472,13 @@ public class DisplayAxis : Ixvotix.PlotLab.TrackingOptionalAxis
     /// </summary>
     public override void _VCL_RegisterPins()
 	{
-	    __m_VCL_ZoomPin.OWPinRegister();
+	    global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ZoomPin );
 		base._VCL_RegisterPins();
 	}
 
 	public override void _VCL_UnRegisterPins()
 	{
-	    __m_VCL_ZoomPin.OWPinDeleted();
+	    global::OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_ZoomPin );
 		base._VCL_UnRegisterPins();
 	}
 
@@ -520,7 +521,7 @@ public class DisplayAxis : Ixvotix.PlotLab.TrackingOptionalAxis
 			__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming", other.Zooming );
 			__m_VCL_AxisLabel = new DisplayTitleLabel( this, "AxisLabel", other.AxisLabel );
             __m_VCL_ZoomPin = new OpenWire.Proxy.StatePin( this, "ZoomPin", other.ZoomPin );
-            __m_VCL_ZoomPin.OWPinRegister();
+            global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ZoomPin );
 
 			// Color comes from the other axis's cache if it is assigned. Otherwise it is read
 			// through its getter, but only when the other axis has storage or a live handle. When
@@ -555,7 +556,7 @@ public class DisplayAxis : Ixvotix.PlotLab.TrackingOptionalAxis
 			__m_VCL_Zooming = new DisplayAxisZoom( this, "Zooming" );
 			__m_VCL_AxisLabel = new DisplayTitleLabel( this, "AxisLabel" );
             __m_VCL_ZoomPin = new OpenWire.Proxy.StatePin( this, "ZoomPin" );
-            __m_VCL_ZoomPin.OWPinRegister();
+            global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ZoomPin );
 		}
 	}
 
@@ -638,7 +639,7 @@ public class DisplayAxis : Ixvotix.PlotLab.TrackingOptionalAxis
             VCL_Int_ReleaseDelegates();
         }
 
-		__m_VCL_ZoomPin.OWPinDispose();
+		global::OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_ZoomPin );
 		VclProperty.DisposeElement( ref __m_VCL_Format );
 		VclProperty.DisposeElement( ref __m_VCL_Font );
 		VclProperty.DisposeElement( ref __m_VCL_ToolBar );

@@ -14,6 +14,7 @@ using static Ixvotix.PlotLab.LocalImports.DisplayCursor;
 
 namespace Ixvotix.PlotLab
 {
+using Imports = Vcl.Imports;
 	/// <summary>
 	/// Cursor item that forwards its settings and events to a native display object through a
 	/// handle. While no handle exists, or while pending storage is present, settings are kept in

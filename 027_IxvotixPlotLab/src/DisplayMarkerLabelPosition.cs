@@ -5,7 +5,7 @@ namespace Ixvotix.PlotLab
 /// </summary>
 [System.ComponentModel.ToolboxItemAttribute(false)]
 [System.ComponentModel.Description( "X, Y marker text offsets from a variable coordinate property class." )]
-public class DisplayMarkerLabelPosition : Ixvotix.BasicLab.CoordinateOffset
+public class DisplayMarkerLabelPosition : Ixvotix.SignalLab.CoordinateOffset
 {
 /// <summary>
 /// Registers the native class name for this wrapper so handles of that class resolve to this type.
@@ -28,15 +28,15 @@ public static new void ____ForceInit____()
 /// </summary>
 [System.ComponentModel.Browsable(true)]
 [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility. Hidden )]
-[System.ComponentModel.DefaultValue(Ixvotix.BasicLab.CoordinateMode.FollowComponentProperty)]
+[System.ComponentModel.DefaultValue(Ixvotix.SignalLab.CoordinateMode.FollowComponentProperty)]
 [System.ComponentModel.Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-public override Ixvotix.BasicLab.CoordinateMode CoordinateMode
+public override Ixvotix.SignalLab.CoordinateMode CoordinateMode
 {
   get
   {
     // FollowComponentProperty is the fallback passed to the getter and must match the DefaultValue
     // attribute above.
-    return __VCL_Getter_CoordinateMode( Ixvotix.BasicLab.CoordinateMode.FollowComponentProperty );
+    return __VCL_Getter_CoordinateMode( Ixvotix.SignalLab.CoordinateMode.FollowComponentProperty );
   }
   
   set
@@ -104,7 +104,7 @@ public override int[] GetEnumsData()
   int Counter = 1;
   bool MatchDefaults = true;
   Result[ 0 ] = (int)( CoordinateMode );
-  if( CoordinateMode != Ixvotix.BasicLab.CoordinateMode.FollowComponentProperty )
+  if( CoordinateMode != Ixvotix.SignalLab.CoordinateMode.FollowComponentProperty )
     MatchDefaults = false;
   if( inherited_enums == null )
   {
@@ -128,7 +128,7 @@ public override void SetEnumsData( int[] enums, int start_index )
   // An array too short for this class's value leaves the mode and the base class unchanged.
   if( start_index >= enums.Length )
     return;
-  CoordinateMode = (Ixvotix.BasicLab.CoordinateMode)( enums[ start_index ] );
+  CoordinateMode = (Ixvotix.SignalLab.CoordinateMode)( enums[ start_index ] );
   base.SetEnumsData( enums, start_index + 1 );
 }
 

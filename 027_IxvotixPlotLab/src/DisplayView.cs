@@ -37,6 +37,15 @@ namespace Ixvotix.PlotLab
 		}
 
 		/// <summary>
+		/// Written from its callers, the event add accessors: it runs after the chain has been
+		/// handed to the dispatcher, which has already registered it on the native view (or
+		/// VCL_PopulateFromStorage will), so the view has nothing more to do here.
+		/// </summary>
+		private void OnAddedHandler<_EVENT_TYPE_, _DISPATCH_TYPE_>( ref VclEventStorage<_EVENT_TYPE_, _DISPATCH_TYPE_> AStorage )
+		{
+		}
+
+		/// <summary>
 		/// Replays every event chain onto the native object once a handle exists, so handlers added
 		/// before the handle was created are not lost; with no handle nothing is sent, and the base
 		/// still runs.

@@ -356,7 +356,7 @@ namespace Ixvotix.PlotLab
 		/// Specifies the pen style of the measurement line.
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Hidden )]
 		[System.ComponentModel.Description( "Specifies the pen style of the measurement line." )]
-		[System.ComponentModel.DefaultValue( Vcl.PenStyle.psDot )]
+		[System.ComponentModel.DefaultValue( Vcl.PenStyle.Dot )]
 		[System.ComponentModel.Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
 		[System.ComponentModel.Browsable( true )]
 		public virtual Vcl.PenStyle Style
@@ -364,7 +364,7 @@ namespace Ixvotix.PlotLab
 
 			get
 			{
-				return __VCL_Getter_Style( Vcl.PenStyle.psDot );
+				return __VCL_Getter_Style( Vcl.PenStyle.Dot );
 			}
 			// Same storage-first rule as X.
 			set
@@ -402,14 +402,14 @@ namespace Ixvotix.PlotLab
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Hidden )]
 		[System.ComponentModel.Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
 		[System.ComponentModel.Description( "Specifies the pen mode of the measurement line." )]
-		[System.ComponentModel.DefaultValue( Vcl.PenMode.pmCopy )]
+		[System.ComponentModel.DefaultValue( Vcl.PenMode.Copy )]
 		[System.ComponentModel.Browsable( true )]
 		public virtual Vcl.PenMode Mode
 		{
 
 			get
 			{
-				return __VCL_Getter_Mode( Vcl.PenMode.pmCopy );
+				return __VCL_Getter_Mode( Vcl.PenMode.Copy );
 			}
 			// Same storage-first rule as X.
 			set
@@ -523,10 +523,10 @@ namespace Ixvotix.PlotLab
 			int[] Result = new int[ NewSize ];
 			bool HasValues = true;
 			Result[ 0 ] = (int)( Style );
-			if( Style != Vcl.PenStyle.psDot )
+			if( Style != Vcl.PenStyle.Dot )
 				HasValues = false;
 			Result[ 1 ] = (int)( Mode );
-			if( Mode != Vcl.PenMode.pmCopy )
+			if( Mode != Vcl.PenMode.Copy )
 				HasValues = false;
 			// If the base has data, the array is always returned, even when both values are
 			// defaults, because positions must line up.

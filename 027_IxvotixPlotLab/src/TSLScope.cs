@@ -196,7 +196,7 @@ namespace Ixvotix.PlotLab
 		[Browsable(true)]
 		[Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-		virtual public Ixvotix.BasicLab.ElementOffsets Position
+		virtual public Ixvotix.SignalLab.ElementOffsets Position
 		{
 			get
 			{
@@ -209,14 +209,14 @@ namespace Ixvotix.PlotLab
 				// still alive.
 				System.IDisposable diposeValue = __m_VCL_Position;
 				Remove_VCL_Child( __m_VCL_Position );
-				__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+				__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 				VclProperty.DisposeElement<System.IDisposable>( ref diposeValue );
 				// The incoming value is disposed after its settings are copied, so callers must
 				// not reuse the object they assigned.
 				value.Dispose();
 			}
 		}
-		private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position = null;
+		private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position = null;
 
 		[Description("Specifies the size of the component element.")]
 		[Browsable(true)]
@@ -342,7 +342,7 @@ namespace Ixvotix.PlotLab
 			// then disposed after its replacement exists.
 			System.IDisposable diposeValue = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
 			VclProperty.DisposeElement<System.IDisposable>( ref diposeValue );
 			diposeValue = __m_VCL_Size;
 			Remove_VCL_Child( __m_VCL_Size );
@@ -360,7 +360,7 @@ namespace Ixvotix.PlotLab
 		{
 			// Children are disposed before the base, and the fields are passed by ref to the
 			// dispose helper.
-			VclProperty.DisposeElement<Ixvotix.BasicLab.ElementOffsets>( ref __m_VCL_Position );
+			VclProperty.DisposeElement<Ixvotix.SignalLab.ElementOffsets>( ref __m_VCL_Position );
 			VclProperty.DisposeElement<Ixvotix.BasicLab.Element2DSize>( ref __m_VCL_Size );
 			base.__INT_Disposed( disposing );
 		}

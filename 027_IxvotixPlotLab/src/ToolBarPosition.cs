@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Ixvotix.BasicLab;
+using CoordinateMode = Ixvotix.SignalLab.CoordinateMode;
 using Ixvotix.PlotLab.LocalImports;
 
 namespace Ixvotix.PlotLab
@@ -11,7 +12,7 @@ namespace Ixvotix.PlotLab
     /// </summary>
     [System.ComponentModel.ToolboxItem( false )]
 	[System.ComponentModel.Description("ToolBar position position property class.")]
-    public class ToolBarPosition : CoordinateOffset
+    public class ToolBarPosition : Ixvotix.SignalLab.CoordinateOffset
     {
 
 
@@ -88,7 +89,7 @@ namespace Ixvotix.PlotLab
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Hidden )]
 		[System.ComponentModel.DefaultValue( CoordinateMode.RightTop )]
 		[System.ComponentModel.Browsable( true )]
-		public override Ixvotix.BasicLab.CoordinateMode CoordinateMode
+		public override CoordinateMode CoordinateMode
 		{
 			// The default of RightTop matches the DefaultValue attribute, so the designer treats
 			// RightTop as unchanged.

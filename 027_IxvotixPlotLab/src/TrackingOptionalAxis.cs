@@ -8,6 +8,7 @@ using Vcl;
 
 namespace Ixvotix.PlotLab
 {
+using Imports = Vcl.Imports;
 	[ToolboxItem(false)]
 	[Description("Basic abstract class for optional display tracking axis.")]
 	public class TrackingOptionalAxis : OptionalAxis

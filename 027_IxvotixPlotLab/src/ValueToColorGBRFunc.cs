@@ -52,7 +52,7 @@ namespace Ixvotix.PlotLab {
         {
             if (m_Delegate == null && aHandle != System.IntPtr.Zero) {
                 m_Delegate = new CallbackDelegateType(StaticDispatch);
-                IntPtr lInstance = GCHandle;
+                IntPtr lInstance = (IntPtr)GCHandle;
                 RegisterDelegate(aHandle, m_Delegate, lInstance);
             }
             

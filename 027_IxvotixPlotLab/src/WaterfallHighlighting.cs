@@ -6,7 +6,6 @@ using System.Drawing.Design;
 
 using Ixvotix.Native.PlotLabBasic;
 
-using Ixvotix.Design;
 
 namespace Ixvotix.PlotLab
 {
@@ -94,18 +93,18 @@ namespace Ixvotix.PlotLab
 			_VCL_InitMembers( container, other );
         }
 		
-        public WaterfallHighlighting( Vcl.IVclContainer container, int handle ) : base( container, handle )
+        public WaterfallHighlighting( Vcl.IVclContainer container, System.IntPtr handle ) : base( container, handle )
         {
 			_VCL_InitMembers( container, null );
         }
 		
-        public WaterfallHighlighting( Vcl.IVclContainer container, int handle, WaterfallHighlighting other )
+        public WaterfallHighlighting( Vcl.IVclContainer container, System.IntPtr handle, WaterfallHighlighting other )
             : base( container, handle, (DisplayPersistent)other )
         {
 			_VCL_InitMembers( container, other );
         }
 		
-        public WaterfallHighlighting( int handle ) : base( handle )
+        public WaterfallHighlighting( System.IntPtr handle ) : base( handle )
         {
 			_VCL_InitMembers( null, null );
         }

@@ -6,7 +6,6 @@ using System.Drawing.Design;
 
 using Ixvotix.Native.PlotLabBasic;
 
-using Ixvotix.Design;
 
 namespace Ixvotix.PlotLab
 {
@@ -72,18 +71,18 @@ namespace Ixvotix.PlotLab
 			_VCL_InitMembers( container, other );
         }
 		
-        public WaterfallMarker( Vcl.IVclContainer container, int handle ) : base( container, handle )
+        public WaterfallMarker( Vcl.IVclContainer container, System.IntPtr handle ) : base( container, handle )
         {
 			_VCL_InitMembers( container, null );
         }
 		
-        public WaterfallMarker( Vcl.IVclContainer container, int handle, WaterfallMarker other )
+        public WaterfallMarker( Vcl.IVclContainer container, System.IntPtr handle, WaterfallMarker other )
             : base( container, handle, (DisplayMarker)other )
         {
 			_VCL_InitMembers( container, other );
         }
 		
-        public WaterfallMarker( int handle ) : base( handle )
+        public WaterfallMarker( System.IntPtr handle ) : base( handle )
         {
 			_VCL_InitMembers( null, null );
         }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 
-using Ixvotix.Design;
 
 namespace Ixvotix.PlotLab
 {
@@ -28,15 +27,15 @@ namespace Ixvotix.PlotLab
 		{
 		}
 
-        public ZoneChannelDataSnapshot( Vcl.IVclContainer container, int handle ) : base( container, handle )
+        public ZoneChannelDataSnapshot( Vcl.IVclContainer container, System.IntPtr handle ) : base( container, handle )
 		{
 		}
 
-        public ZoneChannelDataSnapshot( Vcl.IVclContainer container, int handle, ZoneChannelDataSnapshot other )	: base( container, handle, (ChannelDataSnapshot)other )
+        public ZoneChannelDataSnapshot( Vcl.IVclContainer container, System.IntPtr handle, ZoneChannelDataSnapshot other )	: base( container, handle, (ChannelDataSnapshot)other )
 		{
 		}
 
-        public ZoneChannelDataSnapshot( int handle ) : base( handle )
+        public ZoneChannelDataSnapshot( System.IntPtr handle ) : base( handle )
 		{
 		}
     }

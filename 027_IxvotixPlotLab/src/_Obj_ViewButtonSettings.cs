@@ -3,6 +3,7 @@ using Vcl;
 
 namespace Ixvotix.PlotLab
 {
+using Imports = Vcl.Imports;
 	#region --- Classes ---
 
 	/// <summary>

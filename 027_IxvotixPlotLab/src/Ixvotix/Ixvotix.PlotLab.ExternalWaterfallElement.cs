@@ -30,7 +30,7 @@ namespace Ixvotix
         [global::System.ComponentModel.TypeConverter(typeof(global::Vcl.VCLCopmonentConverter))]
 		public class ExternalWaterfallElement : global::Ixvotix.PlotLab.Waterfall
 		{
-			private global::Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+			private global::Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 			private global::Ixvotix.BasicLab.Element2DSize __m_VCL_Size;
             static ExternalWaterfallElement()
             {
@@ -51,7 +51,7 @@ namespace Ixvotix
             [global::System.ComponentModel.Browsable(true)]
             [global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Visible)]
             [global::System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof (global::System.Drawing.Design.UITypeEditor))]
-            public virtual global::Ixvotix.BasicLab.ElementOffsets Position
+            public virtual global::Ixvotix.SignalLab.ElementOffsets Position
             {
                 get
                 {
@@ -63,7 +63,7 @@ namespace Ixvotix
                 {
                     global::System.IDisposable __LocalDisposable = __m_VCL_Position;
                     Remove_VCL_Child( __m_VCL_Position );
-                    __m_VCL_Position = new global::Ixvotix.BasicLab.ElementOffsets(this, "Position", value);
+                    __m_VCL_Position = new global::Ixvotix.SignalLab.ElementOffsets(this, "Position", value);
                     global::Vcl.VclProperty.DisposeElement<global::System.IDisposable>( ref __LocalDisposable );
                     value.Dispose();
                  }
@@ -161,7 +161,7 @@ namespace Ixvotix
 				// never disposed while still referenced.
 				global::System.IDisposable __LocalDisposable = __m_VCL_Position;
 				Remove_VCL_Child( __m_VCL_Position );
-				__m_VCL_Position = new global::Ixvotix.BasicLab.ElementOffsets(this, "Position");
+				__m_VCL_Position = new global::Ixvotix.SignalLab.ElementOffsets(this, "Position");
 				global::Vcl.VclProperty.DisposeElement<global::System.IDisposable>( ref __LocalDisposable );
 
 				__LocalDisposable = __m_VCL_Size;
@@ -179,7 +179,7 @@ namespace Ixvotix
             /// </summary>
             protected override void __INT_Disposed(bool disposing)
             {
-                global::Vcl.VclProperty.DisposeElement<global::Ixvotix.BasicLab.ElementOffsets>( ref __m_VCL_Position );
+                global::Vcl.VclProperty.DisposeElement<global::Ixvotix.SignalLab.ElementOffsets>( ref __m_VCL_Position );
                 global::Vcl.VclProperty.DisposeElement<global::Ixvotix.BasicLab.Element2DSize>( ref __m_VCL_Size );
                 base.__INT_Disposed( disposing);
             }

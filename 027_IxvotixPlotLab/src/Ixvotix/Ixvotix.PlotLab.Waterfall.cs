@@ -114,7 +114,7 @@ namespace Ixvotix
                     global::System.IDisposable __LocalDisposable = InputPin;
                     global::Vcl.VclProperty.DisposeElement<global::OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
                     __m_VCL_InputPin = new global::OpenWire.Proxy.SinkPin( this, "InputPin", value);
-                    __m_VCL_InputPin.OWPinRegister();
+                    global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
                     __LocalDisposable.Dispose();
                  }
 			}
@@ -216,12 +216,12 @@ namespace Ixvotix
             /// </summary>
             public override void _VCL_RegisterPins()
             {
-				__m_VCL_InputPin.OWPinRegister();
+				global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
                 base._VCL_RegisterPins();
             }
             public override void _VCL_UnRegisterPins()
             {
-                __m_VCL_InputPin.OWPinDeleted();
+                global::OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_InputPin );
                 base._VCL_UnRegisterPins();
             }
             private global::Ixvotix.PlotLab.WaterfallDisplayLevelView __m_VCL_Levels;
@@ -326,7 +326,7 @@ namespace Ixvotix
 				// stale registered pin behind.
 				global::Vcl.VclProperty.DisposeElement<global::OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
 				__m_VCL_InputPin = new global::OpenWire.Proxy.SinkPin(this, "InputPin");
-				__m_VCL_InputPin.OWPinRegister();
+				global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
 
 				global::System.IDisposable __LocalDisposable = __m_VCL_Levels;
 				Remove_VCL_Child( __m_VCL_Levels );
@@ -364,7 +364,7 @@ namespace Ixvotix
             /// </summary>
             protected override void __INT_Disposed(bool disposing)
             {
-                __m_VCL_InputPin.OWPinDispose();
+                global::OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_InputPin );
                 global::Vcl.VclProperty.DisposeElement<global::OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
                 global::Vcl.VclProperty.DisposeElement<global::Ixvotix.PlotLab.WaterfallDisplayLevelView>( ref __m_VCL_Levels );
                 global::Vcl.VclProperty.DisposeElement<global::Ixvotix.PlotLab.WaterfallCursors>( ref __m_VCL_Cursors );

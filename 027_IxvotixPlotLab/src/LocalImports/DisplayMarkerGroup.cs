@@ -69,10 +69,10 @@ internal class DisplayMarkerGroup
 	/// Each nested class binds one native event slot. The base handler supplies the callback
 	/// delegate and instance, and these overrides only pick the native set and clear functions.
 	/// </summary>
-	internal class __t_VCL_OnCustomLabel : Ixvotix.PlotLab.LocalImports._TSLCustomMarkerLabelEvent_EventHandler_
+	internal class __t_VCL_OnCustomLabel : Ixvotix.PlotLab._TSLCustomMarkerLabelEvent_EventHandler_
 	{
 		[DllImport("VSSignalLabScopePkg260.bpl", SetLastError=true)]
-		private static extern System.IntPtr SLDataDisplay_o_TSLDisplayMarkerGroup_o_SetProperty_o_OnCustomLabel(System.IntPtr _Instance, Ixvotix.PlotLab.LocalImports._TSLCustomMarkerLabelEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance);
+		private static extern System.IntPtr SLDataDisplay_o_TSLDisplayMarkerGroup_o_SetProperty_o_OnCustomLabel(System.IntPtr _Instance, Ixvotix.PlotLab._TSLCustomMarkerLabelEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance);
 
 		[DllImport("VSSignalLabScopePkg260.bpl", SetLastError=true)]
 		private static extern void SLDataDisplay_o_TSLDisplayMarkerGroup_o_ClearProperty_o_OnCustomLabel(System.IntPtr _Instance);
@@ -83,7 +83,7 @@ internal class DisplayMarkerGroup
 		/// The delegate passed here is called from native code. It must stay referenced by the
 		/// owning handler for as long as it is registered, or the collector may free it.
 		/// </summary>
-		protected override void RegisterDelegate(System.IntPtr aVCLHandle, Ixvotix.PlotLab.LocalImports._TSLCustomMarkerLabelEvent_EventHandler_.CallbackDelegateType aDelegate, System.IntPtr aInstance)
+		protected override void RegisterDelegate(System.IntPtr aVCLHandle, Ixvotix.PlotLab._TSLCustomMarkerLabelEvent_EventHandler_.CallbackDelegateType aDelegate, System.IntPtr aInstance)
 		{
 			SLDataDisplay_o_TSLDisplayMarkerGroup_o_SetProperty_o_OnCustomLabel(aVCLHandle, aDelegate, aInstance);
 		}

@@ -7,7 +7,6 @@ using global::System.Runtime.InteropServices;
 using global::System.Windows.Forms;
 using global::Vcl;
 using global::Ixvotix.PlotLab;
-using global::Vcl.Internals;
 #endregion;
 namespace Ixvotix.PlotLab.LocalImports
 {

@@ -14,7 +14,8 @@ namespace Ixvotix.SignalLab
 		RightCenter,
 		TopCenter,
 		BottomCenter,
-		Center
+		Center,
+		FollowComponentProperty
 	}
 
 }

@@ -16,7 +16,7 @@ namespace Ixvotix.PlotLab.Native.SLScope
 
 		public override void Delegate( ref int P1, double P2, double P3, int P4, bool P5, ref bool P6 )
 		{
-			Ixvotix.PlotLab.SampleDrawEventArgs EventArgs = new Ixvotix.PlotLab.SampleDrawEventArgs( P2, P3, new VclCanvas(P4), P5, P6 );
+			Ixvotix.PlotLab.SampleDrawEventArgs EventArgs = new Ixvotix.PlotLab.SampleDrawEventArgs( P2, P3, new VclCanvas((IntPtr)P4), P5, P6 );
 			mCallBack( mOwner, EventArgs );
 			P6 = EventArgs.DefaultDraw;
 		}
