@@ -116,30 +116,6 @@ namespace Vcl
 				DeleteObject( LBitmap );
 		}
 
-		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "SetEnumOrdinal" ) ]
-		public static extern void SetEnumOrdinal( IntPtr AHandle, int AIndex, int AValue );
-
-		public static void SetEnumOrdinal( IntPtr AHandle, int AIndex, uint AValue )
-		{
-			SetEnumOrdinal( AHandle, AIndex, (int)AValue );
-		}
-
-		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "GetEnumOrdinal" ) ]
-		public static extern int GetEnumOrdinal( IntPtr AHandle, int AIndex );
-
-		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "ComponentMethodCall_o_Void" ) ]
-		public static extern void ComponentMethodCall_o_Void( IntPtr AHandle, int AFunction );
-
-		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "ComponentMethodCall_o_Void_o_TBitmap" ) ]
-		public static extern void ComponentMethodCall_o_Void_o_TBitmap( IntPtr AHandle, int AFunction, out IntPtr ABitmap );
-
-		/// <summary>
-		/// The parameter block carries instance, function number, arguments and result; the native
-		/// side writes the out values and the result back into it.
-		/// </summary>
-		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "ComponentMethodCall_o_Boolean_o_Integer_o_Integer_o_Real_o_Real" ) ]
-		public static extern void ComponentMethodCall_o_Boolean_o_Integer_o_Integer_o_Real_o_Real( [In, Out, MarshalAs(UnmanagedType.AsAny)] object AParams );
-
 		// Binary storage: absent data reads as null
 
 		[ DllImport( Ixvotix.BasicLab.Package.DelphiDllLoader, SetLastError = true, EntryPoint = "VCL_GetBinaryDataSize" ) ]
