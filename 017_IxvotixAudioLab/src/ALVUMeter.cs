@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
 using Ixvotix;
-using Ixvotix.Design;
 
 namespace Ixvotix.AudioLab
 {

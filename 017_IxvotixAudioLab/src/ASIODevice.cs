@@ -11,12 +11,10 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
 using Ixvotix;
-using Ixvotix.Design;
 using System.Security.Cryptography;
 
 using Vcl;
 
-using ComponentDesigner = Vcl.ComponentDesigner;
 namespace Ixvotix.AudioLab
 {
 	/// <summary>
@@ -238,7 +236,6 @@ namespace LocalImports
 	using Ixvotix.AudioLab;
 	using System;
 	using System.Runtime.InteropServices;
-	using Ixvotix.Design;
 	using System.CodeDom.Compiler;
 	using System.Security.Cryptography;
 	using System.Security.Cryptography.X509Certificates;
@@ -504,7 +501,6 @@ namespace LocalImports
 	using Ixvotix.AudioLab;
 	using System;
 	using System.Runtime.InteropServices;
-	using Ixvotix.Design;
 	using System.CodeDom.Compiler;
 	using System.Security.Cryptography;
 	using System.Security.Cryptography.X509Certificates;

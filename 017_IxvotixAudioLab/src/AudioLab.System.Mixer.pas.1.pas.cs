@@ -1,3 +1,4 @@
+using static Vcl.VclProperty;
 namespace Ixvotix.AudioLab
 {
 	/// <summary>
@@ -307,7 +308,7 @@ namespace Ixvotix.AudioLab
 		protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened)
 		{
 			_LoadVCLLibrary_();
-			if( !Opened ) OpenVcl("TALSystemMixer", FormInitSection, m_FromDesignMode || (m_InUpdate < 0 ));
+			if( !Opened ) OpenVcl("TALSystemMixer", FormInitSection, m_FromDesignMode || (m_InUpdate == 0 ));
 			
 			base._VCL_InitializeDefaults( FormInitSection, true);
 			System.IDisposable prop;

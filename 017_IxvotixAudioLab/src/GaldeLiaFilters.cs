@@ -10,7 +10,6 @@ using System.Windows.Forms.Design;
 
 
 using Ixvotix;
-using Ixvotix.Design;
 
 namespace Ixvotix.AudioLab
 {
@@ -20,7 +19,6 @@ namespace LocalImports
 	using Ixvotix.AudioLab;
 	using System;
 	using System.Runtime.InteropServices;
-	using Ixvotix.Design;
 	using System.CodeDom.Compiler;
 	using System.Security.Cryptography;
 	using System.Security.Cryptography.X509Certificates;
@@ -57,7 +55,6 @@ namespace LocalImports
 	using Ixvotix.AudioLab;
 	using System;
 	using System.Runtime.InteropServices;
-	using Ixvotix.Design;
 	using System.CodeDom.Compiler;
 	using System.Security.Cryptography;
 	using System.Security.Cryptography.X509Certificates;

@@ -344,7 +344,7 @@ public class ASIOAudioDevice : Vcl.VclComponent
         if( Handle == IntPtr.Zero ) return "";
         // The native call returns a string instance, and this helper converts and releases it.
         // With no native handle the result is an empty string rather than a native call.
-        return Imports.VCL_GetStringFromInstance_Release( LocalImports.ASIOAudioDevice.ALASIOAudioDevice_o_TALASIOAudioDevice_o_GetProperty_o_ErrorMessage(Handle));
+        return Vcl.Imports.VCL_GetStringFromInstance_Release( LocalImports.ASIOAudioDevice.ALASIOAudioDevice_o_TALASIOAudioDevice_o_GetProperty_o_ErrorMessage(Handle));
     }
 
     [Description("Returns the ASIO driver name.")]
@@ -359,7 +359,7 @@ public class ASIOAudioDevice : Vcl.VclComponent
         IntPtr Handle = Get_Own_Handle();
         // Returns an empty string when no native instance exists.
         if( Handle == IntPtr.Zero ) return "";
-        return Imports.VCL_GetStringFromInstance_Release( LocalImports.ASIOAudioDevice.ALASIOAudioDevice_o_TALASIOAudioDevice_o_GetProperty_o_DriverName(Handle));
+        return Vcl.Imports.VCL_GetStringFromInstance_Release( LocalImports.ASIOAudioDevice.ALASIOAudioDevice_o_TALASIOAudioDevice_o_GetProperty_o_DriverName(Handle));
     }
 
     [Description("Indicates if the device is opened.")]

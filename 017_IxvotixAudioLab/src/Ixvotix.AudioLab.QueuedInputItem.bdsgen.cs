@@ -45,9 +45,6 @@ namespace Ixvotix.AudioLab
       public static extern void ALQueuedSwitch_o_TALQueuedInputItem_o_SetProperty_o_ThresholdMin(System.IntPtr _Instance, int _Value);
 
       [DllImport("VSAudioLabPkg260.bpl", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, SetLastError = true)]
-      private static extern System.IntPtr ALQueuedSwitch_o_TALQueuedInputItem_o_SetProperty_o_OnThresholdMin(System.IntPtr _Instance, _TNotifyEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance);
-
-      [DllImport("VSAudioLabPkg260.bpl", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, SetLastError = true)]
       private static extern void ALQueuedSwitch_o_TALQueuedInputItem_o_ClearProperty_o_OnThresholdMin(System.IntPtr _Instance);
 
       /// <summary>
@@ -56,6 +53,9 @@ namespace Ixvotix.AudioLab
       /// </summary>
       internal class __t_VCL_ThresholdMinReached : _TNotifyEvent_EventHandler_
       {
+        [DllImport("VSAudioLabPkg260.bpl", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern System.IntPtr ALQueuedSwitch_o_TALQueuedInputItem_o_SetProperty_o_OnThresholdMin(System.IntPtr _Instance, _TNotifyEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance);
+
         public __t_VCL_ThresholdMinReached(object aOwner) : base(aOwner)
         {
         }
@@ -72,9 +72,6 @@ namespace Ixvotix.AudioLab
       }
 
       [DllImport("VSAudioLabPkg260.bpl", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, SetLastError = true)]
-      private static extern System.IntPtr ALQueuedSwitch_o_TALQueuedInputItem_o_SetProperty_o_OnThresholdMax(System.IntPtr _Instance, _TNotifyEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance);
-
-      [DllImport("VSAudioLabPkg260.bpl", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, SetLastError = true)]
       private static extern void ALQueuedSwitch_o_TALQueuedInputItem_o_ClearProperty_o_OnThresholdMax(System.IntPtr _Instance);
 
       /// <summary>
@@ -82,6 +79,9 @@ namespace Ixvotix.AudioLab
       /// </summary>
       internal class __t_VCL_ThresholdMaxReached : _TNotifyEvent_EventHandler_
       {
+        [DllImport("VSAudioLabPkg260.bpl", CallingConvention = CallingConvention.StdCall, CharSet = CharSet.Unicode, SetLastError = true)]
+        private static extern System.IntPtr ALQueuedSwitch_o_TALQueuedInputItem_o_SetProperty_o_OnThresholdMax(System.IntPtr _Instance, _TNotifyEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance);
+
         public __t_VCL_ThresholdMaxReached(object aOwner) : base(aOwner)
         {
         }

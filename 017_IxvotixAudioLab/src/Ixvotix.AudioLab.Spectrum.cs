@@ -263,14 +263,14 @@ public class Spectrum : Ixvotix.AudioLab.CommonSplitter
 
     [DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
     [global::System.ComponentModel.Description( "The normalization type for the FFT operation." )]
-    [DefaultValue(typeof(Ixvotix.BasicLab.FourierNormalization),"FourierNormalization_Symetric")]
+    [DefaultValue(typeof(Ixvotix.BasicLab.FourierNormalization),"NormalizeSqrt")]
     [Browsable(true)]
 /// /// The normalization type for the FFT operation.
     public virtual Ixvotix.BasicLab.FourierNormalization Normalization
     {
         get
         {
-            return __VCL_Getter_Normalization( Ixvotix.BasicLab.FourierNormalization.FourierNormalization_Symetric );
+            return __VCL_Getter_Normalization( Ixvotix.BasicLab.FourierNormalization.NormalizeSqrt );
         }
 
         set
@@ -424,7 +424,7 @@ public class Spectrum : Ixvotix.AudioLab.CommonSplitter
         bool allDefault = true;
 
         res[ 0 ] = (int)Normalization;
-        if( Normalization != Ixvotix.BasicLab.FourierNormalization.FourierNormalization_Symetric )
+        if( Normalization != Ixvotix.BasicLab.FourierNormalization.NormalizeSqrt )
             allDefault = false;
 
         res[ 1 ] = (int)ModedB;

@@ -202,3 +202,15 @@ public class SpeexVariableBitRate : Vcl.DisabledPersistent
 }
 
 }
+
+namespace Ixvotix.AudioLab.LocalImports
+{
+	// Native entry points of the Speex variable bit rate quality; written from the callers above.
+	internal class SpeexVariableBitRate
+	{
+		[System.Runtime.InteropServices.DllImport( "VSAudioLabPkg260.bpl", SetLastError = true )]
+		public static extern int ALSpeexCompressor_o_TALSpeexVariableBitRate_o_GetProperty_o_Quality( System.IntPtr _Instance );
+		[System.Runtime.InteropServices.DllImport( "VSAudioLabPkg260.bpl", SetLastError = true )]
+		public static extern void ALSpeexCompressor_o_TALSpeexVariableBitRate_o_SetProperty_o_Quality( System.IntPtr _Instance, int _Value );
+	}
+}

@@ -131,8 +131,8 @@ public new static void ____ForceInit____() { }
     
     public LAVAudioDecompressor( System.ComponentModel.IComponent root ) : base( null, root, false )
     {
-        // Raising m_InUpdate makes OpenVcl receive true for its design-time flag and makes
-        // MakeVCLInstance a no-op until the count drops back.
+        // Raising m_InUpdate makes OpenVcl defer the native object and makes MakeVCLInstance a
+        // no-op until the count drops back.
         ++m_InUpdate;
         _VCL_InitializeDefaults( root != null, false );
         --m_InUpdate;
@@ -152,8 +152,8 @@ public new static void ____ForceInit____() { }
 
 	public LAVAudioDecompressor( System.ComponentModel.IComponent root, bool FormInitSection ) : base( null, root, false )
 	{
-		// This overload raises m_InLayerUpdate, not m_InUpdate, so the flag passed to OpenVcl
-		// depends only on m_FromDesignMode.
+		// This overload raises m_InLayerUpdate, not m_InUpdate, so OpenVcl makes the native
+		// object at once.
 		++m_InLayerUpdate; 
 		_VCL_InitializeDefaults( root != null, false );
 		--m_InLayerUpdate;
@@ -178,7 +178,7 @@ public new static void ____ForceInit____() { }
         _LoadVCLLibrary_();
 
         if( ! Opened )
-            OpenVcl( "TALLAVAudioDecompressor", FormInitSection, m_FromDesignMode || ( m_InUpdate != 0 ), false );
+            OpenVcl( "TALLAVAudioDecompressor", FormInitSection, m_FromDesignMode || ( m_InUpdate == 0 ), false );
 
         // Passing true stops the base class from opening a second native object for the same
         // instance.

@@ -120,8 +120,8 @@ new public static void ____ForceInit____() { }
     
     public LAVAudioLogger( System.ComponentModel.IComponent root ) : base( null, root, false )
     {
-        // The nonzero m_InUpdate is forwarded to OpenVcl as the design-time flag and blocks
-        // re-entry through MakeVCLInstance.
+        // The nonzero m_InUpdate defers the native object in OpenVcl and blocks re-entry through
+        // MakeVCLInstance.
         ++m_InUpdate;
         _VCL_InitializeDefaults( root != null, false );
         --m_InUpdate;
@@ -164,7 +164,7 @@ new public static void ____ForceInit____() { }
         _LoadVCLLibrary_();
 
         if( ! Opened )
-            OpenVcl( "TALLAVAudioLogger", FormInitSection, m_FromDesignMode || ( m_InUpdate != 0 ), false );
+            OpenVcl( "TALLAVAudioLogger", FormInitSection, m_FromDesignMode || ( m_InUpdate == 0 ), false );
 
         // Opened=true keeps the base from creating another native object.
         base._VCL_InitializeDefaults( FormInitSection, true );

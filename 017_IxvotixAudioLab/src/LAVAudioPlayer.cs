@@ -66,8 +66,8 @@ new public static void ____ForceInit____() { }
     
     public LAVAudioPlayer( System.ComponentModel.IComponent root ) : base( null, root, false )
     {
-        // The raised m_InUpdate reaches OpenVcl as the design-time flag and suppresses
-        // MakeVCLInstance during construction.
+        // The raised m_InUpdate defers the native object (OpenVcl's makeInstance is false) and
+        // suppresses MakeVCLInstance during construction.
         ++m_InUpdate;
         _VCL_InitializeDefaults( root != null, false );
         --m_InUpdate;
@@ -110,7 +110,7 @@ new public static void ____ForceInit____() { }
         _LoadVCLLibrary_();
 
         if( ! Opened )
-            OpenVcl( "TALLAVAudioPlayer", FormInitSection, m_FromDesignMode || ( m_InUpdate != 0 ), false );
+            OpenVcl( "TALLAVAudioPlayer", FormInitSection, m_FromDesignMode || ( m_InUpdate == 0 ), false );
 
         // True tells the base the native object is already open. The Audio child is created
         // afterwards so that it binds to that object.

@@ -122,7 +122,7 @@ namespace Ixvotix.AudioLab
 			get { return __m_VCL_InputChannels; }
 			set
 			{
-				var OldValue = __m_VCL_InputChannels;
+				System.IDisposable OldValue = __m_VCL_InputChannels;
 				Remove_VCL_Child( __m_VCL_InputChannels );
 				__m_VCL_InputChannels = new Ixvotix.AudioLab.QueuedInputs( this, "InputChannels", value);
 				VclProperty.DisposeElement<System.IDisposable>( ref OldValue );
@@ -329,7 +329,7 @@ namespace Ixvotix.AudioLab
 
 			base._VCL_InitializeDefaults( FormInitSection, true );
 			__m_VCL_OnSwitch.Dispatch = new Ixvotix.AudioLab.LocalImports.QueuedSwitch.__t_VCL_OnSwitch( this );
-			var LOldValue = __m_VCL_InputChannels;
+			System.IDisposable LOldValue = __m_VCL_InputChannels;
 			// The old collection is detached from the child list before its replacement is
 			// created, and is disposed only afterwards.
 			Remove_VCL_Child( __m_VCL_InputChannels );

@@ -9,12 +9,10 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
 using Ixvotix;
-using Ixvotix.Design;
 using System.Security.Cryptography;
 
 using Vcl;
 
-using ComponentDesigner = Vcl.ComponentDesigner;
 
 namespace Ixvotix.AudioLab
 {

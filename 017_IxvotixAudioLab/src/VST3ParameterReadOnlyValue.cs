@@ -44,7 +44,7 @@ namespace Ixvotix.AudioLab
 
 			// The returned native string is converted and its native instance released in the same
 			// call, so the pointer must not be used again.
-			return Imports.VCL_GetStringFromInstance_Release( LocalImports.VST3ParameterReadOnlyValue.ALVST3Host_o_TALVST3ParameterReadOnlyValue_o_GetProperty_o_AsString( _Handled ) );
+			return Vcl.Imports.VCL_GetStringFromInstance_Release( LocalImports.VST3ParameterReadOnlyValue.ALVST3Host_o_TALVST3ParameterReadOnlyValue_o_GetProperty_o_AsString( _Handled ) );
 		}
 		[Browsable(false)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]

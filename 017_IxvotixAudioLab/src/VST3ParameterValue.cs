@@ -97,7 +97,7 @@ namespace Ixvotix.AudioLab
 			}
 
 			if( Get_Own_Handle() != IntPtr.Zero )
-				return Imports.VCL_GetStringFromInstance_Release( LocalImports.VST3ParameterValue.ALVST3Host_o_TALVST3ParameterValue_o_GetProperty_o_AsString( Get_Own_Handle() ) );
+				return Vcl.Imports.VCL_GetStringFromInstance_Release( LocalImports.VST3ParameterValue.ALVST3Host_o_TALVST3ParameterValue_o_GetProperty_o_AsString( Get_Own_Handle() ) );
 
 			return _default_value_;
 		}

@@ -348,3 +348,33 @@ __m_VCL_ProcessorClass.VCL_DestroyIntStorage();
 		};
 	}
 }
+
+namespace Ixvotix.AudioLab.LocalImports
+{
+	// Native entry points of the VST 3 processor; written from the callers above.
+	internal class VST3Processor
+	{
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern System.IntPtr ALVST3Host_o_TALVST3Processor_o_GetProperty_o_ProcessorClass( System.IntPtr _Instance );
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern System.IntPtr ALVST3Host_o_TALVST3Processor_o_GetProperty_o_Name( System.IntPtr _Instance );
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern void ALVST3Host_o_TALVST3Processor_o_SetProperty_o_Name( System.IntPtr _Instance, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string _Value );
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern void ALVST3Host_o_TALVST3Processor_o_GetProperty_o_ID( System.IntPtr _Instance, out uint a, out ushort b, out ushort c, out byte d, out byte e, out byte f, out byte g, out byte h, out byte i, out byte j, out byte k );
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern void ALVST3Host_o_TALVST3Processor_o_SetProperty_o_ID( System.IntPtr _Instance, System.Guid _Value );
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern bool ALVST3Host_o_TALVST3Processor_o_GetProperty_o_Available( System.IntPtr _Instance );
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern bool ALVST3Host_o_TALVST3Processor_o_Method_o_HasPresetFile( System.IntPtr _Instance );
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern void ALVST3Host_o_TALVST3Processor_o_Method_o_SavePreset( System.IntPtr _Instance );
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern void ALVST3Host_o_TALVST3Processor_o_Method_o_SavePreset_o_String( System.IntPtr _Instance, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string APresetFileName );
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern void ALVST3Host_o_TALVST3Processor_o_Method_o_LoadPreset( System.IntPtr _Instance );
+		[System.Runtime.InteropServices.DllImport( "VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true )]
+		public static extern void ALVST3Host_o_TALVST3Processor_o_Method_o_LoadPreset_o_String( System.IntPtr _Instance, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string APresetFileName );
+	}
+}

@@ -115,7 +115,7 @@ namespace Ixvotix.AudioLab
 				return "";
 			// The native call returns a string instance that VCL_GetStringFromInstance_Release
 			// converts and then releases, so the pointer must not be used again after this call.
-			return Imports.VCL_GetStringFromInstance_Release( LocalImports.VSTParameter.__Global.ALVSTHost_o_TALVSTParameter_o_GetProperty_o_Group( OwnHandle ) );
+			return Vcl.Imports.VCL_GetStringFromInstance_Release( LocalImports.VSTParameter.__Global.ALVSTHost_o_TALVSTParameter_o_GetProperty_o_Group( OwnHandle ) );
 		}
 
 		/// <summary>Indicates if the parameter value can ramp up/down.</summary>
@@ -189,7 +189,7 @@ namespace Ixvotix.AudioLab
 			if( ( __VCL_TMP_Storage__ != null ) && ( __VCL_TMP_Storage__.AsString.IsAssigned() ) )
 				return __VCL_TMP_Storage__.AsString.Get();
 			if( this.Get_Own_Handle() != IntPtr.Zero )
-				return Imports.VCL_GetStringFromInstance_Release( LocalImports.VSTParameter.__Global.ALVSTHost_o_TALVSTParameter_o_GetProperty_o_AsString( this.Get_Own_Handle() ) );
+				return Vcl.Imports.VCL_GetStringFromInstance_Release( LocalImports.VSTParameter.__Global.ALVSTHost_o_TALVSTParameter_o_GetProperty_o_AsString( this.Get_Own_Handle() ) );
 			return _default_value_;
 		}
 
@@ -249,7 +249,7 @@ namespace Ixvotix.AudioLab
 			IntPtr OwnHandle = this.Get_Own_Handle();
 			if( OwnHandle == IntPtr.Zero )
 				return "";
-			return Imports.VCL_GetStringFromInstance_Release( LocalImports.VSTParameter.__Global.ALVSTHost_o_TALVSTParameter_o_GetProperty_o_ParamLabel( OwnHandle ) );
+			return Vcl.Imports.VCL_GetStringFromInstance_Release( LocalImports.VSTParameter.__Global.ALVSTHost_o_TALVSTParameter_o_GetProperty_o_ParamLabel( OwnHandle ) );
 		}
 
 		/// <summary>Returns the name of the parameter.</summary>
@@ -269,7 +269,7 @@ namespace Ixvotix.AudioLab
 			IntPtr OwnHandle = this.Get_Own_Handle();
 			if( OwnHandle == IntPtr.Zero )
 				return "";
-			return Imports.VCL_GetStringFromInstance_Release( LocalImports.VSTParameter.__Global.ALVSTHost_o_TALVSTParameter_o_GetProperty_o_Name( OwnHandle ) );
+			return Vcl.Imports.VCL_GetStringFromInstance_Release( LocalImports.VSTParameter.__Global.ALVSTHost_o_TALVSTParameter_o_GetProperty_o_Name( OwnHandle ) );
 		}
 
 

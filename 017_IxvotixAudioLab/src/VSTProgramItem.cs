@@ -41,7 +41,7 @@ namespace Ixvotix.AudioLab
 			IntPtr OwnHandle = this.Get_Own_Handle();
 			if( OwnHandle == IntPtr.Zero )
 				return "";
-			return Imports.VCL_GetStringFromInstance_Release( LocalImports.VSTProgramItem.__Global.ALVSTHost_o_TALVSTProgramItem_o_GetProperty_o_Name( OwnHandle ) );
+			return Vcl.Imports.VCL_GetStringFromInstance_Release( LocalImports.VSTProgramItem.__Global.ALVSTHost_o_TALVSTProgramItem_o_GetProperty_o_Name( OwnHandle ) );
 		}
 		
 		/// <summary>

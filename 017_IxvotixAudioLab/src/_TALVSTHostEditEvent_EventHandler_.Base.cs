@@ -31,7 +31,7 @@ namespace Ixvotix.AudioLab
             // Result starts as the value the native side passed in, so a handler that leaves it
             // alone returns that value unchanged.
             VSTHostEditEventArgs __Ref2__ = new VSTHostEditEventArgs(P2, P3);
-            mCallBack.Invoke((System.Object)((VCLBasicEventHandler)this).mOwner, __Ref2__);
+            mCallBack.Invoke((System.Object)mOwner, __Ref2__);
             P3 = __Ref2__.Result;
         }
         /// <summary>

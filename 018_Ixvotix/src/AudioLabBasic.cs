@@ -159,7 +159,7 @@ namespace Ixvotix
 				{
 					// The native getter returns a string instance pointer, which
 					// VCL_GetStringFromInstance_Release turns into a managed string.
-					return Imports.VCL_GetStringFromInstance_Release(Ixvotix.AudioLab.LocalImports.LAVLoggingElement.MLLAVSupport_o_TMLLAVLoggingElement_o_GetProperty_o_Name( Get_Own_Handle ()));
+					return Vcl.Imports.VCL_GetStringFromInstance_Release(Ixvotix.AudioLab.LocalImports.LAVLoggingElement.MLLAVSupport_o_TMLLAVLoggingElement_o_GetProperty_o_Name( Get_Own_Handle ()));
 				}
 				else
 				{

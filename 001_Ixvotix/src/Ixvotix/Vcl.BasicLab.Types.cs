@@ -61,7 +61,7 @@ namespace Vcl
 	public enum PenMode { Black, White, Nop, Not, Copy, NotCopy, MergePenNot, MaskPenNot, MergeNotPen, MaskNotPen, Merge, NotMerge, Mask, NotMask, Xor, NotXor };
 	public enum PenStyle { Solid, Dash, Dot, DashDot, DashDotDot, Clear, InsideFrame };
 	public enum PixelFormat { pfDevice, pf1bit, pf4bit, pf8bit, pf15bit, pf16bit, pf24bit, pf32bit, pfCustom };
-	public enum PumpType { None, Slave, Master, Hardware };
+	public enum PumpType { None, Slave, Master, Hardware, ptSampleAccurate };
 	public enum MouseButton { Left, Right, Middle };
 	public enum ShiftStates { Shift, Alt, Ctrl, Left, Right, Middle, Double, Touch, Pen, Command };
 

@@ -159,7 +159,7 @@ namespace Ixvotix.AudioLab
 
 		static IntPtr _LoadVCLLibrary_()
 		{
-			return Package.Get_Package();
+			return Ixvotix.AudioLabEssential.Package.Get_Package();
 		}
 
 		protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )
@@ -807,7 +807,7 @@ namespace Ixvotix.AudioLab
 				m_Delegate = new CallbackDelegateType( StaticDispatch );
 				// The handler's own GCHandle is passed as the instance pointer, so StaticDispatch
 				// can find this object again without a static table.
-				IntPtr aInstance = (IntPtr)((Vcl.VCLBasicDisposable)this).GCHandle;
+				IntPtr aInstance = (IntPtr)GCHandle;
 				RegisterDelegate( aHandle, m_Delegate, aInstance );
 			}
 		}

@@ -41,11 +41,11 @@ namespace Ixvotix.AudioLabEssential
       if( _LibraryHandle == IntPtr.Zero )
       {
         var AssemblyVar = System.Reflection.Assembly.GetExecutingAssembly();
-        Imports.VCL_LoadLibrary( AssemblyVar, DelphiPackageName );
-        Imports.VCL_LoadLibrary( AssemblyVar, VSPackageName );
-        Imports.VCL_LoadLibrary( AssemblyVar, "Ixvotix_VCL_AudioLab_Essential260.bpl" );
+        Vcl.Imports.VCL_LoadLibrary( AssemblyVar, DelphiPackageName );
+        Vcl.Imports.VCL_LoadLibrary( AssemblyVar, VSPackageName );
+        Vcl.Imports.VCL_LoadLibrary( AssemblyVar, "Ixvotix_VCL_AudioLab_Essential260.bpl" );
         // Only this handle is kept; a zero result means the next call retries every load.
-        _LibraryHandle =  Imports.VCL_LoadLibrary( AssemblyVar, "VSIxvotix_VCL_AudioLab_Essential260.bpl" );
+        _LibraryHandle =  Vcl.Imports.VCL_LoadLibrary( AssemblyVar, "VSIxvotix_VCL_AudioLab_Essential260.bpl" );
       }
 
       return _LibraryHandle;

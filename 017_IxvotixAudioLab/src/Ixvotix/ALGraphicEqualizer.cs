@@ -659,8 +659,7 @@ namespace Ixvotix
 			public GraphicEqualizer( System.ComponentModel.IComponent root ) :
 				base( ( System.ComponentModel.IContainer ) null, root, /*from_default*/ false )
 			{
-				// m_InUpdate is raised around initialization and passed to OpenVcl, so the native
-				// object is opened in the same mode used at design time.
+				// m_InUpdate is raised around initialization, so OpenVcl defers the native object.
 				++m_InUpdate; _VCL_InitializeDefaults( /*FormInitSection*/ ( root != null ), /*Opened*/ false ); --m_InUpdate;
 			}
 			
@@ -703,7 +702,7 @@ namespace Ixvotix
 				
 				if( !Opened )
 				{
-					OpenVcl( "TALGraphicEqualizer", FormInitSection, m_FromDesignMode || (m_InUpdate != 0), /*deffered*/ false );
+					OpenVcl( "TALGraphicEqualizer", FormInitSection, m_FromDesignMode || (m_InUpdate == 0), /*deffered*/ false );
 				}
 				
 				base._VCL_InitializeDefaults( FormInitSection, /*Opened*/ true );

@@ -98,7 +98,7 @@ namespace Ixvotix.AudioLab
 				return __VCL_TMP_Storage__.DeviceName.Get();
 
 			if( Get_Own_Handle() != IntPtr.Zero )
-				return Imports.VCL_GetStringFromInstance_Release( Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_GetProperty_o_DeviceName( Get_Own_Handle() ) );
+				return Vcl.Imports.VCL_GetStringFromInstance_Release( Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_GetProperty_o_DeviceName( Get_Own_Handle() ) );
 			return _default_value_;
 		}
 
@@ -134,7 +134,7 @@ namespace Ixvotix.AudioLab
 			IntPtr own_handle = Get_Own_Handle();
 			if( own_handle == IntPtr.Zero )
 				return "";
-			return Imports.VCL_GetStringFromInstance_Release( Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_GetProperty_o_OpenedDriverName( own_handle ) );
+			return Vcl.Imports.VCL_GetStringFromInstance_Release( Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_GetProperty_o_OpenedDriverName( own_handle ) );
 		}
 
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
@@ -150,7 +150,7 @@ namespace Ixvotix.AudioLab
 			IntPtr own_handle = Get_Own_Handle();
 			if( own_handle == IntPtr.Zero )
 				return "";
-			return Imports.VCL_GetStringFromInstance_Release( Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_GetProperty_o_OpenedDeviceName( own_handle ) );
+			return Vcl.Imports.VCL_GetStringFromInstance_Release( Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_GetProperty_o_OpenedDeviceName( own_handle ) );
 		}
 
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden )]
@@ -166,7 +166,7 @@ namespace Ixvotix.AudioLab
 			IntPtr own_handle = Get_Own_Handle();
 			if( own_handle == IntPtr.Zero )
 				return "";
-			return Imports.VCL_GetStringFromInstance_Release( Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_GetProperty_o_DriverName( own_handle ) );
+			return Vcl.Imports.VCL_GetStringFromInstance_Release( Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_GetProperty_o_DriverName( own_handle ) );
 		}
 
 		[DefaultValue( null )]

@@ -705,7 +705,7 @@ namespace Ixvotix.AudioLab
 	
 		protected override ISLGenericBuffer GetIntPasBuffer()
 		{
-			return pPasBuffer;
+			return (ISLGenericBuffer) pPasBuffer;
 		}
 	}
 }

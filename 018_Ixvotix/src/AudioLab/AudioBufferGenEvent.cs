@@ -54,7 +54,7 @@ public class AudioBufferGenEventArgs : System.EventArgs
 
 public abstract class _TALAudioBufferGenEvent_EventHandler_ : Vcl._VCLBasicEventHandler_< Ixvotix.AudioLab.AudioBufferGenEvent >
 {
-	protected delegate void CallbackDelegateType( System.IntPtr __Handler__Instance__, System.IntPtr __Instance__, System.IntPtr P1, Ixvotix.Imports.IALAudioBuffer P2, out System.IntPtr PR2, out System.Boolean P_IsUsed_2, ref System.Boolean P3, ref System.Boolean P4 );
+	protected internal delegate void CallbackDelegateType( System.IntPtr __Handler__Instance__, System.IntPtr __Instance__, System.IntPtr P1, Ixvotix.Imports.IALAudioBuffer P2, out System.IntPtr PR2, out System.Boolean P_IsUsed_2, ref System.Boolean P3, ref System.Boolean P4 );
 	private CallbackDelegateType m_Delegate;
 
 	protected abstract void RegisterDelegate( System.IntPtr aVCLHandle, CallbackDelegateType aDelegate, System.IntPtr aInstance );

@@ -66,7 +66,7 @@ namespace Ixvotix.AudioLab
 				// The delegate is kept in a field so the garbage collector does not collect it
 				// while native code still holds the callback.
 				m_Delegate = StaticDispatch;
-				IntPtr aInstance = mGCHandle;
+				IntPtr aInstance = (IntPtr)GCHandle;
 				RegisterDelegate(aHandle, m_Delegate, aInstance);
 			}
 		}

@@ -167,3 +167,16 @@ namespace Ixvotix.AudioLab
 		}
 	}
 }
+
+namespace Ixvotix.AudioLab.LocalImports
+{
+	// Native entry points of the splitter's channel count; written from the callers above.
+	class CommonSplitter
+	{
+		[System.Runtime.InteropServices.DllImport("VSAudioLabBasicPkg260.bpl", SetLastError=true)]
+		public static extern int ALCommonSplitter_o_TALCommonSplitter_o_GetProperty_o_CountChannels( System.IntPtr _Instance );
+
+		[System.Runtime.InteropServices.DllImport("VSAudioLabBasicPkg260.bpl", SetLastError=true)]
+		public static extern void ALCommonSplitter_o_TALCommonSplitter_o_SetProperty_o_CountChannels( System.IntPtr _Instance, int _Value );
+	}
+}

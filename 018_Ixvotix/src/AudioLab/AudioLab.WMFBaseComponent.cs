@@ -9,6 +9,8 @@ using Ixvotix.SignalLab;
 using Ixvotix.SignalLab.LocalImports;
 using Ixvotix.AudioLab.LocalImports;
 using Vcl;
+using _TSLErrorEvent_EventHandler_ = Ixvotix.BasicLab._TSLErrorEvent_EventHandler_;
+using _TSLWarningEvent_EventHandler_ = Ixvotix.BasicLab._TSLWarningEvent_EventHandler_;
 
 namespace Ixvotix.AudioLab
 {

@@ -177,7 +177,7 @@ namespace Ixvotix.AudioLab.LocalImports
 		[DllImport( "VSAudioLabBasicPkg260.bpl", EntryPoint = "ALGenericGen_o_TALGenericGen_o_SetProperty_o_OnGenerate", SetLastError = true )]
 		static extern IntPtr ALGenericGen_o_TALGenericGen_o_SetProperty_o_OnGenerate(
 			System.IntPtr _Instance,
-			global::Ixvotix.AudioLab.LocalImports._TALAudioBufferGenEvent_EventHandler_.CallbackDelegateType CallbackFunc,
+			global::Ixvotix.AudioLab._TALAudioBufferGenEvent_EventHandler_.CallbackDelegateType CallbackFunc,
 			System.IntPtr CallbackInstance );
 		[DllImport( "VSAudioLabBasicPkg260.bpl", EntryPoint = "ALGenericGen_o_TALGenericGen_o_ClearProperty_o_OnGenerate", SetLastError = true )]
 		static extern void ALGenericGen_o_TALGenericGen_o_ClearProperty_o_OnGenerate(
@@ -186,12 +186,12 @@ namespace Ixvotix.AudioLab.LocalImports
 		/// Binds the shared buffer-event handler base to this component's native set and clear
 		/// functions.
 		/// </summary>
-		internal class __t_VCL_OnGenerate : global::Ixvotix.AudioLab.LocalImports._TALAudioBufferGenEvent_EventHandler_
+		internal class __t_VCL_OnGenerate : global::Ixvotix.AudioLab._TALAudioBufferGenEvent_EventHandler_
 		{
 			public __t_VCL_OnGenerate( object aOwner ) : base( aOwner )
 			{
 			}
-			override protected void RegisterDelegate( System.IntPtr aVCLHandle, global::Ixvotix.AudioLab.LocalImports._TALAudioBufferGenEvent_EventHandler_.CallbackDelegateType aDelegate, System.IntPtr aInstance )
+			override protected void RegisterDelegate( System.IntPtr aVCLHandle, global::Ixvotix.AudioLab._TALAudioBufferGenEvent_EventHandler_.CallbackDelegateType aDelegate, System.IntPtr aInstance )
 			{
 				ALGenericGen_o_TALGenericGen_o_SetProperty_o_OnGenerate( aVCLHandle, aDelegate, aInstance );
 			}

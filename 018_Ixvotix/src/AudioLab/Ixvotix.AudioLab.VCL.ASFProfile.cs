@@ -143,7 +143,7 @@ namespace Ixvotix.AudioLab
 		  if( Get_Own_Handle() != System.IntPtr.Zero )
 		  {
 			// The returned native string is converted and released in one step.
-			return Imports.VCL_GetStringFromInstance_Release( LocalImports.ASFProfile.MLASFProfile_o_TMLASFProfile_o_GetProperty_o_FileName( Get_Own_Handle() ) );
+			return Vcl.Imports.VCL_GetStringFromInstance_Release( LocalImports.ASFProfile.MLASFProfile_o_TMLASFProfile_o_GetProperty_o_FileName( Get_Own_Handle() ) );
 		  }
 
 		  return _default_value_;

@@ -12,7 +12,7 @@ namespace Ixvotix.AudioLab
 	/// </summary>
 	public class ASFProfileLoadEventArgs : EventArgs
 	{
-		public AudioLab.DirectShow.IWMProfile Profile
+		public global::DirectShow.IWMProfile Profile
 		{
 		  get
 		  {
@@ -38,13 +38,13 @@ namespace Ixvotix.AudioLab
 		  }
 		}
 
-		public ASFProfileLoadEventArgs( AudioLab.DirectShow.IWMProfile _a_AProfile, bool _a_ALoaded )
+		public ASFProfileLoadEventArgs( global::DirectShow.IWMProfile _a_AProfile, bool _a_ALoaded )
 		{
 		  _m_AProfile = _a_AProfile;
 		  _m_ALoaded = _a_ALoaded;
 		}
 
-		AudioLab.DirectShow.IWMProfile _m_AProfile;
+		global::DirectShow.IWMProfile _m_AProfile;
 		bool _m_ALoaded;
 	};
 
@@ -57,7 +57,7 @@ namespace Ixvotix.AudioLab
     /// Profile and loaded flag are passed by reference, so native code sees values changed by
     /// handlers.
     /// </summary>
-    protected delegate void CallbackDelegateType( IntPtr __Handler__Instance__, IntPtr __Instance__, IntPtr P1, ref AudioLab.DirectShow.IWMProfile P2, ref bool P3 );
+    protected delegate void CallbackDelegateType( IntPtr __Handler__Instance__, IntPtr __Instance__, IntPtr P1, ref global::DirectShow.IWMProfile P2, ref bool P3 );
 
 	private CallbackDelegateType m_Delegate;
 	protected abstract void RegisterDelegate( IntPtr aVCLHandle, CallbackDelegateType aDelegate, IntPtr aInstance );
@@ -69,7 +69,7 @@ namespace Ixvotix.AudioLab
 	/// <summary>
 	/// Writes back whatever the handlers left in the args, even if unchanged.
 	/// </summary>
-	void Dispatch( Object P1, ref AudioLab.DirectShow.IWMProfile P2, ref bool P3 )
+	void Dispatch( Object P1, ref global::DirectShow.IWMProfile P2, ref bool P3 )
 	{
 		ASFProfileLoadEventArgs LArgs = new ASFProfileLoadEventArgs( P2, P3 );
 		mCallBack( mOwner, LArgs );
@@ -80,7 +80,7 @@ namespace Ixvotix.AudioLab
 	/// <summary>
 	/// Handler instance is recovered from the GCHandle passed as user data.
 	/// </summary>
-	static void StaticDispatch( IntPtr __Handler__Instance__, IntPtr __Instance__, IntPtr P1, ref  AudioLab.DirectShow.IWMProfile P2, ref bool P3 )
+	static void StaticDispatch( IntPtr __Handler__Instance__, IntPtr __Instance__, IntPtr P1, ref  global::DirectShow.IWMProfile P2, ref bool P3 )
 	{
 	  ( ( _TMLASFProfileLoadEvent_EventHandler_ ) ( GCHandle.FromIntPtr( __Instance__ ).Target ) ).Dispatch( P1, ref P2, ref P3 );
 	}

@@ -5,7 +5,7 @@ namespace Ixvotix.AudioLab
 	/// </summary>
 	[System.ComponentModel.Description( "Abstract base class for all the audio generators." )]
 	[System.ComponentModel.ToolboxItem( false )]
-	public class CommonGen : Ixvotix.BasicLab.BasicCommonGen
+	public class CommonGen : Ixvotix.SignalLab.BasicCommonGen
 	{
 		private OpenWire.Proxy.SourcePin __m_VCL_OutputPin;
 		private Ixvotix.AudioLab.AudioFormat __m_VCL_AudioFormat;

@@ -98,7 +98,7 @@ namespace Ixvotix.AudioLab
 			if ( ( m_Delegate == null ) && ( aHandle != System.IntPtr.Zero ) )
 			{
 				m_Delegate = new CallbackDelegateType(StaticDispatch);
-				System.IntPtr HandlerHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr( mReferenceObject );
+				System.IntPtr HandlerHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr( GCHandle );
 				RegisterDelegate( aHandle, m_Delegate, HandlerHandle );
 			}
 		}

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Vcw = Vcl.Wrap;
 using Vcl;
 
 namespace Ixvotix.AudioLab

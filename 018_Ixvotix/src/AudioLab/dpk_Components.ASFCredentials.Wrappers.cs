@@ -1,5 +1,4 @@
 using System;
-using Vcw = Vcl.Wrap;
 
 namespace Ixvotix.AudioLab
 {

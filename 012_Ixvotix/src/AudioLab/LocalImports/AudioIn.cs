@@ -60,13 +60,6 @@ namespace Ixvotix.AudioLab.LocalImports
 
 
         /// <summary>
-        /// The delegate passed here must stay reachable from managed code for as long as it is
-        /// registered, or the native side calls into a collected delegate.
-        /// </summary>
-        [DllImport("VSIxvotix_VCL_AudioLab_Essential260.bpl", EntryPoint="ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnError", SetLastError=true)]
-        private static extern System.IntPtr ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnError( System.IntPtr _Instance, Ixvotix.BasicLab._TSLErrorEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance );
-
-        /// <summary>
         /// Clearing must run before the managed handler is released so no callback arrives after it
         /// is gone.
         /// </summary>
@@ -79,6 +72,12 @@ namespace Ixvotix.AudioLab.LocalImports
 		/// </summary>
 		internal class __t_VCL_OnError : Ixvotix.BasicLab._TSLErrorEvent_EventHandler_
         {
+        /// <summary>
+        /// The delegate passed here must stay reachable from managed code for as long as it is
+        /// registered, or the native side calls into a collected delegate.
+        /// </summary>
+        [DllImport("VSIxvotix_VCL_AudioLab_Essential260.bpl", EntryPoint="ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnError", SetLastError=true)]
+        private static extern System.IntPtr ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnError( System.IntPtr _Instance, Ixvotix.BasicLab._TSLErrorEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance );
             public __t_VCL_OnError( object aOwner ) : base( aOwner ) {}
 			/// <summary>
 			/// The base class decides when to register; this only forwards the delegate and its
@@ -86,7 +85,7 @@ namespace Ixvotix.AudioLab.LocalImports
 			/// </summary>
 			protected override void RegisterDelegate( System.IntPtr aVCLHandle, Ixvotix.BasicLab._TSLErrorEvent_EventHandler_.CallbackDelegateType aDelegate, System.IntPtr aInstance )
 			{
-				Ixvotix.AudioLab.LocalImports.AudioIn.ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnError( aVCLHandle, aDelegate, aInstance );
+				ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnError( aVCLHandle, aDelegate, aInstance );
 			}
 
 			protected override void ClearDelegate( System.IntPtr aVCLHandle )
@@ -96,8 +95,6 @@ namespace Ixvotix.AudioLab.LocalImports
         }
 
 
-        [DllImport("VSIxvotix_VCL_AudioLab_Essential260.bpl", EntryPoint="ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnWarning", SetLastError=true)]
-        private static extern System.IntPtr ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnWarning( System.IntPtr _Instance, Ixvotix.BasicLab._TSLWarningEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance );
 
         [DllImport("VSIxvotix_VCL_AudioLab_Essential260.bpl", EntryPoint="ALAudioIn_o_TALAudioIn_o_ClearProperty_o_OnWarning", SetLastError=true)]
         private static extern void ALAudioIn_o_TALAudioIn_o_ClearProperty_o_OnWarning( System.IntPtr _Instance  );
@@ -107,10 +104,12 @@ namespace Ixvotix.AudioLab.LocalImports
 		/// </summary>
 		internal class __t_VCL_OnWarning : Ixvotix.BasicLab._TSLWarningEvent_EventHandler_
         {
+        [DllImport("VSIxvotix_VCL_AudioLab_Essential260.bpl", EntryPoint="ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnWarning", SetLastError=true)]
+        private static extern System.IntPtr ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnWarning( System.IntPtr _Instance, Ixvotix.BasicLab._TSLWarningEvent_EventHandler_.CallbackDelegateType CallbackFunc, System.IntPtr CallbackInstance );
             public __t_VCL_OnWarning( object aOwner ) : base( aOwner ) {}
 			protected override void RegisterDelegate( System.IntPtr aVCLHandle, Ixvotix.BasicLab._TSLWarningEvent_EventHandler_.CallbackDelegateType aDelegate, System.IntPtr aInstance )
 			{
-				Ixvotix.AudioLab.LocalImports.AudioIn.ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnWarning( aVCLHandle, aDelegate, aInstance );
+				ALAudioIn_o_TALAudioIn_o_SetProperty_o_OnWarning( aVCLHandle, aDelegate, aInstance );
 			}
 
 			protected override void ClearDelegate( System.IntPtr aVCLHandle )
