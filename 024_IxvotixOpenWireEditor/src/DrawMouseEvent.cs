@@ -67,7 +67,7 @@ if((m_Delegate == null) && (aHandle != System.IntPtr.Zero))
 // holds its function pointer. Clearing this field while still registered leaves native code with a
 // dangling pointer.
 m_Delegate = new CallbackDelegateType(StaticDispatch);
-IntPtr GCHandle = (IntPtr)PtrGCHandle;
+IntPtr GCHandle = (IntPtr)this.GCHandle;
 RegisterDelegate(aHandle, m_Delegate, GCHandle);
 }
 }

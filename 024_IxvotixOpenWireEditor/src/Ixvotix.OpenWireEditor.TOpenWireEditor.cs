@@ -961,7 +961,7 @@ namespace Ixvotix.OpenWireEditor
 				
 				// Copies the native control's initial Color into the managed BackColor, so the two
 				// start out the same.
-				int LC_BackColor = Imports.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
+				int LC_BackColor = Vcl.Imports.VCL_GetIntegerProperty( Get_VCL_Handle(), "Color" );
 				
 				BackColor = Vcl.Imports.GetFromColorVCL( LC_BackColor );
 				

@@ -44,7 +44,7 @@ if((m_Delegate == null) && (aHandle != System.IntPtr.Zero))
 // The field keeps the delegate alive while native code holds it, and a zero handle skips
 // registration.
 m_Delegate = new CallbackDelegateType(StaticDispatch);
-IntPtr GCHandle = (IntPtr)PtrGCHandle;
+IntPtr GCHandle = (IntPtr)this.GCHandle;
 RegisterDelegate(aHandle, m_Delegate, GCHandle);
 }
 }

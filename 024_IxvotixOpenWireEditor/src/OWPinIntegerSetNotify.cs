@@ -46,7 +46,7 @@ if((m_Delegate == null) && (aHandle != System.IntPtr.Zero))
 // The field keeps the delegate alive while native code holds it, and the null check stops a second
 // registration.
 m_Delegate = new CallbackDelegateType(StaticDispatch);
-IntPtr GCHandle = (IntPtr)PtrGCHandle;
+IntPtr GCHandle = (IntPtr)this.GCHandle;
 RegisterDelegate(aHandle, m_Delegate, GCHandle);
 }
 }

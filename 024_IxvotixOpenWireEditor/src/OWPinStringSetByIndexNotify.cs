@@ -50,7 +50,7 @@ if((m_Delegate == null) && (aHandle != System.IntPtr.Zero))
 {
 // The field keeps the delegate alive while native code holds it, and registration happens once.
 m_Delegate = new CallbackDelegateType(StaticDispatch);
-IntPtr GCHandle = (IntPtr)PtrGCHandle;
+IntPtr GCHandle = (IntPtr)this.GCHandle;
 RegisterDelegate(aHandle, m_Delegate, GCHandle);
 }
 }

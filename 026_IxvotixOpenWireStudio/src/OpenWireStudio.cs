@@ -4,7 +4,7 @@ namespace Ixvotix.OpenWireStudio {
 /// Design-time component that wraps the native TOpenWireStudio instance from the package. Enabled
 /// and FileName are buffered in managed storage while no native handle exists.
 /// </summary>
-[System.ComponentModel.Designer("Ixvotix.Design.OpenWireStudioHost.LocalComponentDesigner, Ixvotix.OpenWireStudioHost.Design"), System.ComponentModel.ToolboxItem(true), System.ComponentModel.DescriptionAttribute("Hosts an OpenWire Studio Project"), System.ComponentModel.TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter)), System.Drawing.ToolboxBitmap(typeof(Ixvotix.OpenWireStudio.LPResFinder), "Ixvotix.OpenWireStudioHost.OpenWireStudio.bmp")]
+[System.ComponentModel.Designer("Ixvotix.Design.OpenWireStudioHost.LocalComponentDesigner, Ixvotix.OpenWireStudioHost.Design"), System.ComponentModel.ToolboxItem(true), System.ComponentModel.DescriptionAttribute("Hosts an OpenWire Studio Project"), System.ComponentModel.TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter)), System.Drawing.ToolboxBitmap(typeof(global::LPResFinder), "Ixvotix.OpenWireStudioHost.OpenWireStudio.bmp")]
 public class OpenWireStudio : Vcl.VclComponent
 {
 	object 	__VCL_TMP_Storage__;

@@ -12,17 +12,17 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 		/// <summary>
 		/// This forwards the name request; its callback shape is the pin string notify type.
 		/// </summary>
-		internal class __t_VCL_OnGetName : global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringNotify_EventHandler_
+		internal class __t_VCL_OnGetName : global::Ixvotix.OpenWireEditor._TNETOWPinStringNotify_EventHandler_
 		{
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetName")]
-			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetName(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
+			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetName(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
 
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnGetName")]
 			private static extern void NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnGetName(global::System.IntPtr _Instance);
 
 			public __t_VCL_OnGetName(object aOwner) : base(aOwner) { }
 
-			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
+			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
 			{
 				NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetName(aVCLHandle, aDelegate, aInstance);
 			}
@@ -37,17 +37,17 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 		/// The setter uses its own callback type because it passes a new name in, rather than
 		/// returning one.
 		/// </summary>
-		internal class __t_VCL_OnSetName : global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringSetterNotify_EventHandler_
+		internal class __t_VCL_OnSetName : global::Ixvotix.OpenWireEditor._TNETOWPinStringSetterNotify_EventHandler_
 		{
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnSetName")]
-			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnSetName(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringSetterNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
+			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnSetName(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor._TNETOWPinStringSetterNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
 
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnSetName")]
 			private static extern void NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnSetName(global::System.IntPtr _Instance);
 
 			public __t_VCL_OnSetName(object aOwner) : base(aOwner) { }
 
-			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringSetterNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
+			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor._TNETOWPinStringSetterNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
 			{
 				NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnSetName(aVCLHandle, aDelegate, aInstance);
 			}
@@ -62,17 +62,17 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 		/// This dispatcher event reports how many pins there are. The pin-by-index events that
 		/// follow use indexes based on this count.
 		/// </summary>
-		internal class __t_VCL_OnGetPinCount : global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinIntegerNotify_EventHandler_
+		internal class __t_VCL_OnGetPinCount : global::Ixvotix.OpenWireEditor._TNETOWPinIntegerNotify_EventHandler_
 		{
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetPinCount")]
-			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetPinCount(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinIntegerNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
+			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetPinCount(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor._TNETOWPinIntegerNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
 
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnGetPinCount")]
 			private static extern void NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnGetPinCount(global::System.IntPtr _Instance);
 
 			public __t_VCL_OnGetPinCount(object aOwner) : base(aOwner) { }
 
-			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinIntegerNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
+			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor._TNETOWPinIntegerNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
 			{
 				NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetPinCount(aVCLHandle, aDelegate, aInstance);
 			}
@@ -87,17 +87,17 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 		/// The pin, connection-pin and after-pin events all share the by-index callback type, so
 		/// any of them can take the same kind of handler.
 		/// </summary>
-		internal class __t_VCL_OnGetPin : global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinByIndexNotify_EventHandler_
+		internal class __t_VCL_OnGetPin : global::Ixvotix.OpenWireEditor._TNETOWPinByIndexNotify_EventHandler_
 		{
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetPin")]
-			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetPin(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
+			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetPin(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
 
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnGetPin")]
 			private static extern void NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnGetPin(global::System.IntPtr _Instance);
 
 			public __t_VCL_OnGetPin(object aOwner) : base(aOwner) { }
 
-			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
+			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
 			{
 				NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetPin(aVCLHandle, aDelegate, aInstance);
 			}
@@ -108,17 +108,17 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 			}
 		}
 
-		internal class __t_VCL_OnGetConnectionPin : global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinByIndexNotify_EventHandler_
+		internal class __t_VCL_OnGetConnectionPin : global::Ixvotix.OpenWireEditor._TNETOWPinByIndexNotify_EventHandler_
 		{
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetConnectionPin")]
-			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetConnectionPin(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
+			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetConnectionPin(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
 
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnGetConnectionPin")]
 			private static extern void NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnGetConnectionPin(global::System.IntPtr _Instance);
 
 			public __t_VCL_OnGetConnectionPin(object aOwner) : base(aOwner) { }
 
-			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
+			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
 			{
 				NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetConnectionPin(aVCLHandle, aDelegate, aInstance);
 			}
@@ -129,17 +129,17 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 			}
 		}
 
-		internal class __t_VCL_OnGetAfterPin : global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinByIndexNotify_EventHandler_
+		internal class __t_VCL_OnGetAfterPin : global::Ixvotix.OpenWireEditor._TNETOWPinByIndexNotify_EventHandler_
 		{
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetAfterPin")]
-			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetAfterPin(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
+			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetAfterPin(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
 
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnGetAfterPin")]
 			private static extern void NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnGetAfterPin(global::System.IntPtr _Instance);
 
 			public __t_VCL_OnGetAfterPin(object aOwner) : base(aOwner) { }
 
-			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
+			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor._TNETOWPinByIndexNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
 			{
 				NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnGetAfterPin(aVCLHandle, aDelegate, aInstance);
 			}
@@ -153,17 +153,17 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 		/// <summary>
 		/// This forwards connection checks between pins, using the connect notify callback type.
 		/// </summary>
-		internal class __t_VCL_OnIsConnectedTo : global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinConnectNotify_EventHandler_
+		internal class __t_VCL_OnIsConnectedTo : global::Ixvotix.OpenWireEditor._TNETOWPinConnectNotify_EventHandler_
 		{
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnIsConnectedTo")]
-			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnIsConnectedTo(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinConnectNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
+			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnIsConnectedTo(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor._TNETOWPinConnectNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
 
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnIsConnectedTo")]
 			private static extern void NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnIsConnectedTo(global::System.IntPtr _Instance);
 
 			public __t_VCL_OnIsConnectedTo(object aOwner) : base(aOwner) { }
 
-			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinConnectNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
+			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor._TNETOWPinConnectNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
 			{
 				NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnIsConnectedTo(aVCLHandle, aDelegate, aInstance);
 			}
@@ -203,17 +203,17 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 		/// This forwards the check on whether a connection may be placed after another pin, using
 		/// the connect-after callback type.
 		/// </summary>
-		internal class __t_VCL_OnCanConnectAfter : global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinConnectAfterNotify_EventHandler_
+		internal class __t_VCL_OnCanConnectAfter : global::Ixvotix.OpenWireEditor._TNETOWPinConnectAfterNotify_EventHandler_
 		{
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnCanConnectAfter")]
-			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnCanConnectAfter(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinConnectAfterNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
+			private static extern global::System.IntPtr NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnCanConnectAfter(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor._TNETOWPinConnectAfterNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
 
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnCanConnectAfter")]
 			private static extern void NETOpenWireEditor_o_TNETOWStateDispatcher_o_ClearProperty_o_OnCanConnectAfter(global::System.IntPtr _Instance);
 
 			public __t_VCL_OnCanConnectAfter(object aOwner) : base(aOwner) { }
 
-			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinConnectAfterNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
+			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor._TNETOWPinConnectAfterNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
 			{
 				NETOpenWireEditor_o_TNETOWStateDispatcher_o_SetProperty_o_OnCanConnectAfter(aVCLHandle, aDelegate, aInstance);
 			}
@@ -378,10 +378,10 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 	internal class NETPersistent
 	{
 
-		internal class __t_VCL_OnGetName : global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringNotify_EventHandler_
+		internal class __t_VCL_OnGetName : global::Ixvotix.OpenWireEditor._TNETOWPinStringNotify_EventHandler_
 		{
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TOWNETPersistent_o_SetProperty_o_OnGetName")]
-			private static extern global::System.IntPtr NETOpenWireEditor_o_TOWNETPersistent_o_SetProperty_o_OnGetName(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
+			private static extern global::System.IntPtr NETOpenWireEditor_o_TOWNETPersistent_o_SetProperty_o_OnGetName(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
 
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TOWNETPersistent_o_ClearProperty_o_OnGetName")]
 			private static extern void NETOpenWireEditor_o_TOWNETPersistent_o_ClearProperty_o_OnGetName(global::System.IntPtr _Instance);
@@ -393,7 +393,7 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 			/// one pair; the library stores the pair and uses the pointer to route calls back to
 			/// this handler.
 			/// </summary>
-			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
+			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
 			{
 				NETOpenWireEditor_o_TOWNETPersistent_o_SetProperty_o_OnGetName(aVCLHandle, aDelegate, aInstance);
 			}
@@ -409,17 +409,17 @@ namespace Ixvotix.OpenWireEditor.LocalImports {
 			}
 		}
 
-		internal class __t_VCL_OnGetDisplayName : global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringNotify_EventHandler_
+		internal class __t_VCL_OnGetDisplayName : global::Ixvotix.OpenWireEditor._TNETOWPinStringNotify_EventHandler_
 		{
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TOWNETPersistent_o_SetProperty_o_OnGetDisplayName")]
-			private static extern global::System.IntPtr NETOpenWireEditor_o_TOWNETPersistent_o_SetProperty_o_OnGetDisplayName(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
+			private static extern global::System.IntPtr NETOpenWireEditor_o_TOWNETPersistent_o_SetProperty_o_OnGetDisplayName(global::System.IntPtr _Instance, global::Ixvotix.OpenWireEditor._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType CallbackFunc, global::System.IntPtr CallbackInstance);
 
 			[global::System.Runtime.InteropServices.DllImport("VSNETOpenWireEditorPkg260.bpl", CallingConvention=global::System.Runtime.InteropServices.CallingConvention.StdCall, ExactSpelling=false, CharSet=global::System.Runtime.InteropServices.CharSet.Unicode, SetLastError=true, PreserveSig=true, EntryPoint="NETOpenWireEditor_o_TOWNETPersistent_o_ClearProperty_o_OnGetDisplayName")]
 			private static extern void NETOpenWireEditor_o_TOWNETPersistent_o_ClearProperty_o_OnGetDisplayName(global::System.IntPtr _Instance);
 
 			public __t_VCL_OnGetDisplayName(object aOwner) : base(aOwner) { }
 
-			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor.LocalImports._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
+			protected override void RegisterDelegate(global::System.IntPtr aVCLHandle, global::Ixvotix.OpenWireEditor._TNETOWPinStringNotify_EventHandler_.CallbackDelegateType aDelegate, global::System.IntPtr aInstance)
 			{
 				NETOpenWireEditor_o_TOWNETPersistent_o_SetProperty_o_OnGetDisplayName(aVCLHandle, aDelegate, aInstance);
 			}
