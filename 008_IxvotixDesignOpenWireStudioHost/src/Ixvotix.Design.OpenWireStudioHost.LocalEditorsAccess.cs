@@ -28,7 +28,7 @@ namespace Ixvotix.Design.OpenWireStudioHost
 			if (Ixvotix.Design.OpenWireStudioHost.LocalEditorsAccess._LibraryHandle == IntPtr.Zero)
 			{
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
-				Ixvotix.Design.OpenWireStudioHost.LocalEditorsAccess._LibraryHandle = Imports.VCL_LoadLibrary(executingAssembly, "OpenWireStudioHostDsnVS260.bpl");
+				Ixvotix.Design.OpenWireStudioHost.LocalEditorsAccess._LibraryHandle = Vcl.Imports.VCL_LoadLibrary(executingAssembly, "OpenWireStudioHostDsnVS260.bpl");
 			}
 		}
 	}

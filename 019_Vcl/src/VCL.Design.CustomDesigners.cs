@@ -319,8 +319,9 @@ namespace Vcl
 			}
 
             // The collection's own ToString result is the key the global map uses to choose which
-            // component types this collection can create.
-            object	obj = Context.PropertyDescriptor.GetValue( Context.Instance );
+            // component types this collection can create. Mono's CollectionEditor asks in its
+            // constructor, before there is a context: the collection type's name is that key then.
+            object	obj = Context != null ? Context.PropertyDescriptor.GetValue( Context.Instance ) : CollectionType;
 
             return TGlobalMap.VCL_ComponentTypesForCollectionType(obj.ToString());
         }
@@ -400,7 +401,8 @@ namespace Vcl
             {
                     localmachine.Close();
             }
-            object	obj = Context.PropertyDescriptor.GetValue( Context.Instance );
+            // Without a context (Mono's CollectionEditor constructor) the collection type names it.
+            object	obj = Context != null ? Context.PropertyDescriptor.GetValue( Context.Instance ) : CollectionType;
             // The global map chooses item types by the collection's ToString result, as the
             // component editor does but from the persistent type list.
             return TGlobalMap.VCL_PersistentTypesForCollectionType(obj.ToString());
@@ -818,42 +820,5 @@ namespace Vcl
             base.PaintValue(e);
         }
 
-    }
-//------------------------------------
-    internal class VclWindowService : IWindowsFormsEditorService
-    {
-        IUIService  fUIService;
-        VclComponentDesignerImpl	fDesigner;
-        
-        public VclWindowService(IUIService aUIService, VclComponentDesignerImpl aDesigner)
-        {
-            fUIService = aUIService;
-            fDesigner = aDesigner;
-        }
-
-        /// <summary>
-        /// Both drop-down members are empty because this service shows its editors as modal
-        /// dialogs.
-        /// </summary>
-        public virtual void   CloseDropDown()
-        {
-              // Do nothing, because our drop down is modal
-        }
-        public virtual void   DropDownControl(Control control)
-        {
-              // Do nothing, because this drops down a modal dialog 
-        }
-        public virtual DialogResult ShowDialog(Form dialog)
-        {
-            // The dialog is shown modally, owned by the host's dialog owner window.
-            DialogResult	ButtonResult = dialog.ShowDialog( fUIService.GetDialogOwnerWindow() );
-              // Let everyone know the component has changed.
-              if( ButtonResult != DialogResult.Cancel && ButtonResult != DialogResult.Abort )
-                fDesigner.OnModify();
-
-              // Any result other than Cancel or Abort counts as a change and is reported through
-              // the designer implementation before the result is returned.
-              return ButtonResult;
-          }
     }
 }

@@ -6,11 +6,14 @@
  * into DesignerNotify, which either marks the design modified or runs a property's UITypeEditor.
  */
 using System;
+using Vcl.Native;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.ComponentModel.Design;
 using System.Drawing.Design;
 using System.ComponentModel;
+using VclDesignerEvent = Vcl.VclDesignerProxy.VclDesignerEvent;
+using VclDesignerEventArgs = Vcl.VclDesignerProxy.VclDesignerEventArgs;
 
 namespace Vcl
 {
@@ -81,7 +84,7 @@ namespace Vcl
         #region Events
         private void DesignerNotify(object _sender, VclDesignerEventArgs e)
         {
-            if (e.Action == VclDesignerAction.DesignerAction_InstanceInvalidated)
+            if (e.Action == DialogConsts.dnModified)
             {
                 m_Owner.OnModify();
                 return;
@@ -89,7 +92,7 @@ namespace Vcl
 
             // Only events whose Instance equals the current editor component's own handle are
             // handled; others for different components are ignored.
-            if (e.Action == VclDesignerAction.DesignerAction_EditProperty)
+            if (e.Action == DialogConsts.dnShowPropertyDialog)
             {
                 IComponent AComponent = m_Owner.GetEditorComponent();
                 if (AComponent == null)
@@ -159,7 +162,7 @@ namespace Vcl
                 
                 IVclContainer AVclContainer = (IVclContainer)m_Owner.GetEditorComponent();
 
-                int AHandle = AVclContainer.Get_Own_Handle();
+                nint AHandle = AVclContainer.Get_Own_Handle();
                 if (AHandle != 0)
                     m_EditorHandle = Access.VCL_GetComponentEditor(AHandle);
             }
@@ -249,7 +252,7 @@ namespace Vcl
         /// <summary>
         /// Zero means no native editor yet; a non-zero value is deleted with VCL_Delete on dispose.
         /// </summary>
-        protected int m_EditorHandle = 0;
+        protected nint m_EditorHandle = 0;
         private VclDesignerProxy DesignerProxy = null;
         private VclDesignerVerbItem[] ExecuteArray = null;
 
