@@ -3,7 +3,7 @@ namespace Ixvotix.IntelligenceLab
     using System;
     using System.ComponentModel;
 
-    [ Editor( "HiddenNeuronLayersCollectionEditor, Ixvotix.IntelligenceLab.Design", typeof( System.Drawing.Design.UITypeEditor  ) ) ]
+    [ Editor( "Ixvotix.IntelligenceLab.HiddenNeuronLayersCollectionEditor, Ixvotix.IntelligenceLab.Design", typeof( System.Drawing.Design.UITypeEditor  ) ) ]
     public class HiddenNeuronLayers : Vcl.VclCollectionProperty< HiddenNeuronLayer >
     {
         protected override HiddenNeuronLayer CreateInstance() { return new HiddenNeuronLayer(); }

@@ -7,6 +7,7 @@ using System.Drawing.Design;
 using Ixvotix.SignalLab;
 using System.Drawing;
 using Ixvotix.BasicLab;
+using NormType = Ixvotix.BasicLab.NormType;
 
 #pragma warning disable 108
 

@@ -151,7 +151,7 @@ public class TrainingData : VclComponent
 
 	protected TrainingData( System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default ): base( container, root, from_default ) {}
 
-    private static IntPtr _LoadVCLLibrary_() { return LocalImports.Package.Get_Package(); }
+    private static IntPtr _LoadVCLLibrary_() { return Ixvotix.IntelligenceLab.Package.Get_Package(); }
 
 	protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )
 	{

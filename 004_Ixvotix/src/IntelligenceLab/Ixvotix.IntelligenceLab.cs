@@ -6,6 +6,7 @@ using System.Drawing.Design;
 using Ixvotix.BasicLab;
 using Ixvotix.IntelligenceLab;
 using Ixvotix.SignalLab;
+using NormType = Ixvotix.BasicLab.NormType;
 namespace Ixvotix.IntelligenceLab
 {
   [Description("Radial Basis Function Network classifier.")]
@@ -221,13 +222,13 @@ namespace Ixvotix.IntelligenceLab
     [Description("Specifies the Distance Function for the classifier")]
     [Browsable(true)]
     [DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Hidden)]
-    [DefaultValue( NormType.Euclidean)]
+    [DefaultValue( NormType.L2Norm)]
     [Editor("Ixvotix.Design.IntelligenceLab.LocalPropertyEditor, Ixvotix.IntelligenceLab.Design", typeof(UITypeEditor))]
     public virtual NormType DistanceFunction
     {
       get
       {
-        return __VCL_Getter_DistanceFunction(NormType.Euclidean);
+        return __VCL_Getter_DistanceFunction(NormType.L2Norm);
       }
       
       set
@@ -275,7 +276,7 @@ namespace Ixvotix.IntelligenceLab
       int[] myResult = new int[ myCount ];
       bool myAllDefault = true;
       myResult[ 0 ] = (int) DistanceFunction;
-      if( DistanceFunction != NormType.Euclidean )
+      if( DistanceFunction != NormType.L2Norm )
         myAllDefault = false;
       
       if( myBaseEnums == null )

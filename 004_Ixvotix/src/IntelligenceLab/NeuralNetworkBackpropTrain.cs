@@ -3,7 +3,6 @@ using System;
 using System.CodeDom;
 using System.ComponentModel;
 using System.ComponentModel.Design;
-using System.Design;
 using System.Drawing;
 using Vcl;
 using Ixvotix.IntelligenceLab;

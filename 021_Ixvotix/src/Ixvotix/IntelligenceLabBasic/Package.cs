@@ -4,6 +4,8 @@ using Vcl;
 
 namespace Ixvotix.IntelligenceLabBasic
 {
+    using Imports = Vcl.Imports;
+
     public class Package
     {
         public const string DelphiPackageName = "IntelligenceLabBasicPkg260.bpl";
