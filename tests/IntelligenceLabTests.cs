@@ -21,6 +21,7 @@ namespace Tests
 			Form form = null;
 			Thread job = new Thread(() =>
 			{
+				WindowsFormsSynchronizationContext.AutoInstall = false;
 				try { form = create(); form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }); }
 				catch (Exception e) { error = e is TargetInvocationException ? e.InnerException : e; }
 			}) { IsBackground = true };

@@ -146,7 +146,7 @@ static rec *find_rec(void *h, int create)
 	return r;
 }
 
-static prop *find_prop(void *h, const char *key, int create)
+static prop *find_prop1(void *h, const char *key, int create)
 {
 	rec *r = find_rec(h, create);
 	prop *p;
@@ -159,6 +159,37 @@ static prop *find_prop(void *h, const char *key, int create)
 	p->next = r->props;
 	r->props = p;
 	return p;
+}
+
+/* A dotted name ("HiddenLayers.Count") is a property of the object property before the dot, as in
+ * the VCL; that object is the stable child handle, made on first use. */
+static void *walk(void *h, const char **key)
+{
+	const char *dot;
+	char part[256];
+	prop *p;
+	while (h && (dot = strchr(*key, '.')) && dot > *key && (size_t)(dot - *key) < sizeof part) {
+		memcpy(part, *key, dot - *key);
+		part[dot - *key] = 0;
+		p = find_prop1(h, part, 1);
+		if (!p->v.cat) { p->v.cat = 'p'; p->v.p = ix_new_handle(NULL); }
+		if (p->v.cat != 'p' && p->v.cat != 'o') break;
+		h = p->v.p;
+		*key = dot + 1;
+	}
+	return h;
+}
+
+static prop *find_prop(void *h, const char *key, int create)
+{
+	h = walk(h, &key);
+	return find_prop1(h, key, create);
+}
+
+IXAPI const char *ix_class(void *h)
+{
+	hnd *x = h;
+	return x && x->magic == 0x1C5AB1E && x->cls ? x->cls : "";
 }
 
 IXAPI void ix_delete(void *h)
@@ -206,7 +237,7 @@ static int64_t rd_int(const void *src, size_t n, int sgn)
 	switch (n) {
 	case 1: return sgn ? *(int8_t *)src : *(uint8_t *)src;
 	case 2: return sgn ? *(int16_t *)src : *(uint16_t *)src;
-	case 4: return sgn ? *(int32_t *)src : *(uint32_t *)src;
+	case 4: return sgn ? (int64_t)*(int32_t *)src : (int64_t)*(uint32_t *)src;
 	default: return *(int64_t *)src;
 	}
 }
@@ -304,6 +335,7 @@ IXAPI void ix_clear(void *h, const char *key)
 	rec *r;
 	prop **pp;
 	LOCK;
+	h = walk(h, &key);
 	if ((r = find_rec(h, 0)))
 		for (pp = &r->props; *pp; pp = &(*pp)->next)
 			if (strcmp((*pp)->key, key) == 0) {
@@ -861,6 +893,13 @@ IXB void ixb_Remove(void *self, int64_t index, int64_t len)
 }
 
 /* ---- entry points written by hand --------------------------------------------------------- */
+
+/* A new component remembers its class name (ix_class). */
+IXAPI void *VCL_Unicode_NewComponent(const uint16_t *cls, void *owner, uint8_t design, uint8_t init)
+{
+	(void)owner; (void)design; (void)init;
+	return ix_new_handle(to8(cls));
+}
 
 IXAPI void SLCopyMemory(const void *from, void *to, int32_t size) { if (from && to && size > 0) memmove(to, from, (size_t)size); }
 IXAPI void SLComplexBuffer_CopyMemory_From(const void *from, void *to, int32_t n) { if (from && to && n > 0) memmove(to, from, (size_t)n * 16); }

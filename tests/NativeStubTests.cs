@@ -1,0 +1,101 @@
+using System;
+using System.Runtime.InteropServices;
+using Ixvotix.SignalLab;
+using Xunit;
+
+namespace Tests
+{
+	// The core (001 + 029) on the native stand-in (stubs/native): a component keeps what its wrapper
+	// sets and takes an event handler, pins keep their links, and buffers filled from C# keep their
+	// values through a resize and a copy.
+	public class NativeStubTests
+	{
+		// The stand-in's record of a registered callback, which the native side would call.
+		[DllImport("libixstub.so")]
+		static extern int ix_get_cb(IntPtr handle, string key, out IntPtr fn, out IntPtr instance);
+
+		delegate void NotifyCallback(IntPtr handlerInstance, IntPtr instance, IntPtr sender);
+
+		// Calls the Stopped callback as the native generator would, if one is registered.
+		static bool FireStopped(GenericGen gen)
+		{
+			IntPtr fn, instance;
+			if (ix_get_cb(gen.Get_Own_Handle(), "OnStop", out fn, out instance) == 0)
+				return false;
+			// Mono hands back the delegate that was registered, of the wrapper's own type.
+			Marshal.GetDelegateForFunctionPointer(fn, typeof(NotifyCallback)).DynamicInvoke(IntPtr.Zero, instance, gen.Get_Own_Handle());
+			return true;
+		}
+
+		[Fact]
+		public void ComponentKeepsItsPropertyAndEventHandler()
+		{
+			GenericGen gen = new GenericGen();
+			Assert.NotEqual(IntPtr.Zero, gen.Get_Own_Handle());
+			gen.PumpPriority = 7;
+			Assert.Equal(7u, gen.PumpPriority);
+
+			int stops = 0;
+			EventHandler onStop = (sender, e) => { Assert.Same(gen, sender); stops++; };
+			gen.Stopped += onStop;
+			Assert.True(FireStopped(gen));
+			Assert.Equal(1, stops);
+			gen.Stopped -= onStop;
+			Assert.False(FireStopped(gen));
+			Assert.Equal(1, stops);
+		}
+
+		[Fact]
+		public void PinsConnectAndDisconnect()
+		{
+			GenericGen gen = new GenericGen();
+			GenericFilter filter = new GenericFilter();
+			Assert.True(gen.OutputPin.Connect(filter.InputPin));
+			Assert.True(filter.InputPin.IsConnectedTo(gen.OutputPin));
+			Assert.Equal(1, gen.OutputPin.ConnectedPinCount);
+			Assert.Same(filter.InputPin, gen.OutputPin[0]);
+			gen.OutputPin.DisconnectFrom(filter.InputPin);
+			Assert.False(gen.OutputPin.IsConnected());
+			Assert.Equal(0, filter.InputPin.ConnectedPinCount);
+		}
+
+		[Fact]
+		public void RealBufferKeepsItsValuesThroughResizeAndCopy()
+		{
+			RealBuffer buffer = new RealBuffer(new double[] { 1.5, -2, 3 });
+			buffer.Resize(5, true);
+			Assert.Equal(5u, buffer.GetSize());
+			Assert.Equal(new double[] { 1.5, -2, 3, 0, 0 }, buffer.ToArray());
+
+			RealBuffer copy = new RealBuffer(buffer);
+			buffer[0] = 9;
+			Assert.Equal(5u, copy.GetSize());
+			Assert.Equal(new double[] { 1.5, -2, 3, 0, 0 }, copy.ToArray());
+		}
+
+		[Fact]
+		public void RealMatrixBufferKeepsItsCellsThroughResizeAndCopy()
+		{
+			RealMatrixBuffer matrix = new RealMatrixBuffer(3, 2);
+			for (int row = 0; row < 3; row++)
+				for (int col = 0; col < 2; col++)
+					matrix[row][col] = 10 * row + col;
+
+			// The wrapper's GetCols() is the count of rows (it bounds the row index) and GetRows()
+			// the longest row.
+			Assert.Equal(3, matrix.GetCols());
+			Assert.Equal(2, matrix.GetRows());
+			matrix.Resize(4, 3, true);
+			Assert.Equal(4, matrix.GetCols());
+			Assert.Equal(3, matrix.GetCols(0));
+			Assert.Equal(21, matrix[2][1]);
+			Assert.Equal(0, matrix[3][2]);
+
+			RealMatrixBuffer copy = new RealMatrixBuffer(matrix);
+			matrix.SetItem(2, 1, -1);
+			Assert.Equal(21, copy.GetItem(2, 1));
+			Assert.Equal(4, copy.GetCols());
+			Assert.Throws<IndexOutOfRangeException>(() => copy[4]);
+		}
+	}
+}
