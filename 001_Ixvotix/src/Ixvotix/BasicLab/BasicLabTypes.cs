@@ -276,7 +276,9 @@ public enum ExtendedWindowType
        RightCenter,
        TopCenter,
        BottomCenter,
-       Center
+       Center,
+      Relative,
+      ToLeft
 	}
 
 ////////////////////////////////////////////////////////////////////////////////////////
@@ -303,7 +305,8 @@ public enum ExtendedWindowType
       TriangleLeft,
       TriangleRight,
       HLine,
-      VLine
+      VLine,
+      Ellipse
 	}
 
 ////////////////////////////////////////////////////////////////////////////////////////

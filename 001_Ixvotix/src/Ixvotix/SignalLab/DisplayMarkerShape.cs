@@ -14,6 +14,7 @@ namespace Ixvotix.SignalLab
 		TriangleLeft,
 		TriangleRight,
 		HLine,
-		VLine
+		VLine,
+		Rectangle
 	}
 }

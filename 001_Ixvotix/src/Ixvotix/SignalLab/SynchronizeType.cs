@@ -4,6 +4,7 @@ namespace Ixvotix.SignalLab
 	{
 		None,
 		SingleBuffer,
-		Queue
+		Queue,
+		Default
 	}
 }
