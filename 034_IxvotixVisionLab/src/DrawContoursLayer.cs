@@ -2,13 +2,13 @@ namespace Ixvotix.VisionLab
 {
 [System.ComponentModel.ToolboxItem(false)]
 [System.ComponentModel.Description("Layer drawing detected contours.")]
-[System.ComponentModel.TypeConverter( typeof( Ixvotix.Vcl.VCLCopmonentConverter ) )]
+[System.ComponentModel.TypeConverter( typeof( Vcl.VCLCopmonentConverter ) )]
 public class DrawContoursLayer : Ixvotix.SignalLab.DrawLayer
 {
 	
 	static DrawContoursLayer()
 	{
-		Ixvotix.Vcl.TGlobalMap.RegisterVclName( "TVLDrawContoursLayer", "Ixvotix.VisionLab.DrawContoursLayer" );
+		Vcl.TGlobalMap.RegisterVclName( "TVLDrawContoursLayer", "Ixvotix.VisionLab.DrawContoursLayer" );
 	}
 
 	public static void ____ForceInit____()

@@ -2,15 +2,15 @@ namespace Ixvotix.VisionLab
 {
 [System.ComponentModel.Designer( "Ixvotix.Design.VisionLab.LocalComponentDesigner, Ixvotix.VisionLab.Design" )]
 [System.ComponentModel.Description( "Finds contours in binary image." )]
-[System.ComponentModel.TypeConverter( typeof( Ixvotix.Vcl.VCLCopmonentConverter ) )]
-[System.Drawing.ToolboxBitmap( typeof( Ixvotix.VisionLab.LPResFinder ), "Ixvotix.VisionLab.FindContours.bmp" )]
+[System.ComponentModel.TypeConverter( typeof( Vcl.VCLCopmonentConverter ) )]
+[System.Drawing.ToolboxBitmap( typeof( LPResFinder ), "Ixvotix.VisionLab.FindContours.bmp" )]
 [System.ComponentModel.ToolboxItem (true)]
 public class FindContours : Ixvotix.VisionLab.QueueVisionComponent
 {
 	
 	static FindContours()
 	{
-		Ixvotix.Vcl.TGlobalMap.RegisterVclName( "TVLFindContours", "Ixvotix.VisionLab.FindContours" );
+		Vcl.TGlobalMap.RegisterVclName( "TVLFindContours", "Ixvotix.VisionLab.FindContours" );
 	}
 
 	public static void ____ForceInit____()

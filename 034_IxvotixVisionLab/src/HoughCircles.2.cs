@@ -19,7 +19,7 @@ namespace Ixvotix.VisionLab
 	public class HoughCircles : QueueVisionComponent
 	{
 		// VCL Fields
-        Ixvotix.OpenWire.Proxy.SourcePin __m_VCL_OutputPin;
+        OpenWire.Proxy.SourcePin __m_VCL_OutputPin;
         Vcl.VclEventStorage<Ixvotix.VisionLab.CirclesNotifyEvent, Ixvotix.VisionLab.LocalImports.HoughCircles.__t_VCL_OnCirclesDetect> __m_VCL_OnCirclesDetect;
         Ixvotix.VisionLab.HoughSmooth __m_VCL_Smooth;
         Ixvotix.VisionLab.HoughThreshold __m_VCL_Threshold;
@@ -106,13 +106,13 @@ namespace Ixvotix.VisionLab
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Description("The detected circles data output pin of the component.")]
-        public virtual Ixvotix.OpenWire.Proxy.SourcePin OutputPin
+        public virtual OpenWire.Proxy.SourcePin OutputPin
         {
             get { return __m_VCL_OutputPin; }
             set
             {
-                __m_VCL_OutputPin = new Ixvotix.OpenWire.Proxy.SourcePin( this, "OutputPin", value );
-                Ixvotix.OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+                __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
+                OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
             }
         }
 
@@ -297,7 +297,7 @@ namespace Ixvotix.VisionLab
         /// </summary>
         public override void _VCL_RegisterPins()
         {
-            Ixvotix.OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+            OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
             base._VCL_RegisterPins();
         }
 
@@ -306,7 +306,7 @@ namespace Ixvotix.VisionLab
         /// </summary>
         public override void _VCL_UnRegisterPins()
         {
-            Ixvotix.OpenWire.Proxy.Pin.OWPinDeleted( OutputPin );
+            OpenWire.Proxy.Pin.OWPinDeleted( OutputPin );
             base._VCL_UnRegisterPins();
         }
 
@@ -441,8 +441,8 @@ namespace Ixvotix.VisionLab
             //! Initialize Children Fields
             //! Initialize Hardware Fields
 
-            __m_VCL_OutputPin = new Ixvotix.OpenWire.Proxy.SourcePin( this, "OutputPin" );
-            Ixvotix.OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
+            __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin" );
+            OpenWire.Proxy.Pin.OWPinRegister( OutputPin );
             //! Initialize Hardware Fields
         }
 
@@ -463,7 +463,7 @@ namespace Ixvotix.VisionLab
 
             //! Dispose Hardware Fields
 			{
-                Ixvotix.OpenWire.Proxy.Pin.OWPinDeleted( OutputPin );
+                OpenWire.Proxy.Pin.OWPinDeleted( OutputPin );
             }
             //! Dispose Hardware Fields
 

@@ -393,7 +393,7 @@ namespace Ixvotix.VisionLab
 
 		private static System.IntPtr _LoadVCLLibrary_()
 		{
-			return global::Ixvotix.VisionLab.LocalImports.Package.Get_Package();
+			return global::Ixvotix.VisionLab.Package.Get_Package();
 		}
 
 		protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )

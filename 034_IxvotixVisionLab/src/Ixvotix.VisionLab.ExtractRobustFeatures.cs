@@ -12,7 +12,7 @@ namespace Ixvotix.VisionLab
 {
     [System.ComponentModel.Designer( "Ixvotix.Design.VisionLab.LocalComponentDesigner, Ixvotix.VisionLab.Design")]
     [System.ComponentModel.ToolboxItem(true)]
-    [System.Drawing.ToolboxBitmap(typeof(Ixvotix.VisionLab.LPResFinder), "Ixvotix.VisionLab.ExtractRobustFeatures.bmp")]
+    [System.Drawing.ToolboxBitmap(typeof(LPResFinder), "Ixvotix.VisionLab.ExtractRobustFeatures.bmp")]
     [System.ComponentModel.Description( "Extracts robust features using SURF algorithm." )]
     [System.ComponentModel.TypeConverter( typeof( Vcl.VCLCopmonentConverter) )]
     public class ExtractRobustFeatures : Ixvotix.VisionLab.QueueVisionComponent

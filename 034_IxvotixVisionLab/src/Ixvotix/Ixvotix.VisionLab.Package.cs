@@ -34,6 +34,8 @@ public static class ModuleInitializer
 
 public class Package
 {
+public const string Path = "VSVisionLabPkgD16.bpl";
+
 static Package()
 {
     Ixvotix.SignalLabBasic.Package.____ForceInit____();
@@ -54,9 +56,9 @@ public static IntPtr Get_Package()
     if( _LibraryHandle == IntPtr.Zero )
     {
 		Assembly ExecutingAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-		Imports.VCL_LoadLibrary( ExecutingAssembly, "VisionLabPkgD16.bpl" );
+		Vcl.Imports.VCL_LoadLibrary( ExecutingAssembly, "VisionLabPkgD16.bpl" );
     
-		_LibraryHandle = Imports.VCL_LoadLibrary( ExecutingAssembly, "VSVisionLabPkgD16.bpl" );
+		_LibraryHandle = Vcl.Imports.VCL_LoadLibrary( ExecutingAssembly, "VSVisionLabPkgD16.bpl" );
     }
 
     return _LibraryHandle;

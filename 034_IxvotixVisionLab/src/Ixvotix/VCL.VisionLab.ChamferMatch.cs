@@ -498,7 +498,7 @@ namespace VisionLab
 				this.Remove_VCL_Child( __m_VCL_Coordinates );
 				Old = __m_VCL_Coordinates;
 				__m_VCL_Coordinates = new Ixvotix.VisionLab.ChamferTemplateCoordinates( this, LocalImports.ChamferTemplateItem.VLChamferMatchingContour_o_TVLChamferTemplateItem_o_GetProperty_o_Coordinates( ptr ), __m_VCL_Coordinates );
-				DisposeElement( ref Old );
+				Vcl.VclProperty.DisposeElement( ref Old );
 			}
 			base.VCL_PopulateFromStorage();
 		}
@@ -519,7 +519,7 @@ namespace VisionLab
 				__m_VCL_Coordinates = new Ixvotix.VisionLab.ChamferTemplateCoordinates( this, LocalImports.ChamferTemplateItem.VLChamferMatchingContour_o_TVLChamferTemplateItem_o_GetProperty_o_Coordinates( this.Get_Own_Handle() ), value );
 				else
 				__m_VCL_Coordinates = new Ixvotix.VisionLab.ChamferTemplateCoordinates( this, System.IntPtr.Zero, value );
-				DisposeElement( ref Old );
+				Vcl.VclProperty.DisposeElement( ref Old );
 			}
 		}
 
@@ -589,7 +589,7 @@ namespace VisionLab
 
         protected override void __INT_Disposed( bool disposing )
         {
-			DisposeElement<ChamferTemplateCoordinates>( ref __m_VCL_Coordinates );
+			Vcl.VclProperty.DisposeElement<ChamferTemplateCoordinates>( ref __m_VCL_Coordinates );
 			base.__INT_Disposed( disposing );
         }
 
@@ -603,7 +603,7 @@ namespace VisionLab
 			__m_VCL_Coordinates = new Ixvotix.VisionLab.ChamferTemplateCoordinates( this, LocalImports.ChamferTemplateItem.VLChamferMatchingContour_o_TVLChamferTemplateItem_o_GetProperty_o_Coordinates( this.Get_Own_Handle() ) );
 			else
 			__m_VCL_Coordinates = new Ixvotix.VisionLab.ChamferTemplateCoordinates( this, System.IntPtr.Zero );
-			DisposeElement( ref Old );
+			Vcl.VclProperty.DisposeElement( ref Old );
 		}
 	}
 }

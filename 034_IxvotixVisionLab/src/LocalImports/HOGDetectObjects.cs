@@ -109,7 +109,7 @@ namespace Ixvotix.VisionLab
 	[System.ComponentModel.Designer("Ixvotix.Design.VisionLab.LocalComponentDesigner, Ixvotix.VisionLab.Design")]
 	[System.ComponentModel.ToolboxItem(true)]
 	[System.ComponentModel.TypeConverter(typeof(Vcl.VCLCopmonentConverter))]
-	public class HOGCompute : Ixvotix.VideoLab.SyncSinkFilter
+	public class HOGCompute : Ixvotix.VideoLab.SinkFilter
 	{
 		#region Properties
 
