@@ -233,7 +233,7 @@ namespace Ixvotix
 				Boolean lNotEmpty = true;
 				
 				lStore[ 0 ] = (int)ColorMode;
-				if( ColorMode != Ixvotix.VideoLab.ColorMode.cmRGB )
+				if( ColorMode != Ixvotix.VideoLab.ColorMode.RGB )
 					lNotEmpty = false;
 
 				if( lBase == null )

@@ -2,7 +2,7 @@ namespace Ixvotix
 {
 	namespace VideoLab
 	{
-		[global::System.ComponentModel.TypeConverterAttribute(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+		[global::System.ComponentModel.TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter))]
 		[global::System.ComponentModel.ToolboxItemAttribute(true)]
 		[global::System.ComponentModel.DesignerAttribute("Ixvotix.Design.VideoLab.LocalComponentDesigner, Ixvotix.VideoLab.Design")]
 		[global::System.ComponentModel.Description("Provides history for the last N frames.")]
@@ -11,7 +11,7 @@ namespace Ixvotix
 		{
 			 static History()
 			{
-				Ixvotix.Vcl.TGlobalMap.RegisterVclName( "TVLHistory", "Ixvotix.VideoLab.History");
+				Vcl.TGlobalMap.RegisterVclName( "TVLHistory", "Ixvotix.VideoLab.History");
 			}
 			public static new void ____ForceInit____() {}
 		}
@@ -47,7 +47,7 @@ namespace Ixvotix
 				set
 				{
 					global::OpenWire.Proxy.PinListOwner Temp = OutputPins;
-					Ixvotix.Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
+					Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
 					__m_VCL_OutputPins = new global::OpenWire.Proxy.PinListOwner( this, "OutputPins", value );
 					global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPins );
                     Temp.Dispose();
@@ -126,7 +126,7 @@ namespace Ixvotix
 				if( ! Opened )
 					base.OpenVcl( "TVLHistory", FormInitSection, m_FromDesignMode | (m_InUpdate == 0), false );
 				base._VCL_InitializeDefaults( FormInitSection, true );
-				Ixvotix.Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
+				Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
 				__m_VCL_OutputPins = new global::OpenWire.Proxy.PinListOwner( this, "OutputPins" );
 				global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPins );
 			}
@@ -137,7 +137,7 @@ namespace Ixvotix
 			protected override void __INT_Disposed( bool disposing )
 			{
 				global::OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_OutputPins );
-				Ixvotix.Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
+				Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
 				base.__INT_Disposed( disposing );
 			}
 		}

@@ -2,7 +2,7 @@ namespace Ixvotix
 {
 	namespace VideoLab
 	{
-		[global::System.ComponentModel.TypeConverterAttribute(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+		[global::System.ComponentModel.TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter))]
 		[global::System.ComponentModel.ToolboxItemAttribute(true)]
 		[global::System.ComponentModel.DesignerAttribute("Ixvotix.Design.VideoLab.LocalComponentDesigner, Ixvotix.VideoLab.Design")]
 		[global::System.ComponentModel.Description("Computes the Hue Vector of image.")]
@@ -11,7 +11,7 @@ namespace Ixvotix
 		{
 			 static HueVector()
 			{
-				Ixvotix.Vcl.TGlobalMap.RegisterVclName( "TVLHueVector", "Ixvotix.VideoLab.HueVector");
+				Vcl.TGlobalMap.RegisterVclName( "TVLHueVector", "Ixvotix.VideoLab.HueVector");
 			}
 			public static new void ____ForceInit____() {}
 		}
@@ -53,7 +53,7 @@ namespace Ixvotix
 				set
 				{
 					global::OpenWire.Proxy.PinList Temp = OutputPins;
-					Ixvotix.Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
+					Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
 					__m_VCL_OutputPins = new global::OpenWire.Proxy.PinList( this, "OutputPins", value );
 					global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPins );
                     Temp.Dispose();
@@ -69,7 +69,7 @@ namespace Ixvotix
 		{
 			private class __T_VCL_TMP_STORAGE__
 			{
-				 public Ixvotix.Vcl.VclTmpStorage< global::Ixvotix.VideoLab.HueVectorMode > Mode;
+				 public Vcl.VclTmpStorage< global::Ixvotix.VideoLab.HueVectorMode > Mode;
 			}
 			 __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
 			public override bool Get_Has_Storage() { return ! ( __VCL_TMP_Storage__ == null ); }
@@ -153,7 +153,7 @@ namespace Ixvotix
 			[global::System.ComponentModel.DefaultValueAttribute(null)]
 			[global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Visible)]
 			[global::System.ComponentModel.Browsable(false)]
-			override public global::Ixvotix.Vcl.VclBinaryData InternalData
+			override public global::Vcl.VclBinaryData InternalData
 			{
 				get
 				{
@@ -273,7 +273,7 @@ namespace Ixvotix
 				if( ! Opened )
 					base.OpenVcl( "TVLHueVector", FormInitSection, m_FromDesignMode | (m_InUpdate == 0), false );
 				base._VCL_InitializeDefaults( FormInitSection, true );
-				Ixvotix.Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
+				Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
 				__m_VCL_OutputPins = new global::OpenWire.Proxy.PinList( this, "OutputPins" );
 				global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPins );
 			}
@@ -284,7 +284,7 @@ namespace Ixvotix
 			protected override void __INT_Disposed( bool disposing )
 			{
 				global::OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_OutputPins );
-				Ixvotix.Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
+				Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
 				base.__INT_Disposed( disposing );
 			}
 		}

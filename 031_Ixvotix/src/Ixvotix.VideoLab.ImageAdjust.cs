@@ -2,7 +2,7 @@ namespace Ixvotix
 {
 	namespace VideoLab
 	{
-		[global::System.ComponentModel.TypeConverterAttribute(typeof(Ixvotix.Vcl.VCLCopmonentConverter))]
+		[global::System.ComponentModel.TypeConverterAttribute(typeof(Vcl.VCLCopmonentConverter))]
 		[global::System.ComponentModel.ToolboxItemAttribute(true)]
 		[global::System.ComponentModel.DesignerAttribute("Ixvotix.Design.VideoLab.LocalComponentDesigner, Ixvotix.VideoLab.Design")]
 		[global::System.ComponentModel.Description("Adjusts the Brightness, Contrast, Saturation, Hue, and Lightness of the image.")]
@@ -11,7 +11,7 @@ namespace Ixvotix
 		{
 			 static ImageAdjust()
 			{
-				Ixvotix.Vcl.TGlobalMap.RegisterVclName( "TVLImageAdjust", "Ixvotix.VideoLab.ImageAdjust");
+				Vcl.TGlobalMap.RegisterVclName( "TVLImageAdjust", "Ixvotix.VideoLab.ImageAdjust");
 			}
 			public static new void ____ForceInit____() {}
 		}
@@ -22,43 +22,6 @@ namespace Ixvotix
 {
 	namespace VideoLab
 	{
-		namespace LocalImports
-		{
-			internal class ImageAdjust
-			{
-				[global::System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", EntryPoint="VLImageAdjust_o_TVLImageAdjust_o_GetProperty_o_Brightness", SetLastError = true)]
-					extern public static global::System.Single VLImageAdjust_o_TVLImageAdjust_o_GetProperty_o_Brightness(global::System.IntPtr _Instance);
-
-				[global::System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", EntryPoint="VLImageAdjust_o_TVLImageAdjust_o_SetProperty_o_Brightness", SetLastError = true)]
-					extern public static void VLImageAdjust_o_TVLImageAdjust_o_SetProperty_o_Brightness(global::System.IntPtr _Instance, global::System.Single _Value);
-
-				[global::System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", EntryPoint="VLImageAdjust_o_TVLImageAdjust_o_GetProperty_o_Contrast", SetLastError = true)]
-					extern public static global::System.Single VLImageAdjust_o_TVLImageAdjust_o_GetProperty_o_Contrast(global::System.IntPtr _Instance);
-
-				[global::System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", EntryPoint="VLImageAdjust_o_TVLImageAdjust_o_SetProperty_o_Contrast", SetLastError = true)]
-					extern public static void VLImageAdjust_o_TVLImageAdjust_o_SetProperty_o_Contrast(global::System.IntPtr _Instance, global::System.Single _Value);
-
-				[global::System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", EntryPoint="VLImageAdjust_o_TVLImageAdjust_o_GetProperty_o_Hue", SetLastError = true)]
-					extern public static global::System.Single VLImageAdjust_o_TVLImageAdjust_o_GetProperty_o_Hue(global::System.IntPtr _Instance);
-
-				[global::System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", EntryPoint="VLImageAdjust_o_TVLImageAdjust_o_SetProperty_o_Hue", SetLastError = true)]
-					extern public static void VLImageAdjust_o_TVLImageAdjust_o_SetProperty_o_Hue(global::System.IntPtr _Instance, global::System.Single _Value);
-
-				[global::System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", EntryPoint="VLImageAdjust_o_TVLImageAdjust_o_GetProperty_o_Lightness", SetLastError = true)]
-					extern public static global::System.Single VLImageAdjust_o_TVLImageAdjust_o_GetProperty_o_Lightness(global::System.IntPtr _Instance);
-
-				[global::System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", EntryPoint="VLImageAdjust_o_TVLImageAdjust_o_SetProperty_o_Lightness", SetLastError = true)]
-					extern public static void VLImageAdjust_o_TVLImageAdjust_o_SetProperty_o_Lightness(global::System.IntPtr _Instance, global::System.Single _Value);
-
-				[global::System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", EntryPoint="VLImageAdjust_o_TVLImageAdjust_o_GetProperty_o_Saturation", SetLastError = true)]
-					extern public static global::System.Single VLImageAdjust_o_TVLImageAdjust_o_GetProperty_o_Saturation(global::System.IntPtr _Instance);
-
-				[global::System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", EntryPoint="VLImageAdjust_o_TVLImageAdjust_o_SetProperty_o_Saturation", SetLastError = true)]
-					extern public static void VLImageAdjust_o_TVLImageAdjust_o_SetProperty_o_Saturation(global::System.IntPtr _Instance, global::System.Single _Value);
-
-			}
-		}
-
 		public partial class ImageAdjust : Ixvotix.VideoLab.CommonFilter
 		{
 			Ixvotix.BasicLab.Processing __m_VCL_Processing;
@@ -74,7 +37,7 @@ namespace Ixvotix
 					Remove_VCL_Child( __m_VCL_Processing );
 
 					__m_VCL_Processing = new Ixvotix.BasicLab.Processing(this, "Processing", value);
-					Ixvotix.Vcl.VclProperty.DisposeElement(ref Temp);
+					Vcl.VclProperty.DisposeElement(ref Temp);
 					value.Dispose();
 				}
 				get
@@ -88,11 +51,11 @@ namespace Ixvotix
 		{
 			private class __T_VCL_TMP_STORAGE__
 			{
-				 public Ixvotix.Vcl.VclTmpStorage< System.Single > Brightness;
-				 public Ixvotix.Vcl.VclTmpStorage< System.Single > Contrast;
-				 public Ixvotix.Vcl.VclTmpStorage< System.Single > Saturation;
-				 public Ixvotix.Vcl.VclTmpStorage< System.Single > Hue;
-				 public Ixvotix.Vcl.VclTmpStorage< System.Single > Lightness;
+				 public Vcl.VclTmpStorage< System.Single > Brightness;
+				 public Vcl.VclTmpStorage< System.Single > Contrast;
+				 public Vcl.VclTmpStorage< System.Single > Saturation;
+				 public Vcl.VclTmpStorage< System.Single > Hue;
+				 public Vcl.VclTmpStorage< System.Single > Lightness;
 			}
 			 __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__ = null;
 			public override bool Get_Has_Storage() { return ! ( __VCL_TMP_Storage__ == null ); }
@@ -401,7 +364,7 @@ namespace Ixvotix
 				System.IDisposable TempProcessing = __m_VCL_Processing;
 				Remove_VCL_Child( __m_VCL_Processing );
 				__m_VCL_Processing = new Ixvotix.BasicLab.Processing(this, "Processing");
-				Ixvotix.Vcl.VclProperty.DisposeElement(ref TempProcessing);
+				Vcl.VclProperty.DisposeElement(ref TempProcessing);
 			}
 			~ ImageAdjust()
 			{
@@ -409,7 +372,7 @@ namespace Ixvotix
 			}
 			protected override void __INT_Disposed( bool disposing )
 			{
-				Ixvotix.Vcl.VclProperty.DisposeElement(ref __m_VCL_Processing);
+				Vcl.VclProperty.DisposeElement(ref __m_VCL_Processing);
 				base.__INT_Disposed( disposing );
 			}
 		}

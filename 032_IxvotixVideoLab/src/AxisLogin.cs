@@ -5,6 +5,7 @@ using Vcl;
 
 namespace Ixvotix.VideoLab
 {
+	using Imports = Vcl.Imports;
 [System.ComponentModel.ToolboxItem(false)]
 [System.ComponentModel.Description("Login settings property.")]
 public class AxisLogin : VclProperty

@@ -8,6 +8,7 @@ using Vcl;
 
 namespace Ixvotix.VideoLab
 {
+    using Imports = Vcl.Imports;
     namespace LocalImports
     {
         internal class DrawPictureLayer

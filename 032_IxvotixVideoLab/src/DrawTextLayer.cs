@@ -39,6 +39,7 @@ namespace Ixvotix
 {
 namespace VideoLab
 {
+using Imports = Vcl.Imports;
 ////////////////////////////////////////////////////////////////////////////////
 [System.ComponentModel.ToolboxItem(false)]
 [System.Drawing.ToolboxBitmap(typeof(LPResFinder), "Ixvotix.VideoLabAdditional.DrawTextLayer.bmp")]

@@ -44,7 +44,7 @@ namespace VideoLab
 [System.ComponentModel.Description("Text background parameters class.")]
 public class DrawTextLayerBackground : Vcl.DisabledPersistent
 {
-private Ixvotix.BasicLab.GPOptionalMultiPen __m_VCL_Pen;
+private Ixvotix.SignalLab.GPOptionalMultiPen __m_VCL_Pen;
 private Ixvotix.BasicLab.GPBrush __m_VCL_Brush;
 private ExtentProperty __m_VCL_Extent;
 
@@ -61,7 +61,7 @@ public static new void ____ForceInit____()
 [System.ComponentModel.Editor("Ixvotix.Design.VideoLabAdditional.LocalPropertyEditor, Ixvotix.VideoLabAdditional.Design", typeof(UITypeEditor))]
 [System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 [System.ComponentModel.Description("Specifies the pen of the background.")]
-public virtual Ixvotix.BasicLab.GPOptionalMultiPen Pen
+public virtual Ixvotix.SignalLab.GPOptionalMultiPen Pen
 {
 	get
 	{
@@ -71,7 +71,7 @@ public virtual Ixvotix.BasicLab.GPOptionalMultiPen Pen
 	{
 		IDisposable OldElement = __m_VCL_Pen;
 		Remove_VCL_Child( __m_VCL_Pen );
-		__m_VCL_Pen = new Ixvotix.BasicLab.GPOptionalMultiPen( this, "Pen", value);
+		__m_VCL_Pen = new Ixvotix.SignalLab.GPOptionalMultiPen( this, "Pen", value);
 		Vcl.VclProperty.DisposeElement( ref OldElement );
 		((Vcl.VclProperty)value).Dispose();
 	}
@@ -130,13 +130,13 @@ private void _VCL_InitMembers(Vcl.IVclContainer container, DrawTextLayerBackgrou
 {
 	if( other != null )
 	{
-	__m_VCL_Pen = new Ixvotix.BasicLab.GPOptionalMultiPen( this, "Pen", other.Pen);
+	__m_VCL_Pen = new Ixvotix.SignalLab.GPOptionalMultiPen( this, "Pen", other.Pen);
 	__m_VCL_Brush = new Ixvotix.BasicLab.GPBrush( this, "Brush", other.Brush);
 	__m_VCL_Extent = new ExtentProperty( this, "Extent", other.Extent);
 	}
 	else
 	{
-	__m_VCL_Pen = new Ixvotix.BasicLab.GPOptionalMultiPen( this, "Pen");
+	__m_VCL_Pen = new Ixvotix.SignalLab.GPOptionalMultiPen( this, "Pen");
 	__m_VCL_Brush = new Ixvotix.BasicLab.GPBrush( this, "Brush");
 	__m_VCL_Extent = new ExtentProperty( this, "Extent");
 	}

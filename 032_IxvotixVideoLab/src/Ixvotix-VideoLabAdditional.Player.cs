@@ -26,9 +26,9 @@ public class LAVVideoPlayerVideo : Ixvotix.AudioLab.LAVPlayerMediaStream
 	[Browsable(false)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
 	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA1721:PropertyNamesShouldNotMatchGetMethods")]
-	public virtual Size FrameSize { get { return __VCL_Getter_FrameSize(); } }
+	public virtual System.Drawing.Size FrameSize { get { return __VCL_Getter_FrameSize(); } }
 	#pragma warning disable 1591
-	protected Size __VCL_Getter_FrameSize() { Size ret; LocalImports.LAVVideoPlayerVideo.VLLAVSupport_o_TVLLAVVideoPlayerVideo_o_GetProperty_o_FrameSize  ( Get_Own_Handle(),out ret ); return ret; }
+	protected System.Drawing.Size __VCL_Getter_FrameSize() { System.Drawing.Size ret; LocalImports.LAVVideoPlayerVideo.VLLAVSupport_o_TVLLAVVideoPlayerVideo_o_GetProperty_o_FrameSize  ( Get_Own_Handle(),out ret ); return ret; }
 	#pragma warning restore 1591
 
 	[Description("Returns the time delay between frames.")]

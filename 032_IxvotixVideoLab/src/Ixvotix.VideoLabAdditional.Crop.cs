@@ -181,7 +181,7 @@ public class Crop : CommonFilter
 	{
 		IntPtr LPackage = _LoadVCLLibrary_();
 		if( !Opened )
-			OpenVcl( "TVLCrop", FormInitSection, m_FromDesignMode || ( m_InUpdate != 0 ), false );
+			OpenVcl( "TVLCrop", FormInitSection, m_FromDesignMode || ( m_InUpdate == 0 ), false );
 			
 		base._VCL_InitializeDefaults( FormInitSection, true );
 

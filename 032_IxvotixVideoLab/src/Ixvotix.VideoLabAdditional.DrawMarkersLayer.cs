@@ -225,7 +225,7 @@ public class DrawMarkersLayer : DrawBasicMarkersLayer
 	{
 		IntPtr LPackage = _LoadVCLLibrary_();
 		if( !Opened )
-			OpenVcl( "TVLDrawMarkersLayer", FormInitSection, m_FromDesignMode || ( m_InUpdate != 0 ), true );
+			OpenVcl( "TVLDrawMarkersLayer", FormInitSection, m_FromDesignMode || ( m_InUpdate == 0 ), true );
 			
 		base._VCL_InitializeDefaults( FormInitSection, true );
 

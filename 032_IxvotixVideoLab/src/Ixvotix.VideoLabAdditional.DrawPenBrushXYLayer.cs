@@ -12,12 +12,12 @@ namespace Ixvotix.VideoLab
 	[ToolboxItem( false )]
 	public class DrawPenBrushXYLayer : DrawXYLayer
 	{
-		Ixvotix.BasicLab.GPOptionalMultiPen __m_VCL_Pen;
+		Ixvotix.SignalLab.GPOptionalMultiPen __m_VCL_Pen;
 		[Browsable( true )]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Description("Specifies the pen settings to be used for the drawing.")]
 		[Editor("Ixvotix.Design.VideoLabAdditional.LocalPropertyEditor, Ixvotix.VideoLabAdditional.Design", typeof(UITypeEditor))]
-		public virtual Ixvotix.BasicLab.GPOptionalMultiPen Pen
+		public virtual Ixvotix.SignalLab.GPOptionalMultiPen Pen
 		{
 			get
 			{
@@ -27,7 +27,7 @@ namespace Ixvotix.VideoLab
 			{
 				IDisposable __VCL_Temp = __m_VCL_Pen;
 				Remove_VCL_Child( __m_VCL_Pen );
-				__m_VCL_Pen = new Ixvotix.BasicLab.GPOptionalMultiPen( this, "Pen", value );
+				__m_VCL_Pen = new Ixvotix.SignalLab.GPOptionalMultiPen( this, "Pen", value );
 				VclProperty.DisposeElement( ref __VCL_Temp );
 				value.Dispose();
 			}
@@ -99,7 +99,7 @@ namespace Ixvotix.VideoLab
 			base._VCL_InitializeDefaults( FormInitSection, true );
 			IDisposable __VCL_Temp__1 = __m_VCL_Pen;
 			Remove_VCL_Child( __m_VCL_Pen );
-			__m_VCL_Pen = new Ixvotix.BasicLab.GPOptionalMultiPen( this, "Pen" );
+			__m_VCL_Pen = new Ixvotix.SignalLab.GPOptionalMultiPen( this, "Pen" );
 			VclProperty.DisposeElement( ref __VCL_Temp__1 );
 			IDisposable __VCL_Temp__2 = __m_VCL_Brush;
 			Remove_VCL_Child( __m_VCL_Brush );

@@ -130,7 +130,7 @@ public class DrawXYFloatLayer : DrawBasicMarkersLayer
 	{
 		IntPtr LPackage = _LoadVCLLibrary_();
 		if( !Opened )
-			OpenVcl( "TVLDrawXYFloatLayer", FormInitSection, m_FromDesignMode || ( m_InUpdate != 0 ), true );
+			OpenVcl( "TVLDrawXYFloatLayer", FormInitSection, m_FromDesignMode || ( m_InUpdate == 0 ), true );
 			
 		base._VCL_InitializeDefaults( FormInitSection, true );
 		__m_VCL_OnClick.Dispatch = new Ixvotix.VideoLab.LocalImports.DrawXYFloatLayer.__t_VCL_OnClick(this);
@@ -187,10 +187,10 @@ class DrawXYFloatLayer
     [System.Runtime.InteropServices.DllImport( "VSVideoLabAdditionalPkgDXE8.bpl", SetLastError = true )]
     public static extern void VLBasicDrawLayers_o_TVLDrawXYFloatLayer_o_SetProperty_o_InputPin(IntPtr _Instance, IntPtr _Value);
 
-	internal class __t_VCL_OnClick : Ixvotix.VideoLab.LocalImports._TXYFloatPointClickEvent_EventHandler_
+	internal class __t_VCL_OnClick : Ixvotix.VideoLab._TXYFloatPointClickEvent_EventHandler_
 	{		
 		[System.Runtime.InteropServices.DllImport("VSVideoLabAdditionalPkgDXE8.bpl", SetLastError=true)]
-		private static extern IntPtr VLBasicDrawLayers_o_TVLDrawXYFloatLayer_o_SetProperty_o_OnClick(IntPtr _Instance, Ixvotix.VideoLab.LocalImports._TXYFloatPointClickEvent_EventHandler_.CallbackDelegateType CallbackFunc, IntPtr CallbackInstance);
+		private static extern IntPtr VLBasicDrawLayers_o_TVLDrawXYFloatLayer_o_SetProperty_o_OnClick(IntPtr _Instance, Ixvotix.VideoLab._TXYFloatPointClickEvent_EventHandler_.CallbackDelegateType CallbackFunc, IntPtr CallbackInstance);
 		[System.Runtime.InteropServices.DllImport("VSVideoLabAdditionalPkgDXE8.bpl", SetLastError=true)]
 		private static extern void VLBasicDrawLayers_o_TVLDrawXYFloatLayer_o_ClearProperty_o_OnClick(IntPtr _Instance);
 
@@ -198,7 +198,7 @@ class DrawXYFloatLayer
 		{
 		}
 
-		protected override void RegisterDelegate(System.IntPtr aVCLHandle, Ixvotix.VideoLab.LocalImports._TXYFloatPointClickEvent_EventHandler_.CallbackDelegateType aDelegate, IntPtr aInstance)
+		protected override void RegisterDelegate(System.IntPtr aVCLHandle, Ixvotix.VideoLab._TXYFloatPointClickEvent_EventHandler_.CallbackDelegateType aDelegate, IntPtr aInstance)
 		{
 			VLBasicDrawLayers_o_TVLDrawXYFloatLayer_o_SetProperty_o_OnClick(aVCLHandle, aDelegate, aInstance);
 		}

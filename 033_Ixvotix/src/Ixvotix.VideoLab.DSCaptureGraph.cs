@@ -18,14 +18,14 @@ namespace LocalImports
 
 internal class DSCaptureGraph
 {
-	[DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint="VLDSCapture_o_TDSCaptureGraph_o_SetProperty_o_OnReleaseFilters", SetLastError = true)]
-	static private extern IntPtr VLDSCapture_o_TDSCaptureGraph_o_SetProperty_o_OnReleaseFilters( IntPtr _Instance, global::Vcl._TNotifyEvent_EventHandler_.CallbackDelegateType CallbackFunc, IntPtr CallbackInstance );
-
-	[DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint="VLDSCapture_o_TDSCaptureGraph_o_ClearProperty_o_OnReleaseFilters", SetLastError = true)]
-	static private extern void VLDSCapture_o_TDSCaptureGraph_o_ClearProperty_o_OnReleaseFilters( IntPtr _Instance );
-
 	internal class __t_VCL_OnReleaseFilters : global::Vcl._TNotifyEvent_EventHandler_
 	{
+		[DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint="VLDSCapture_o_TDSCaptureGraph_o_SetProperty_o_OnReleaseFilters", SetLastError = true)]
+		static private extern IntPtr VLDSCapture_o_TDSCaptureGraph_o_SetProperty_o_OnReleaseFilters( IntPtr _Instance, global::Vcl._TNotifyEvent_EventHandler_.CallbackDelegateType CallbackFunc, IntPtr CallbackInstance );
+
+		[DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint="VLDSCapture_o_TDSCaptureGraph_o_ClearProperty_o_OnReleaseFilters", SetLastError = true)]
+		static private extern void VLDSCapture_o_TDSCaptureGraph_o_ClearProperty_o_OnReleaseFilters( IntPtr _Instance );
+
 		public __t_VCL_OnReleaseFilters( Object aOwner ) : base(aOwner)
 		{
 		}
@@ -41,14 +41,14 @@ internal class DSCaptureGraph
 		}
 	}
 
-	[DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint="VLDSCapture_o_TDSCaptureGraph_o_SetProperty_o_OnAfterRendering", SetLastError = true)]
-	static private extern IntPtr VLDSCapture_o_TDSCaptureGraph_o_SetProperty_o_OnAfterRendering( IntPtr _Instance, global::Vcl._TNotifyEvent_EventHandler_.CallbackDelegateType CallbackFunc, IntPtr CallbackInstance );
-
-	[DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint="VLDSCapture_o_TDSCaptureGraph_o_ClearProperty_o_OnAfterRendering", SetLastError = true)]
-	static private extern void VLDSCapture_o_TDSCaptureGraph_o_ClearProperty_o_OnAfterRendering( IntPtr _Instance );
-
 	internal class __t_VCL_OnAfterRendering : global::Vcl._TNotifyEvent_EventHandler_
 	{
+		[DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint="VLDSCapture_o_TDSCaptureGraph_o_SetProperty_o_OnAfterRendering", SetLastError = true)]
+		static private extern IntPtr VLDSCapture_o_TDSCaptureGraph_o_SetProperty_o_OnAfterRendering( IntPtr _Instance, global::Vcl._TNotifyEvent_EventHandler_.CallbackDelegateType CallbackFunc, IntPtr CallbackInstance );
+
+		[DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint="VLDSCapture_o_TDSCaptureGraph_o_ClearProperty_o_OnAfterRendering", SetLastError = true)]
+		static private extern void VLDSCapture_o_TDSCaptureGraph_o_ClearProperty_o_OnAfterRendering( IntPtr _Instance );
+
 		public __t_VCL_OnAfterRendering( Object aOwner ) : base(aOwner)
 		{
 		}

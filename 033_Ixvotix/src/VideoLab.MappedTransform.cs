@@ -76,9 +76,9 @@ namespace Ixvotix
 				}
 			}
 
-			public Bitmap ProcessBitmap( Bitmap ABitmap )
+			public System.Drawing.Bitmap ProcessBitmap( System.Drawing.Bitmap ABitmap )
 			{
-				Bitmap OutBitmap = new Bitmap( ABitmap.Width, ABitmap.Height );
+				System.Drawing.Bitmap OutBitmap = new System.Drawing.Bitmap( ABitmap.Width, ABitmap.Height );
 				nint InHandle = ABitmap.GetHbitmap();
 				nint OutHandle = OutBitmap.GetHbitmap();
 

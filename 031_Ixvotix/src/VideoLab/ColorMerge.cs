@@ -7,17 +7,7 @@ using Vcl;
 
 namespace Ixvotix.VideoLab
 {
-namespace LocalImports
-{
-	class ColorMerge
-	{
-		[DllImport( "VSVideoLabPkgDXE8.bpl", SetLastError=true)] public static extern IntPtr VLColorMerge_o_TVLColorMerge_o_GetProperty_o_BackgroundColor( IntPtr _Instance );
-		[DllImport( "VSVideoLabPkgDXE8.bpl", SetLastError=true)] public static extern void VLColorMerge_o_TVLColorMerge_o_SetProperty_o_BackgroundColor( IntPtr _Instance, IntPtr _Value );
-		[DllImport( "VSVideoLabPkgDXE8.bpl", SetLastError=true)] public static extern ColorMode VLColorMerge_o_TVLColorMerge_o_GetProperty_o_ColorMode( IntPtr _Instance );
-		[DllImport( "VSVideoLabPkgDXE8.bpl", SetLastError=true)] public static extern void VLColorMerge_o_TVLColorMerge_o_SetProperty_o_ColorMode( IntPtr _Instance, ColorMode _Value );
-	}
-}
-
+	using Imports = Vcl.Imports;
 	[ Description( "Merges color components (RGB, YUV etc.) into a frame." ) ]
 	[ ToolboxItem( true ) ]
 	[ System.Drawing.ToolboxBitmap( typeof( LPResFinder ), "Ixvotix.VideoLab.ColorMerge.bmp" ) ]
@@ -161,7 +151,7 @@ namespace LocalImports
 
 		[ DesignerSerializationVisibility( DesignerSerializationVisibility.Hidden ) ]
 		[ Browsable(true)]
-		[ DefaultValue( ColorMode.Rgb ) ]
+		[ DefaultValue( ColorMode.RGB ) ]
 		[ Description("The Color Space to be used.")]
 		[ Editor( "Ixvotix.Design.VideoLab.LocalPropertyEditor"+", "+"Ixvotix.VideoLab.Design", typeof( System.Drawing.Design.UITypeEditor ) ) ]
 		// Ixvotix.VideoLab.TColorMode
@@ -169,7 +159,7 @@ namespace LocalImports
 		{
 			get
 			{
-				return __VCL_Getter_ColorMode( ColorMode.Rgb );
+				return __VCL_Getter_ColorMode( ColorMode.RGB );
 			}
 
 			set
@@ -223,7 +213,7 @@ namespace LocalImports
 
 			bool default_values = true;
 			ret[ 0 ] = (int)ColorMode;
-			if( ColorMode != ColorMode.Rgb )
+			if( ColorMode != ColorMode.RGB )
 				default_values = false;
 
 			if( prev == null )

@@ -3,6 +3,7 @@ using Vcl;
 using OpenWire.Proxy;
 namespace Ixvotix.VideoLab
 {
+	using Imports = Vcl.Imports;
 [System.ComponentModel.Description(@"Plays DVDs.")]
 [System.Drawing.ToolboxBitmap(typeof(global::LPResFinder), "Ixvotix.VideoLab.DVDPlayer.bmp")]
 [System.ComponentModel.ToolboxItem(true)]

@@ -3,7 +3,7 @@ namespace Ixvotix.VideoLab {
     [System.ComponentModel.Description( "Abstract base class for the circle re-mapping filters." )]
     public class CircleRemapFilter : BaseRemapFilter {
         private CircleRemapBackground __m_VCL_Background;
-        private Ixvotix.BasicLab.Offset __m_VCL_CenterOffset;
+        private Ixvotix.SignalLab.Offset __m_VCL_CenterOffset;
         private RemapRadius __m_VCL_Radius;
 
         static CircleRemapFilter() {
@@ -34,14 +34,14 @@ namespace Ixvotix.VideoLab {
         [System.ComponentModel.DesignerSerializationVisibilityAttribute( System.ComponentModel.DesignerSerializationVisibility.Visible )]
         [System.ComponentModel.Description( "Specifies the offset of the center of the remapping." )]
         [System.ComponentModel.Browsable( true )]
-        public virtual Ixvotix.BasicLab.Offset CenterOffset {
+        public virtual Ixvotix.SignalLab.Offset CenterOffset {
             get {
                 return __m_VCL_CenterOffset;
             }
             set {
                 System.IDisposable OldValue = __m_VCL_CenterOffset;
                 Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_CenterOffset );
-                __m_VCL_CenterOffset = new Ixvotix.BasicLab.Offset( (Vcl.IVclContainer)this, "CenterOffset", value );
+                __m_VCL_CenterOffset = new Ixvotix.SignalLab.Offset( (Vcl.IVclContainer)this, "CenterOffset", value );
                 Vcl.VclProperty.DisposeElement<System.IDisposable>( ref OldValue );
                 ((Vcl.VclProperty)value).Dispose();
             }
@@ -111,7 +111,7 @@ namespace Ixvotix.VideoLab {
 
             System.IDisposable OldCenterOffset = __m_VCL_CenterOffset;
             Remove_VCL_Child( (Vcl.IVclContainer)__m_VCL_CenterOffset );
-            __m_VCL_CenterOffset = new Ixvotix.BasicLab.Offset( (Vcl.IVclContainer)this, "CenterOffset" );
+            __m_VCL_CenterOffset = new Ixvotix.SignalLab.Offset( (Vcl.IVclContainer)this, "CenterOffset" );
             Vcl.VclProperty.DisposeElement<System.IDisposable>( ref OldCenterOffset );
 
             System.IDisposable OldRadius = __m_VCL_Radius;
@@ -126,7 +126,7 @@ namespace Ixvotix.VideoLab {
 
         protected override void __INT_Disposed( bool disposing ) {
             Vcl.VclProperty.DisposeElement<CircleRemapBackground>( ref __m_VCL_Background );
-            Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.Offset>( ref __m_VCL_CenterOffset );
+            Vcl.VclProperty.DisposeElement<Ixvotix.SignalLab.Offset>( ref __m_VCL_CenterOffset );
             Vcl.VclProperty.DisposeElement<RemapRadius>( ref __m_VCL_Radius );
             base.__INT_Disposed( disposing );
         }

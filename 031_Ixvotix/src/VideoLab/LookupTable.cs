@@ -9,8 +9,6 @@ namespace Ixvotix.VideoLab
 	using Ixvotix.VideoLab.LocalImports;	
 	using Vcl;
 	using System.Windows.Forms.Design;
-	using Browsable = System.ComponentModel.BrowsableAttribute;
-	using DefaultValue = System.ComponentModel.DefaultValueAttribute;
 
 	[Description("Color component lookup table.")]
 	[ToolboxItem(false)]

@@ -40,77 +40,77 @@ namespace LocalImports
 
 		#region "VCL - Properties"
 
-		Ixvotix.BasicLab.Offset __m_VCL_Channel1;
+		Ixvotix.SignalLab.Offset __m_VCL_Channel1;
 		[ Editor( "Ixvotix.Design.VideoLab.LocalPropertyEditor"+", "+"Ixvotix.VideoLab.Design", typeof( System.Drawing.Design.UITypeEditor ) ) ]
 		[ Browsable(true)]
 		[ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
 		[ Description("X and Y offset for the merging of first channel color frame.")]
 		// Ixvotix.BasicLab.TOffset
-		public virtual  Ixvotix.BasicLab.Offset Channel1
+		public virtual  Ixvotix.SignalLab.Offset Channel1
 		{
 			get	{ return __m_VCL_Channel1; }
 			set	
 			{
 				System.IDisposable OldValue = __m_VCL_Channel1;
 				Remove_VCL_Child( __m_VCL_Channel1 );
-				__m_VCL_Channel1 = new Ixvotix.BasicLab.Offset( this, "Channel1" , value);
+				__m_VCL_Channel1 = new Ixvotix.SignalLab.Offset( this, "Channel1" , value);
 				VclProperty.DisposeElement( ref OldValue );
 				value.Dispose();
 			}
         }
 
-		Ixvotix.BasicLab.Offset __m_VCL_Channel2;
+		Ixvotix.SignalLab.Offset __m_VCL_Channel2;
 		[ Editor( "Ixvotix.Design.VideoLab.LocalPropertyEditor"+", "+"Ixvotix.VideoLab.Design", typeof( System.Drawing.Design.UITypeEditor ) ) ]
 		[ Browsable(true)]
 		[ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
 		[ Description("X and Y offset for the merging of second channel color frame.")]
 		// Ixvotix.BasicLab.TOffset
-		public virtual  Ixvotix.BasicLab.Offset Channel2
+		public virtual  Ixvotix.SignalLab.Offset Channel2
 		{
 			get	{ return __m_VCL_Channel2; }
 			set	
 			{
 				System.IDisposable OldValue = __m_VCL_Channel2;
 				Remove_VCL_Child( __m_VCL_Channel2 );
-				__m_VCL_Channel2 = new Ixvotix.BasicLab.Offset( this, "Channel2" , value);
+				__m_VCL_Channel2 = new Ixvotix.SignalLab.Offset( this, "Channel2" , value);
 				VclProperty.DisposeElement( ref OldValue );
 				value.Dispose();
 			}
         }
 
-		Ixvotix.BasicLab.Offset __m_VCL_Channel3;
+		Ixvotix.SignalLab.Offset __m_VCL_Channel3;
 		[ Editor( "Ixvotix.Design.VideoLab.LocalPropertyEditor"+", "+"Ixvotix.VideoLab.Design", typeof( System.Drawing.Design.UITypeEditor ) ) ]
 		[ Browsable(true)]
 		[ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
 		[ Description("X and Y offset for the merging of third channel color frame.")]
 		// Ixvotix.BasicLab.TOffset
-		public virtual  Ixvotix.BasicLab.Offset Channel3
+		public virtual  Ixvotix.SignalLab.Offset Channel3
 		{
 			get	{ return __m_VCL_Channel3; }
 			set	
 			{
 				System.IDisposable OldValue = __m_VCL_Channel3;
 				Remove_VCL_Child( __m_VCL_Channel3 );
-				__m_VCL_Channel3 = new Ixvotix.BasicLab.Offset( this, "Channel3" , value);
+				__m_VCL_Channel3 = new Ixvotix.SignalLab.Offset( this, "Channel3" , value);
 				VclProperty.DisposeElement( ref OldValue );
 				value.Dispose();
 			}
         }
 
-		Ixvotix.BasicLab.Offset __m_VCL_Channel4;
+		Ixvotix.SignalLab.Offset __m_VCL_Channel4;
 		[ Editor( "Ixvotix.Design.VideoLab.LocalPropertyEditor"+", "+"Ixvotix.VideoLab.Design", typeof( System.Drawing.Design.UITypeEditor ) ) ]
 		[ Browsable(true)]
 		[ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
 		[ Description("X and Y offset for the merging of fourth channel color frame.")]
 		// Ixvotix.BasicLab.TOffset
-		public virtual  Ixvotix.BasicLab.Offset Channel4
+		public virtual  Ixvotix.SignalLab.Offset Channel4
 		{
 			get	{ return __m_VCL_Channel4; }
 			set	
 			{
 				System.IDisposable OldValue = __m_VCL_Channel4;
 				Remove_VCL_Child( __m_VCL_Channel4 );
-				__m_VCL_Channel4 = new Ixvotix.BasicLab.Offset( this, "Channel4" , value);
+				__m_VCL_Channel4 = new Ixvotix.SignalLab.Offset( this, "Channel4" , value);
 				VclProperty.DisposeElement( ref OldValue );
 				value.Dispose();
 			}
@@ -138,17 +138,17 @@ namespace LocalImports
 		{
 			if( other != null )
 			{
-				__m_VCL_Channel1 = new Ixvotix.BasicLab.Offset( this, "Channel1", other.Channel1 );
-				__m_VCL_Channel2 = new Ixvotix.BasicLab.Offset( this, "Channel2", other.Channel2 );
-				__m_VCL_Channel3 = new Ixvotix.BasicLab.Offset( this, "Channel3", other.Channel3 );
-				__m_VCL_Channel4 = new Ixvotix.BasicLab.Offset( this, "Channel4", other.Channel4 );
+				__m_VCL_Channel1 = new Ixvotix.SignalLab.Offset( this, "Channel1", other.Channel1 );
+				__m_VCL_Channel2 = new Ixvotix.SignalLab.Offset( this, "Channel2", other.Channel2 );
+				__m_VCL_Channel3 = new Ixvotix.SignalLab.Offset( this, "Channel3", other.Channel3 );
+				__m_VCL_Channel4 = new Ixvotix.SignalLab.Offset( this, "Channel4", other.Channel4 );
  			}
 			else
 			{
-				__m_VCL_Channel1 = new Ixvotix.BasicLab.Offset( this, "Channel1" );
-				__m_VCL_Channel2 = new Ixvotix.BasicLab.Offset( this, "Channel2" );
-				__m_VCL_Channel3 = new Ixvotix.BasicLab.Offset( this, "Channel3" );
-				__m_VCL_Channel4 = new Ixvotix.BasicLab.Offset( this, "Channel4" );
+				__m_VCL_Channel1 = new Ixvotix.SignalLab.Offset( this, "Channel1" );
+				__m_VCL_Channel2 = new Ixvotix.SignalLab.Offset( this, "Channel2" );
+				__m_VCL_Channel3 = new Ixvotix.SignalLab.Offset( this, "Channel3" );
+				__m_VCL_Channel4 = new Ixvotix.SignalLab.Offset( this, "Channel4" );
 			}
 		}
 		

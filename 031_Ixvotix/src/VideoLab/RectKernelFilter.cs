@@ -103,7 +103,7 @@ namespace Ixvotix.VideoLab
 		{
 		}
 		private static System.IntPtr _LoadVCLLibrary_() {
-			return LocalImports.Package.Get_Package();
+			return Package.Get_Package();
 		}
 		protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened  )
 		{

@@ -81,19 +81,19 @@ namespace Ixvotix.VideoLab
 			}
 		}
 
-		Ixvotix.BasicLab.Offset __m_VCL_OutputOffset;
+		Ixvotix.SignalLab.Offset __m_VCL_OutputOffset;
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Visible)]
         [System.ComponentModel.Description("Specifies the output X,Y offset from the center.")]
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor("Ixvotix.Design.VideoLab.LocalPropertyEditor, Ixvotix.VideoLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-		public virtual Ixvotix.BasicLab.Offset OutputOffset
+		public virtual Ixvotix.SignalLab.Offset OutputOffset
 		{
 			get { return __m_VCL_OutputOffset; }
 			set
 			{ 
 				var LOldObject = __m_VCL_OutputOffset;
 				Remove_VCL_Child( __m_VCL_OutputOffset );
-				__m_VCL_OutputOffset = new Ixvotix.BasicLab.Offset( this, "OutputOffset", value );
+				__m_VCL_OutputOffset = new Ixvotix.SignalLab.Offset( this, "OutputOffset", value );
 				Vcl.VclProperty.DisposeElement( ref LOldObject );
 				value.Dispose();
 			}
@@ -229,7 +229,7 @@ namespace Ixvotix.VideoLab
 			Vcl.VclProperty.DisposeElement( ref LOldObject );
 			var __Local__m_VCL_OutputOffset = __m_VCL_OutputOffset;
 			Remove_VCL_Child( __m_VCL_OutputOffset );
-			__m_VCL_OutputOffset = new Ixvotix.BasicLab.Offset( this, "OutputOffset" );
+			__m_VCL_OutputOffset = new Ixvotix.SignalLab.Offset( this, "OutputOffset" );
 			Vcl.VclProperty.DisposeElement( ref __Local__m_VCL_OutputOffset );
 		}
 
@@ -239,7 +239,7 @@ namespace Ixvotix.VideoLab
 		protected override void __INT_Disposed( bool disposing )
 		{
 			Vcl.VclProperty.DisposeElement<VideoLab.RotateOffset>(ref __m_VCL_RotateOffset);
-			Vcl.VclProperty.DisposeElement<BasicLab.Offset>(ref __m_VCL_OutputOffset);
+			Vcl.VclProperty.DisposeElement<Ixvotix.SignalLab.Offset>(ref __m_VCL_OutputOffset);
 			base.__INT_Disposed(disposing);
 		}
 

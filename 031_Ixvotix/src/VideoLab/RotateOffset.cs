@@ -8,7 +8,7 @@ namespace Ixvotix.VideoLab
 {
 [ToolboxItem(false)]
 [Description("Rotate offset property.")]
-public class RotateOffset : Offset
+public class RotateOffset : Ixvotix.SignalLab.Offset
 {
 	class __T_VCL_TMP_STORAGE__
 	{

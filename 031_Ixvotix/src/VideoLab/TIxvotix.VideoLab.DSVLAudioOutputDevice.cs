@@ -32,7 +32,7 @@ namespace Ixvotix.VideoLab
     /// call and returns its Boolean result as is; ADevicesList must be non-null, because its handle
     /// is read before the call.
     /// </summary>
-    public override bool GetDeviceList(Strings ADevicesList)
+    public virtual bool GetDeviceList(Strings ADevicesList)
     {
       return LocalImports.DSVLAudioOutputDevice.VLDSVideoOut_o_TDSVLAudioOutputDevice_o_Method_o_GetDeviceList_o_TStrings(Get_Own_Handle(), ADevicesList.Get_VCL_Handle());
     }

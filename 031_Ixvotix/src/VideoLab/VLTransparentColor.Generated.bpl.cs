@@ -1,5 +1,4 @@
 using System;
-using Vcl.Win.WIN8;
 using System.Drawing.Design;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;

@@ -1,12 +1,10 @@
 using System;
 using Vcl;
-using Vcl.Win.WIN8;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using OpenWire;
-using ContainerEx = Vcl.ContainerEx;
 
 namespace Ixvotix.VideoLab
 {

@@ -67,20 +67,20 @@ public class Warp : Ixvotix.VideoLab.GeometricTransfromFilter
 			OpenVcl( "TVLWarp", FormInitSection, m_FromDesignMode || m_InUpdate == 0, false );
 			
 		base._VCL_InitializeDefaults( FormInitSection, true );
-		{ System.IDisposable disp_ = this.__m_VCL_LeftTopOffset; this.Remove_VCL_Child( this.__m_VCL_LeftTopOffset ); this.__m_VCL_LeftTopOffset = new Ixvotix.BasicLab.Offset( this, "LeftTopOffset" ); Vcl.VclProperty.DisposeElement( ref disp_ ); };
-		{ System.IDisposable disp_ = this.__m_VCL_RightTopOffset; this.Remove_VCL_Child( this.__m_VCL_RightTopOffset ); this.__m_VCL_RightTopOffset = new Ixvotix.BasicLab.Offset( this, "RightTopOffset" ); Vcl.VclProperty.DisposeElement( ref disp_ ); };
-		{ System.IDisposable disp_ = this.__m_VCL_LeftBottomOffset; this.Remove_VCL_Child( this.__m_VCL_LeftBottomOffset ); this.__m_VCL_LeftBottomOffset = new Ixvotix.BasicLab.Offset( this, "LeftBottomOffset" ); Vcl.VclProperty.DisposeElement( ref disp_ ); };
-		{ System.IDisposable disp_ = this.__m_VCL_RightBottomOffset; this.Remove_VCL_Child( this.__m_VCL_RightBottomOffset ); this.__m_VCL_RightBottomOffset = new Ixvotix.BasicLab.Offset( this, "RightBottomOffset" ); Vcl.VclProperty.DisposeElement( ref disp_ ); };
+		{ System.IDisposable disp_ = this.__m_VCL_LeftTopOffset; this.Remove_VCL_Child( this.__m_VCL_LeftTopOffset ); this.__m_VCL_LeftTopOffset = new Ixvotix.SignalLab.Offset( this, "LeftTopOffset" ); Vcl.VclProperty.DisposeElement( ref disp_ ); };
+		{ System.IDisposable disp_ = this.__m_VCL_RightTopOffset; this.Remove_VCL_Child( this.__m_VCL_RightTopOffset ); this.__m_VCL_RightTopOffset = new Ixvotix.SignalLab.Offset( this, "RightTopOffset" ); Vcl.VclProperty.DisposeElement( ref disp_ ); };
+		{ System.IDisposable disp_ = this.__m_VCL_LeftBottomOffset; this.Remove_VCL_Child( this.__m_VCL_LeftBottomOffset ); this.__m_VCL_LeftBottomOffset = new Ixvotix.SignalLab.Offset( this, "LeftBottomOffset" ); Vcl.VclProperty.DisposeElement( ref disp_ ); };
+		{ System.IDisposable disp_ = this.__m_VCL_RightBottomOffset; this.Remove_VCL_Child( this.__m_VCL_RightBottomOffset ); this.__m_VCL_RightBottomOffset = new Ixvotix.SignalLab.Offset( this, "RightBottomOffset" ); Vcl.VclProperty.DisposeElement( ref disp_ ); };
 	}
 	
     #pragma warning disable 649
 
 	private Warp.__T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
     
-	private Ixvotix.BasicLab.Offset __m_VCL_LeftTopOffset;
-	private Ixvotix.BasicLab.Offset __m_VCL_RightTopOffset;
-	private Ixvotix.BasicLab.Offset __m_VCL_LeftBottomOffset;
-	private Ixvotix.BasicLab.Offset __m_VCL_RightBottomOffset;
+	private Ixvotix.SignalLab.Offset __m_VCL_LeftTopOffset;
+	private Ixvotix.SignalLab.Offset __m_VCL_RightTopOffset;
+	private Ixvotix.SignalLab.Offset __m_VCL_LeftBottomOffset;
+	private Ixvotix.SignalLab.Offset __m_VCL_RightBottomOffset;
     
     private class __T_VCL_TMP_STORAGE__
     {
@@ -137,12 +137,12 @@ public class Warp : Ixvotix.VideoLab.GeometricTransfromFilter
 	[Description( @"X, Y offset for the Left Top corner of the Frame Image." )]
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible)]
 	[Browsable(true)]
-	public virtual Ixvotix.BasicLab.Offset LeftTopOffset
+	public virtual Ixvotix.SignalLab.Offset LeftTopOffset
 	{
 		get { return __m_VCL_LeftTopOffset; }
 		set 
 		{
-			System.IDisposable disp_ = this.__m_VCL_LeftTopOffset; this.Remove_VCL_Child( this.__m_VCL_LeftTopOffset ); this.__m_VCL_LeftTopOffset = new Ixvotix.BasicLab.Offset( this, "LeftTopOffset", value ); Vcl.VclProperty.DisposeElement( ref disp_ ); 
+			System.IDisposable disp_ = this.__m_VCL_LeftTopOffset; this.Remove_VCL_Child( this.__m_VCL_LeftTopOffset ); this.__m_VCL_LeftTopOffset = new Ixvotix.SignalLab.Offset( this, "LeftTopOffset", value ); Vcl.VclProperty.DisposeElement( ref disp_ ); 
 			value.Dispose()					;
 		}
 	}
@@ -151,12 +151,12 @@ public class Warp : Ixvotix.VideoLab.GeometricTransfromFilter
 	[Description( @"X, Y offset for the Right Top corner of the Frame Image." )]
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible)]
 	[Browsable(true)]
-	public virtual Ixvotix.BasicLab.Offset RightTopOffset
+	public virtual Ixvotix.SignalLab.Offset RightTopOffset
 	{
 		get { return __m_VCL_RightTopOffset; }
 		set 
 		{
-			System.IDisposable disp_ = this.__m_VCL_RightTopOffset; this.Remove_VCL_Child( this.__m_VCL_RightTopOffset ); this.__m_VCL_RightTopOffset = new Ixvotix.BasicLab.Offset( this, "RightTopOffset", value ); Vcl.VclProperty.DisposeElement( ref disp_ ); 
+			System.IDisposable disp_ = this.__m_VCL_RightTopOffset; this.Remove_VCL_Child( this.__m_VCL_RightTopOffset ); this.__m_VCL_RightTopOffset = new Ixvotix.SignalLab.Offset( this, "RightTopOffset", value ); Vcl.VclProperty.DisposeElement( ref disp_ ); 
 			value.Dispose()					;
 		}
 	}
@@ -165,12 +165,12 @@ public class Warp : Ixvotix.VideoLab.GeometricTransfromFilter
 	[Description( @"X, Y offset for the Left Bottom corner of the Frame Image." )]
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible)]
 	[Browsable(true)]
-	public virtual Ixvotix.BasicLab.Offset LeftBottomOffset
+	public virtual Ixvotix.SignalLab.Offset LeftBottomOffset
 	{
 		get { return __m_VCL_LeftBottomOffset; }
 		set 
 		{
-			System.IDisposable disp_ = this.__m_VCL_LeftBottomOffset; this.Remove_VCL_Child( this.__m_VCL_LeftBottomOffset ); this.__m_VCL_LeftBottomOffset = new Ixvotix.BasicLab.Offset( this, "LeftBottomOffset", value ); Vcl.VclProperty.DisposeElement( ref disp_ ); 
+			System.IDisposable disp_ = this.__m_VCL_LeftBottomOffset; this.Remove_VCL_Child( this.__m_VCL_LeftBottomOffset ); this.__m_VCL_LeftBottomOffset = new Ixvotix.SignalLab.Offset( this, "LeftBottomOffset", value ); Vcl.VclProperty.DisposeElement( ref disp_ ); 
 			value.Dispose()					;
 		}
 	}
@@ -179,12 +179,12 @@ public class Warp : Ixvotix.VideoLab.GeometricTransfromFilter
 	[Description( @"X, Y offset for the Right Bottom corner of the Frame Image." )]
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible)]
 	[Browsable(true)]
-	public virtual Ixvotix.BasicLab.Offset RightBottomOffset
+	public virtual Ixvotix.SignalLab.Offset RightBottomOffset
 	{
 		get { return __m_VCL_RightBottomOffset; }
 		set 
 		{
-			System.IDisposable disp_ = this.__m_VCL_RightBottomOffset; this.Remove_VCL_Child( this.__m_VCL_RightBottomOffset ); this.__m_VCL_RightBottomOffset = new Ixvotix.BasicLab.Offset( this, "RightBottomOffset", value ); Vcl.VclProperty.DisposeElement( ref disp_ ); 
+			System.IDisposable disp_ = this.__m_VCL_RightBottomOffset; this.Remove_VCL_Child( this.__m_VCL_RightBottomOffset ); this.__m_VCL_RightBottomOffset = new Ixvotix.SignalLab.Offset( this, "RightBottomOffset", value ); Vcl.VclProperty.DisposeElement( ref disp_ ); 
 			value.Dispose()					;
 		}
 	}

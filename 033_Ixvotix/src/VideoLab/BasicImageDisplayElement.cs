@@ -30,19 +30,19 @@ namespace Ixvotix.VideoLab
 
 		#region Properties
 
-		private Ixvotix.BasicLab.ElementOffsets __m_VCL_Position;
+		private Ixvotix.SignalLab.ElementOffsets __m_VCL_Position;
 		[Editor("Ixvotix.Design.VideoLabBasic.LocalPropertyEditor, Ixvotix.VideoLabBasic.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[Browsable(true)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Description("Specifies the position of the component element.")]
-		public virtual Ixvotix.BasicLab.ElementOffsets Position
+		public virtual Ixvotix.SignalLab.ElementOffsets Position
 		{
 			get { return( __m_VCL_Position ); }
 			set
 			{
 				System.IDisposable fOldValue = __m_VCL_Position;
 				Remove_VCL_Child( __m_VCL_Position );
-				__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position", value );
+				__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 				VclProperty.DisposeElement<System.IDisposable>(ref fOldValue);
 				value.Dispose();
 			}
@@ -129,7 +129,7 @@ namespace Ixvotix.VideoLab
 
 			System.IDisposable fOldValue_Position = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
-			__m_VCL_Position = new Ixvotix.BasicLab.ElementOffsets( this, "Position" );
+			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
 			VclProperty.DisposeElement<System.IDisposable>(ref fOldValue_Position	);
 
 
@@ -150,7 +150,7 @@ namespace Ixvotix.VideoLab
 
 		protected override void __INT_Disposed( bool disposing )
 		{
-			VclProperty.DisposeElement<Ixvotix.BasicLab.ElementOffsets>( ref __m_VCL_Position );
+			VclProperty.DisposeElement<Ixvotix.SignalLab.ElementOffsets>( ref __m_VCL_Position );
 			VclProperty.DisposeElement<Ixvotix.BasicLab.Element2DSize>( ref __m_VCL_Size );
 			base.__INT_Disposed( disposing );
 

@@ -2,10 +2,7 @@ using System;
 using System.ComponentModel;
 using Vcl;
 using System.Drawing.Design;
-using System.PropertyGridInternal;
-using System.Design;
 using System.Windows.Forms.Design;
-using System.Design.PropertyEditors;
 namespace Ixvotix.VideoLab
 {
 	[System.ComponentModel.ToolboxItem(false)]

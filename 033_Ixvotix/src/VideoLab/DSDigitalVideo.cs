@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using SystemEx;
 using Vcl;
 using System.Runtime.InteropServices;
 using Ixvotix.VideoLab.LocalImports;

@@ -30,7 +30,7 @@ namespace Ixvotix.VideoLab
 	    {
 	    }		
 
-		public override bool GetDeviceList( Vcl.Strings ADevicesList )
+		public virtual bool GetDeviceList( Vcl.Strings ADevicesList )
 		{
 			return LocalImports.DSVLAudioCaptureDevice.VLDSCapture_o_TDSVLAudioCaptureDevice_o_Method_o_GetDeviceList_o_TStrings( this.Get_Own_Handle(), ADevicesList.Get_VCL_Handle() );
 		}

@@ -18,6 +18,8 @@ namespace Ixvotix.VideoLab
         {
         }
 
+        public event EventHandler OnChange;
+
         protected override DSVideoCompressionItem CreateInstance()
         {
             return new DSVideoCompressionItem();

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using SystemEx;
 using Vcl;
 using Ixvotix.VideoLab.LocalImports;
 

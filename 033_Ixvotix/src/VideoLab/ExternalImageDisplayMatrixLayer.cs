@@ -6,6 +6,7 @@ using Vcl;
 
 namespace Ixvotix.VideoLab
 {
+	using Imports = Vcl.Imports;
 	[ToolboxBitmap(typeof(LPResFinder), "Ixvotix.VideoLabBasic.ExternalImageDisplayMatrixLayer.bmp")]
 	[TypeConverter(typeof(VCLCopmonentConverter))]
 	[ToolboxItem(false)]

@@ -5,6 +5,7 @@ using Ixvotix.BasicLab;
 
 namespace Ixvotix.VideoLab
 {
+	using Imports = Vcl.Imports;
 	[ToolboxItem(false)]
 	[Description( "Base abstract class for non DirectShow video logger components." )]
 	public class CommonLogger : Ixvotix.BasicLab.BasicTypedThreadedEnableFilter

@@ -22,7 +22,7 @@ namespace Ixvotix.VideoLab
 				System.IDisposable OldValue = __m_VCL_Generator;
 				Remove_VCL_Child( __m_VCL_Generator );
 				__m_VCL_Generator  = new Generator( this, "Generator", value );
-				DisposeElement( ref OldValue );
+				Vcl.VclProperty.DisposeElement( ref OldValue );
 				value.Dispose();
 			}
 		}
@@ -84,7 +84,7 @@ namespace Ixvotix.VideoLab
 			System.IDisposable OldValue = __m_VCL_Generator;
 			Remove_VCL_Child( __m_VCL_Generator );
 			__m_VCL_Generator = new Generator( this, "Generator" );
-			DisposeElement( ref OldValue );
+			Vcl.VclProperty.DisposeElement( ref OldValue );
 		}
 
 		~CommonROIGenFilter()
@@ -94,7 +94,7 @@ namespace Ixvotix.VideoLab
 		
 		protected override void __INT_Disposed( bool disposing )
 		{
-			DisposeElement( ref __m_VCL_Generator );
+			Vcl.VclProperty.DisposeElement( ref __m_VCL_Generator );
 
 			base.__INT_Disposed( disposing );
 		}

@@ -78,7 +78,7 @@ namespace Ixvotix.VideoLab
 {
 	[Description("Abstract base class for all the video image generators.")]
 	[ToolboxItem(false)]
-    public class CommonGen : BasicCommonGen 
+    public class CommonGen : Ixvotix.SignalLab.BasicCommonGen 
 	{
 	#region VCL
 

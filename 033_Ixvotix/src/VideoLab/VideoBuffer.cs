@@ -71,7 +71,7 @@ namespace Ixvotix.VideoLab
             IntInit();
         }
 
-        public VideoBuffer(Bitmap ABitmap)
+        public VideoBuffer(System.Drawing.Bitmap ABitmap)
         {
             VLImageBuffer_CreateSize(ABitmap.Width, ABitmap.Height, VideoFormat.RGB24, out pPasBuffer);
             IntInit();
@@ -561,7 +561,7 @@ namespace Ixvotix.VideoLab
             this.pPasBuffer.LXor(Src1.pPasBuffer, Src2.pPasBuffer);
         }
         
-		public Bitmap ToBitmap() 
+		public System.Drawing.Bitmap ToBitmap() 
 		{
 			PixelFormat AFormat ;
             if( FFormat == VideoFormat.RGBA32 )
@@ -582,7 +582,7 @@ namespace Ixvotix.VideoLab
             	AFormat = PixelFormat.Format32bppArgb;
 			}
 
-			Bitmap bm = new Bitmap( GetWidth(), GetHeight(), AFormat );
+			System.Drawing.Bitmap bm = new System.Drawing.Bitmap( GetWidth(), GetHeight(), AFormat );
 			Rectangle r = new Rectangle( 0, 0, bm.Width, bm.Height );
 			BitmapData mpd = bm.LockBits( r, ImageLockMode.WriteOnly, AFormat );
 			IntPtr ptr = mpd.Scan0;
@@ -591,7 +591,7 @@ namespace Ixvotix.VideoLab
             return bm;
         }
 
-		public void FromBitmap(Bitmap ABitmap)
+		public void FromBitmap(System.Drawing.Bitmap ABitmap)
 		{
 			if( ABitmap.PixelFormat == PixelFormat.Format32bppArgb )
 				SetFormat( VideoFormat.RGBA32 );

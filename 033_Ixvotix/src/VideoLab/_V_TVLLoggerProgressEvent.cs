@@ -53,7 +53,7 @@ namespace Ixvotix.VideoLab
     		if(( m_Delegate == null ) && ( aHandle != System.IntPtr.Zero ))
 			{
 	 			m_Delegate = StaticDispatch;
-				System.IntPtr _Instance = ((System.IntPtr)mGCHandle);
+				System.IntPtr _Instance = ((System.IntPtr)GCHandle);
 				RegisterDelegate( aHandle, m_Delegate, _Instance );
 			}
 		}

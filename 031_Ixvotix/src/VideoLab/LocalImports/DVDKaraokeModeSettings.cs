@@ -12,10 +12,10 @@ namespace Ixvotix.VideoLab.LocalImports
 		[DllImport ( "VSVideoLabPkgDXE8.bpl", SetLastError = true )]
 		public static extern bool VLDVDPlayer_o_TVLDVDKaraokeModeSettings_o_GetProperty_o_CanKaraoke(IntPtr _Instance);
 
-        internal class __t_VCL_OnAvailable : Ixvotix.VideoLab.LocalImports._TVLDVDAvailableNotify_EventHandler_
+        internal class __t_VCL_OnAvailable : Ixvotix.VideoLab._TVLDVDAvailableNotify_EventHandler_
         {
             [DllImport ( "VSVideoLabPkgDXE8.bpl", SetLastError = true )]
-            private static extern IntPtr VLDVDPlayer_o_TVLDVDKaraokeModeSettings_o_SetProperty_o_OnAvailable( IntPtr _Instance , Ixvotix.VideoLab.LocalImports._TVLDVDAvailableNotify_EventHandler_.CallbackDelegateType CallbackFunc , IntPtr CallbackInstance );
+            private static extern IntPtr VLDVDPlayer_o_TVLDVDKaraokeModeSettings_o_SetProperty_o_OnAvailable( IntPtr _Instance , Ixvotix.VideoLab._TVLDVDAvailableNotify_EventHandler_.CallbackDelegateType CallbackFunc , IntPtr CallbackInstance );
             [DllImport ( "VSVideoLabPkgDXE8.bpl", SetLastError = true )]
             private static extern void VLDVDPlayer_o_TVLDVDKaraokeModeSettings_o_ClearProperty_o_OnAvailable( IntPtr _Instance );
 
@@ -23,7 +23,7 @@ namespace Ixvotix.VideoLab.LocalImports
             {
             }
 
-            protected override void RegisterDelegate( IntPtr aVCLHandle , Ixvotix.VideoLab.LocalImports._TVLDVDAvailableNotify_EventHandler_.CallbackDelegateType aDelegate , IntPtr aInstance )
+            protected override void RegisterDelegate( IntPtr aVCLHandle , Ixvotix.VideoLab._TVLDVDAvailableNotify_EventHandler_.CallbackDelegateType aDelegate , IntPtr aInstance )
             {
                 VLDVDPlayer_o_TVLDVDKaraokeModeSettings_o_SetProperty_o_OnAvailable( aVCLHandle, aDelegate, aInstance );
             }

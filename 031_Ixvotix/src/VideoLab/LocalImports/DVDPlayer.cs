@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Drawing.Design;
 using DirectShow;
-using DirectShowUtils;
 
 
 namespace Ixvotix.VideoLab.LocalImports

@@ -28,10 +28,10 @@ internal class DVDAudio
 	{
 	}
 
-	public class __t_VCL_OnChange : Ixvotix.VideoLab.LocalImports._TVLDVDIntegerChangeNotify_EventHandler_
+	public class __t_VCL_OnChange : Ixvotix.VideoLab._TVLDVDIntegerChangeNotify_EventHandler_
 	{
 		[System.Runtime.InteropServices.DllImport( "VSVideoLabPkgDXE8.bpl", SetLastError = true )]
-		static extern nint VLDVDPlayer_o_TVLDVDAudio_o_SetProperty_o_OnChange( nint _Instance, Ixvotix.VideoLab.LocalImports._TVLDVDIntegerChangeNotify_EventHandler_.CallbackDelegateType CallbackFunc, nint CallbackInstance );
+		static extern nint VLDVDPlayer_o_TVLDVDAudio_o_SetProperty_o_OnChange( nint _Instance, Ixvotix.VideoLab._TVLDVDIntegerChangeNotify_EventHandler_.CallbackDelegateType CallbackFunc, nint CallbackInstance );
 
 		[System.Runtime.InteropServices.DllImport( "VSVideoLabPkgDXE8.bpl", SetLastError = true )]
 		static extern void VLDVDPlayer_o_TVLDVDAudio_o_ClearProperty_o_OnChange( nint _Instance );
@@ -40,7 +40,7 @@ internal class DVDAudio
 		{
 		}
 
-		protected override void RegisterDelegate( nint aVCLHandle, Ixvotix.VideoLab.LocalImports._TVLDVDIntegerChangeNotify_EventHandler_.CallbackDelegateType aDelegate, nint aInstance )
+		protected override void RegisterDelegate( nint aVCLHandle, Ixvotix.VideoLab._TVLDVDIntegerChangeNotify_EventHandler_.CallbackDelegateType aDelegate, nint aInstance )
 		{
 			VLDVDPlayer_o_TVLDVDAudio_o_SetProperty_o_OnChange( aVCLHandle, aDelegate, aInstance );
 		}

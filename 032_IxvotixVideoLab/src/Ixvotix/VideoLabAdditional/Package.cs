@@ -2,6 +2,7 @@ using Vcl;
 
 namespace Ixvotix.VideoLabAdditional
 {
+	using Imports = Vcl.Imports;
 	#region Package
 	public class Package
 	{
