@@ -28,13 +28,13 @@ namespace Watcher
 					My.MyProject.Forms.frmMain.DsVideoLogger1.FileName = Conversions.ToString(configurationsettings.accessINIValue("SaveLocation") + "\\" + "Camera 1\\" + strNowTime + ".avi");
 					My.MyProject.Forms.frmMain.DsVideoLogger1.Enabled = true;
 				} else if (CameraNumber == 2) {
-					My.MyProject.Forms.frmMain.DsVideoLogger2.FileName = Conversions.ToString(configurationsettings.accessINIValue("SaveLocation") + "\\" + "Camera 1\\" + strNowTime + ".avi");
+					My.MyProject.Forms.frmMain.DsVideoLogger2.FileName = Conversions.ToString(configurationsettings.accessINIValue("SaveLocation") + "\\" + "Camera 2\\" + strNowTime + ".avi");
 					My.MyProject.Forms.frmMain.DsVideoLogger2.Enabled = true;
 				} else if (CameraNumber == 3) {
-					My.MyProject.Forms.frmMain.DsVideoLogger3.FileName = Conversions.ToString(configurationsettings.accessINIValue("SaveLocation") + "\\" + "Camera 1\\" + strNowTime + ".avi");
+					My.MyProject.Forms.frmMain.DsVideoLogger3.FileName = Conversions.ToString(configurationsettings.accessINIValue("SaveLocation") + "\\" + "Camera 3\\" + strNowTime + ".avi");
 					My.MyProject.Forms.frmMain.DsVideoLogger3.Enabled = true;
 				} else if (CameraNumber == 4) {
-					My.MyProject.Forms.frmMain.DsVideoLogger4.FileName = Conversions.ToString(configurationsettings.accessINIValue("SaveLocation") + "\\" + "Camera 1\\" + strNowTime + ".avi");
+					My.MyProject.Forms.frmMain.DsVideoLogger4.FileName = Conversions.ToString(configurationsettings.accessINIValue("SaveLocation") + "\\" + "Camera 4\\" + strNowTime + ".avi");
 					My.MyProject.Forms.frmMain.DsVideoLogger4.Enabled = true;
 				} else {
 					Interaction.MsgBox("Incorrect Camera Number");
