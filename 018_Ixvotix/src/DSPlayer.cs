@@ -115,6 +115,8 @@ namespace Ixvotix
 				base.VCL_PopulateFromStorage();
 			}
 			private OpenWire.Proxy.StatePin __m_VCL_ProgressPin;
+			private OpenWire.Proxy.StatePin __m_VCL_PausePin;
+			private OpenWire.Proxy.StatePin __m_VCL_EnablePin;
 			[ System.ComponentModel.Description( "Player progress notification event." ) ]
 			public event Ixvotix.BasicLab.ProgressEvent Progress
 			{
@@ -186,7 +188,52 @@ namespace Ixvotix
 					___OldVal.Dispose();
 				}
 			}
+
+			[ System.ComponentModel.Category( "OpenWire" ) ]
+			[ System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible ) ]
+			[ System.ComponentModel.Browsable( true ) ]
+			[ System.ComponentModel.Description("The Pause pin of the component.") ]
+			public virtual OpenWire.Proxy.StatePin PausePin
+			{
+				get
+				{
+					return __m_VCL_PausePin;
+				}
+				set
+				{
+					// The pin is rebuilt around the assigned value and registered with OpenWire
+					// again, so links made through the new pin take effect.
+					OpenWire.Proxy.StatePin ___OldVal = PausePin;
+					Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_PausePin );
+					__m_VCL_PausePin = new OpenWire.Proxy.StatePin( this, "PausePin", value );
+					OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_PausePin );
+					___OldVal.Dispose();
+				}
+			}
+
+			[ System.ComponentModel.Category( "OpenWire" ) ]
+			[ System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible ) ]
+			[ System.ComponentModel.Browsable( true ) ]
+			[ System.ComponentModel.Description("The Enable pin of the component.") ]
+			public virtual OpenWire.Proxy.StatePin EnablePin
+			{
+				get
+				{
+					return __m_VCL_EnablePin;
+				}
+				set
+				{
+					// The pin is rebuilt around the assigned value and registered with OpenWire
+					// again, so links made through the new pin take effect.
+					OpenWire.Proxy.StatePin ___OldVal = EnablePin;
+					Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_EnablePin );
+					__m_VCL_EnablePin = new OpenWire.Proxy.StatePin( this, "EnablePin", value );
+					OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_EnablePin );
+					___OldVal.Dispose();
+				}
+			}
 			private OpenWire.Proxy.MultiSinkPin __m_VCL_ClockPin;
+			private OpenWire.Proxy.SinkPin __m_VCL_FileNamePin;
 			[ System.ComponentModel.Category( "OpenWire" ) ]
 			[ System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible ) ]
 			[ System.ComponentModel.Browsable( true ) ]
@@ -203,6 +250,26 @@ namespace Ixvotix
 					Vcl.VclProperty.DisposeElement<OpenWire.Proxy.MultiSinkPin>( ref __m_VCL_ClockPin );
 					__m_VCL_ClockPin = new OpenWire.Proxy.MultiSinkPin( this, "ClockPin", value );
 					OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ClockPin );
+					___OldVal.Dispose();
+				}
+			}
+
+			[ System.ComponentModel.Category( "OpenWire" ) ]
+			[ System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible ) ]
+			[ System.ComponentModel.Browsable( true ) ]
+			[ System.ComponentModel.Description("The FileName pin of the component.") ]
+			public virtual OpenWire.Proxy.SinkPin FileNamePin
+			{
+				get
+				{
+					return __m_VCL_FileNamePin;
+				}
+				set
+				{
+					OpenWire.Proxy.SinkPin ___OldVal = FileNamePin;
+					Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_FileNamePin );
+					__m_VCL_FileNamePin = new OpenWire.Proxy.SinkPin( this, "FileNamePin", value );
+					OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_FileNamePin );
 					___OldVal.Dispose();
 				}
 			}
@@ -718,7 +785,10 @@ namespace Ixvotix
 			public override void _VCL_RegisterPins()
 			{
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ProgressPin );
+				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_PausePin );
+				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_EnablePin );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ClockPin );
+				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_FileNamePin );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_TextOutputPin );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_RawAudioOutputPin );
 				base._VCL_RegisterPins();
@@ -726,7 +796,10 @@ namespace Ixvotix
 			public override void _VCL_UnRegisterPins()
 			{
 				OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_ProgressPin );
+				OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_PausePin );
+				OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_EnablePin );
 				OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_ClockPin );
+				OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_FileNamePin );
 				OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_TextOutputPin );
 				OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_RawAudioOutputPin );
 				base._VCL_UnRegisterPins();
@@ -793,11 +866,20 @@ namespace Ixvotix
 				// Any pin left from an earlier initialization is disposed before a new one is made
 				// and registered, so calling this again does not leave stale pins registered.
 				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_ProgressPin );
+				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_PausePin );
+				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_EnablePin );
 				__m_VCL_ProgressPin = new OpenWire.Proxy.StatePin( this, "ProgressPin" );
+				__m_VCL_PausePin = new OpenWire.Proxy.StatePin( this, "PausePin" );
+				__m_VCL_EnablePin = new OpenWire.Proxy.StatePin( this, "EnablePin" );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ProgressPin );
+				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_PausePin );
+				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_EnablePin );
 				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.MultiSinkPin>( ref __m_VCL_ClockPin );
+				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_FileNamePin );
 				__m_VCL_ClockPin = new OpenWire.Proxy.MultiSinkPin( this, "ClockPin" );
+				__m_VCL_FileNamePin = new OpenWire.Proxy.SinkPin( this, "FileNamePin" );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ClockPin );
+				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_FileNamePin );
 				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_TextOutputPin );
 				__m_VCL_TextOutputPin = new OpenWire.Proxy.SourcePin( this, "TextOutputPin" );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_TextOutputPin );
@@ -872,11 +954,17 @@ namespace Ixvotix
 				// Pins are unregistered from OpenWire before the pin objects themselves are
 				// disposed, so no link refers to a pin after it is gone.
 				OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_ProgressPin );
+				OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_PausePin );
+				OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_EnablePin );
 				OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_ClockPin );
+				OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_FileNamePin );
 				OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_TextOutputPin );
 				OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_RawAudioOutputPin );
 				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_ProgressPin );
+				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_PausePin );
+				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_EnablePin );
 				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.MultiSinkPin>( ref __m_VCL_ClockPin );
+				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_FileNamePin );
 				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_TextOutputPin );
 				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_RawAudioOutputPin );
 				// Sub-objects are disposed last, just before the base class, after all pins are

@@ -28,4 +28,4 @@ while IFS=$'\t' read -r cfile lib; do
 		printf '%s\0%s\0' "$cfile" "$lib"
 	fi
 done < "$out/libs.txt" | xargs -0 -r -n2 -P"$(nproc)" sh -c \
-	'cc -O0 -fPIC -shared -w -I"$0" -I"$1" -o "$2/$4" "$1/$3" -L"$2" -lixstub -Wl,-rpath,\$ORIGIN' "$here" "$out" "$bin"
+	'cc -O0 -fPIC -shared -w -I"$0" -I"$1" -o "$2/$4" "$1/$3" -L"$2" -Wl,--no-as-needed -lixstub -Wl,-rpath,\$ORIGIN' "$here" "$out" "$bin"

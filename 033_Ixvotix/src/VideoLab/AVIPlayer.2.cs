@@ -13,7 +13,10 @@ public class AVIPlayer : global::Vcl.VclComponent
 	private global::OpenWire.Proxy.SourcePin __m_VCL_OutputPin;
 	private global::OpenWire.Proxy.SourcePin __m_VCL_AudioOutputPin;
 	private global::OpenWire.Proxy.StatePin __m_VCL_ProgressPin;
+	private global::OpenWire.Proxy.StatePin __m_VCL_PausePin;
+	private global::OpenWire.Proxy.StatePin __m_VCL_EnablePin;
 	private global::OpenWire.Proxy.MultiSinkPin __m_VCL_ClockPin;
+	private global::OpenWire.Proxy.SinkPin __m_VCL_FileNamePin;
 	private Vcl.VclEventStorage<global::Ixvotix.BasicLab.ProgressEvent, global::Ixvotix.VideoLab.LocalImports.AVIPlayer.__t_VCL_OnProgress> __m_VCL_OnProgress;
 	private Vcl.VclEventStorage<global::System.EventHandler, global::Ixvotix.VideoLab.LocalImports.AVIPlayer.__t_VCL_OnStop> __m_VCL_OnStop;
 	private Vcl.VclEventStorage<global::Ixvotix.BasicLab.TextCaptionEvent, global::Ixvotix.VideoLab.LocalImports.AVIPlayer.__t_VCL_OnCaptionText> __m_VCL_OnCaptionText;
@@ -235,6 +238,46 @@ public class AVIPlayer : global::Vcl.VclComponent
 	}
 
 	[global::System.ComponentModel.Category( "OpenWire" )]
+	[global::System.ComponentModel.Description(@"The Play Progress Pin.")]
+	[global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
+	[global::System.ComponentModel.Browsable( true )]
+	public virtual global::OpenWire.Proxy.StatePin PausePin
+	{
+		get
+		{
+			return __m_VCL_PausePin;
+		}
+		set
+		{
+			global::OpenWire.Proxy.StatePin OldValue =  PausePin;
+			Vcl.VclProperty.DisposeElement( ref __m_VCL_PausePin );
+			__m_VCL_PausePin = new global::OpenWire.Proxy.StatePin( this, "PausePin", value );
+			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_PausePin );
+			OldValue.Dispose();
+		}
+	}
+
+	[global::System.ComponentModel.Category( "OpenWire" )]
+	[global::System.ComponentModel.Description(@"The Play Progress Pin.")]
+	[global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
+	[global::System.ComponentModel.Browsable( true )]
+	public virtual global::OpenWire.Proxy.StatePin EnablePin
+	{
+		get
+		{
+			return __m_VCL_EnablePin;
+		}
+		set
+		{
+			global::OpenWire.Proxy.StatePin OldValue =  EnablePin;
+			Vcl.VclProperty.DisposeElement( ref __m_VCL_EnablePin );
+			__m_VCL_EnablePin = new global::OpenWire.Proxy.StatePin( this, "EnablePin", value );
+			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_EnablePin );
+			OldValue.Dispose();
+		}
+	}
+
+	[global::System.ComponentModel.Category( "OpenWire" )]
 	[global::System.ComponentModel.Description(@"The external clock pin for the player.")]
 	[global::System.ComponentModel.Browsable( true )]
 	[global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
@@ -250,6 +293,26 @@ public class AVIPlayer : global::Vcl.VclComponent
 			Vcl.VclProperty.DisposeElement( ref __m_VCL_ClockPin );
 			__m_VCL_ClockPin = new global::OpenWire.Proxy.MultiSinkPin( this, "ClockPin", value );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ClockPin );
+			OldValue.Dispose();
+		}
+	}
+
+	[global::System.ComponentModel.Category( "OpenWire" )]
+	[global::System.ComponentModel.Description(@"The external clock pin for the player.")]
+	[global::System.ComponentModel.Browsable( true )]
+	[global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
+	public virtual global::OpenWire.Proxy.SinkPin FileNamePin
+	{
+		get
+		{
+			return __m_VCL_FileNamePin;
+		}
+		set
+		{
+			global::OpenWire.Proxy.SinkPin OldValue =  FileNamePin;
+			Vcl.VclProperty.DisposeElement( ref __m_VCL_FileNamePin );
+			__m_VCL_FileNamePin = new global::OpenWire.Proxy.SinkPin( this, "FileNamePin", value );
+			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_FileNamePin );
 			OldValue.Dispose();
 		}
 	}
@@ -975,7 +1038,10 @@ public class AVIPlayer : global::Vcl.VclComponent
 		global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
 		global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_AudioOutputPin );
 		global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ProgressPin );
+		global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_PausePin );
+		global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_EnablePin );
 		global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ClockPin );
+		global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_FileNamePin );
 
 		base._VCL_RegisterPins();
 	}
@@ -985,7 +1051,10 @@ public class AVIPlayer : global::Vcl.VclComponent
 		global::OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_OutputPin );
 		global::OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_AudioOutputPin );
 		global::OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_ProgressPin );
+		global::OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_PausePin );
+		global::OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_EnablePin );
 		global::OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_ClockPin );
+		global::OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_FileNamePin );
 
 		base._VCL_UnRegisterPins();
 	}
@@ -1078,11 +1147,20 @@ public class AVIPlayer : global::Vcl.VclComponent
 		__m_VCL_AudioOutputPin = new global::OpenWire.Proxy.SourcePin( this, "AudioOutputPin" );
 		OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_AudioOutputPin );
 		Vcl.VclProperty.DisposeElement( ref __m_VCL_ProgressPin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_PausePin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_EnablePin );
 		__m_VCL_ProgressPin = new global::OpenWire.Proxy.StatePin( this, "ProgressPin" );
+		__m_VCL_PausePin = new global::OpenWire.Proxy.StatePin( this, "PausePin" );
+		__m_VCL_EnablePin = new global::OpenWire.Proxy.StatePin( this, "EnablePin" );
 		OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ProgressPin );
+		OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_PausePin );
+		OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_EnablePin );
 		Vcl.VclProperty.DisposeElement( ref __m_VCL_ClockPin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_FileNamePin );
 		__m_VCL_ClockPin = new global::OpenWire.Proxy.MultiSinkPin( this, "ClockPin" );
+		__m_VCL_FileNamePin = new global::OpenWire.Proxy.SinkPin( this, "FileNamePin" );
 		OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ClockPin );
+		OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_FileNamePin );
 	}
 
 	private void VCL_Int_ReleaseDelegates()
@@ -1139,12 +1217,18 @@ public class AVIPlayer : global::Vcl.VclComponent
 		OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_OutputPin );
 		OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_AudioOutputPin );
 		OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_ProgressPin );
+		OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_PausePin );
+		OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_EnablePin );
 		OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_ClockPin );
+		OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_FileNamePin );
 		Vcl.VclProperty.DisposeElement( ref __m_VCL_PlaySegment );
 		Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 		Vcl.VclProperty.DisposeElement( ref __m_VCL_AudioOutputPin );
 		Vcl.VclProperty.DisposeElement( ref __m_VCL_ProgressPin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_PausePin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_EnablePin );
 		Vcl.VclProperty.DisposeElement( ref __m_VCL_ClockPin );
+		Vcl.VclProperty.DisposeElement( ref __m_VCL_FileNamePin );
 		base.__INT_Disposed( disposing );
 	}
 

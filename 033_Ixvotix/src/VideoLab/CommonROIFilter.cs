@@ -18,6 +18,43 @@ namespace Ixvotix.VideoLab
 		{
 		}
 
+		private OptionalRectRegion __m_VCL_WorkArea;
+
+		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
+		[Browsable( true )]
+		[Description( "The region of interest the filter works on." )]
+		public virtual OptionalRectRegion WorkArea
+		{
+			get
+			{
+				return __m_VCL_WorkArea;
+			}
+
+			set
+			{
+				IDisposable ToDestroy = __m_VCL_WorkArea;
+				Remove_VCL_Child( __m_VCL_WorkArea );
+				__m_VCL_WorkArea = new OptionalRectRegion( this, "WorkArea", value );
+				VclProperty.DisposeElement( ref ToDestroy );
+				value.Dispose();
+			}
+		}
+
+		public override void VCL_DestroyIntStorage()
+		{
+			__m_VCL_WorkArea.VCL_DestroyIntStorage();
+			base.VCL_DestroyIntStorage();
+		}
+
+		protected new void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )
+		{
+			base._VCL_InitializeDefaults( FormInitSection, Opened );
+			IDisposable ToDestroy = __m_VCL_WorkArea;
+			Remove_VCL_Child( __m_VCL_WorkArea );
+			__m_VCL_WorkArea = new OptionalRectRegion( this, "WorkArea" );
+			VclProperty.DisposeElement( ref ToDestroy );
+		}
+
 		public CommonROIFilter() : base( null, null, true )
 		{
 			_VCL_InitializeDefaults( false, false );

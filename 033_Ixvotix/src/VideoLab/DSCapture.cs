@@ -29,6 +29,7 @@ namespace Ixvotix.VideoLab
         /// places to stay consistent.
         /// </summary>
         private OpenWire.Proxy.SourcePin __m_VCL_OutputPin;
+        private OpenWire.Proxy.StatePin __m_VCL_EnablePin;
         private OpenWire.Proxy.SourcePin __m_VCL_CaptionOutputPin;
         private OpenWire.Proxy.SourcePin __m_VCL_AudioOutputPin;
         /// <summary>
@@ -274,6 +275,26 @@ namespace Ixvotix.VideoLab
                 Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin );
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( (Vcl.IPinContainer)this, "OutputPin", value );
                 OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
+                ((OpenWire.DisposableBase)oldPin).Dispose();
+            }
+        }
+
+        [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
+        [System.ComponentModel.Category("OpenWire")]
+        [System.ComponentModel.Description("The Enable pin of the component.")]
+        [System.ComponentModel.Browsable(true)]
+        public virtual OpenWire.Proxy.StatePin EnablePin
+        {
+            get
+            {
+                return __m_VCL_EnablePin;
+            }
+            set
+            {
+                OpenWire.Proxy.StatePin oldPin = EnablePin;
+                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_EnablePin );
+                __m_VCL_EnablePin = new OpenWire.Proxy.StatePin( (Vcl.IPinContainer)this, "EnablePin", value );
+                OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_EnablePin );
                 ((OpenWire.DisposableBase)oldPin).Dispose();
             }
         }
@@ -1440,6 +1461,7 @@ namespace Ixvotix.VideoLab
         public override void _VCL_RegisterPins()
         {
             OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
+            OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_EnablePin );
             OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_CaptionOutputPin );
             OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_AudioOutputPin );
             base._VCL_RegisterPins();
@@ -1452,6 +1474,7 @@ namespace Ixvotix.VideoLab
         public override void _VCL_UnRegisterPins()
         {
             OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_OutputPin );
+            OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_EnablePin );
             OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_CaptionOutputPin );
             OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_AudioOutputPin );
             base._VCL_UnRegisterPins();
@@ -1602,8 +1625,11 @@ namespace Ixvotix.VideoLab
             // Any pin left from an earlier run is handed to DisposeElement before a fresh,
             // unconnected pin with the same name is created and registered.
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin );
+            Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_EnablePin );
             __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( (Vcl.IPinContainer)this, "OutputPin" );
+            __m_VCL_EnablePin = new OpenWire.Proxy.StatePin( (Vcl.IPinContainer)this, "EnablePin" );
             OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
+            OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_EnablePin );
 
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_CaptionOutputPin );
             __m_VCL_CaptionOutputPin = new OpenWire.Proxy.SourcePin( (Vcl.IPinContainer)this, "CaptionOutputPin" );
@@ -1814,9 +1840,11 @@ namespace Ixvotix.VideoLab
             }
 
             OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_OutputPin );
+            OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_EnablePin );
             OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_CaptionOutputPin );
             OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_AudioOutputPin );
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin );
+            Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_EnablePin );
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_CaptionOutputPin );
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_AudioOutputPin );
             Vcl.VclProperty.DisposeElement<DSVideoPreview>( ref __m_VCL_VideoPreview );

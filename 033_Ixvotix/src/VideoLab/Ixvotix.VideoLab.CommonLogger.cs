@@ -22,6 +22,7 @@ namespace Ixvotix.VideoLab
 		#region Pins
 
 		OpenWire.Proxy.SinkPin __m_VCL_InputPin;
+		OpenWire.Proxy.SinkPin __m_VCL_FileNamePin;
 		OpenWire.Proxy.SinkPin __m_VCL_AudioInputPin;
 		#endregion Pins
 
@@ -116,6 +117,23 @@ namespace Ixvotix.VideoLab
 				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
+				Old.Dispose();
+			}
+		}
+
+		[Browsable(true)]
+		[Category( "OpenWire" )]
+		[Description("The FileName pin of the component.")]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
+		public virtual OpenWire.Proxy.SinkPin FileNamePin 
+		{
+			get { return __m_VCL_FileNamePin; }
+			set
+			{
+				OpenWire.Proxy.SinkPin Old = FileNamePin;
+				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_FileNamePin );
+				__m_VCL_FileNamePin = new OpenWire.Proxy.SinkPin( this, "FileNamePin", value );
+				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_FileNamePin );
 				Old.Dispose();
 			}
 		}
@@ -254,6 +272,7 @@ namespace Ixvotix.VideoLab
 		public override void _VCL_RegisterPins()
 		{
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
+			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_FileNamePin );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_AudioInputPin );
 
 			base._VCL_RegisterPins();
@@ -262,6 +281,7 @@ namespace Ixvotix.VideoLab
 		public override void _VCL_UnRegisterPins()
 		{
 			OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_InputPin );
+			OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_FileNamePin );
 			OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_AudioInputPin );
 
 			base._VCL_UnRegisterPins();
@@ -357,8 +377,11 @@ namespace Ixvotix.VideoLab
 			__m_VCL_OnProgress.Dispatch = new LocalImports.CommonLogger.__t_VCL_OnProgress( this );
 
 			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
+			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_FileNamePin );
 			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin" );
+			__m_VCL_FileNamePin = new OpenWire.Proxy.SinkPin( this, "FileNamePin" );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
+			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_FileNamePin );
 			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_AudioInputPin );
 			__m_VCL_AudioInputPin = new OpenWire.Proxy.SinkPin( this, "AudioInputPin" );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_AudioInputPin );
@@ -383,9 +406,11 @@ namespace Ixvotix.VideoLab
 			}
 
 			OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_InputPin );
+			OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_FileNamePin );
 			OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_AudioInputPin );
 
 			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
+			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_FileNamePin );
 			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_AudioInputPin );
 			Vcl.VclProperty.DisposeElement<Ixvotix.BasicLab.Threading>( ref __m_VCL_Threading );
 			base.__INT_Disposed( disposing );

@@ -7,8 +7,7 @@ using System.Drawing.Design;
 namespace Ixvotix.BasicLab
 {
 	/// <summary>
-	/// Adds no state of its own. The constructors only run the inherited default setup under the
-	/// matching update counter.
+	/// Adds the EnablePin. The constructors run the default setup under the matching update counter.
 	/// </summary>
 	[Description("Base abstract generic class for threaded data filters.")]
 	[ToolboxItem( false )]
@@ -29,6 +28,50 @@ namespace Ixvotix.BasicLab
 		/// </summary>
 		static public void ____ForceInit____()
 		{
+		}
+
+		OpenWire.Proxy.SinkPin __m_VCL_EnablePin;
+
+		[System.ComponentModel.Browsable(true)]
+		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
+		[System.ComponentModel.Description("The enable pin of the component.")]
+		[System.ComponentModel.Category("OpenWire")]
+		public virtual OpenWire.Proxy.SinkPin EnablePin
+		{
+			get
+			{
+				return __m_VCL_EnablePin;
+			}
+
+			set
+			{
+				var Temp = EnablePin; Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_EnablePin ); __m_VCL_EnablePin = new OpenWire.Proxy.SinkPin( this, "EnablePin" , value ); OpenWire.Proxy.Pin.OWPinRegister( EnablePin ); Temp.Dispose();
+			}
+		}
+
+		public override void _VCL_RegisterPins()
+		{
+			OpenWire.Proxy.Pin.OWPinRegister( EnablePin );
+			base._VCL_RegisterPins();
+		}
+
+		public override void _VCL_UnRegisterPins()
+		{
+			OpenWire.Proxy.Pin.OWPinDeleted( EnablePin );
+			base._VCL_UnRegisterPins();
+		}
+
+		protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )
+		{
+			base._VCL_InitializeDefaults( FormInitSection, Opened );
+			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_EnablePin ); __m_VCL_EnablePin = new OpenWire.Proxy.SinkPin( this, "EnablePin" ); OpenWire.Proxy.Pin.OWPinRegister( EnablePin );
+		}
+
+		protected override void __INT_Disposed( bool disposing )
+		{
+			OpenWire.Proxy.Pin.OWPinDeleted( EnablePin );
+			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_EnablePin );
+			base.__INT_Disposed( disposing );
 		}
 
 		public BasicTypedThreadedEnableFilter() : base( null, null, true )
