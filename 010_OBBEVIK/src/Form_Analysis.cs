@@ -75,7 +75,7 @@ namespace OBBEVIK
             var SinkPin2 = new OpenWire.Proxy.SinkPin();
             var SourcePin1 = new OpenWire.Proxy.SourcePin();
             var SourcePin2 = new OpenWire.Proxy.SourcePin();
-            var SinkPin3 = new OpenWire.Proxy.SinkPin();
+            var SinkPin3 = new OpenWire.Proxy.MultiSinkPin();
             var StatePin1 = new OpenWire.Proxy.StatePin();
             var SinkPin4 = new OpenWire.Proxy.SinkPin();
             var SourcePin3 = new OpenWire.Proxy.SourcePin();
@@ -84,7 +84,7 @@ namespace OBBEVIK
             var StatePin3 = new OpenWire.Proxy.StatePin();
             var SourcePin4 = new OpenWire.Proxy.SourcePin();
             var DsAudioPreview1 = new Ixvotix.VideoLab.DSAudioPreview();
-            var SinkPin5 = new OpenWire.Proxy.SinkPin();
+            var SinkPin5 = new OpenWire.Proxy.MultiSinkPin();
             var StatePin4 = new OpenWire.Proxy.StatePin();
             var SinkPin6 = new OpenWire.Proxy.SinkPin();
             var DsGraph1 = new Ixvotix.AudioLab.DSGraph();
@@ -180,11 +180,11 @@ namespace OBBEVIK
             _Button2.Click += new EventHandler(this.Button2_Click);
             _PictureBox1 = new System.Windows.Forms.PictureBox();
             _AviPlayer1 = new Ixvotix.VideoLab.AVIPlayer(components);
-            _AviPlayer1.CaptionText += new Ixvotix.SignalLab.TextCaptionEvent(this.AviPlayer1_CaptionText);
-            _AviPlayer1.Progress += new Ixvotix.SignalLab.ProgressEvent(this.AviPlayer1_Progress);
+            _AviPlayer1.CaptionText += new Ixvotix.BasicLab.TextCaptionEvent(this.AviPlayer1_CaptionText);
+            _AviPlayer1.Progress += new Ixvotix.BasicLab.ProgressEvent(this.AviPlayer1_Progress);
             _ImageDisplay1 = new Ixvotix.VideoLab.ImageDisplay(components);
             _DsVideoPlayer1 = new Ixvotix.VideoLab.DSVideoPlayer(components);
-            ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).Progress += new Ixvotix.SignalLab.ProgressEvent(this.DsVideoPlayer1_Progress);
+            ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).Progress += new Ixvotix.BasicLab.ProgressEvent(this.DsVideoPlayer1_Progress);
             _DsVideoPreviewDock1 = new Ixvotix.VideoLab.DSVideoPreviewDock(components);
             ((System.ComponentModel.ISupportInitialize)_Trk_Pos).BeginInit();
             _Panel1.SuspendLayout();
@@ -593,7 +593,7 @@ namespace OBBEVIK
             _DsVideoPreviewDock1.InternalData = (Vcl.VclBinaryData)resources.GetObject("DsVideoPreviewDock1.InternalData");
             _DsVideoPreviewDock1.Location = new System.Drawing.Point(11, 45);
             _DsVideoPreviewDock1.Name = "DsVideoPreviewDock1";
-            ((OpenWire.Proxy.PinBase)SinkPin1).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin1.ConnectionData");
+            ((OpenWire.Persistent)SinkPin1).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin1.ConnectionData");
             _DsVideoPreviewDock1.PreviewPin = SinkPin1;
             _DsVideoPreviewDock1.Size = new System.Drawing.Size(307, 230);
             _DsVideoPreviewDock1.Stretch = true;
@@ -608,7 +608,7 @@ namespace OBBEVIK
             argAspectRatio.Width = 4u;
             _ImageDisplay1.AspectRatio = argAspectRatio;
             _ImageDisplay1.BackColor = System.Drawing.Color.Black;
-            ((OpenWire.Proxy.PinBase)SinkPin2).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin2.ConnectionData");
+            ((OpenWire.Persistent)SinkPin2).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin2.ConnectionData");
             _ImageDisplay1.InputPin = SinkPin2;
             _ImageDisplay1.InternalData = (Vcl.VclBinaryData)resources.GetObject("ImageDisplay1.InternalData");
             _ImageDisplay1.Location = new System.Drawing.Point(11, 45);
@@ -617,7 +617,7 @@ namespace OBBEVIK
             _ImageDisplay1.Stretch = true;
             _ImageDisplay1.TabIndex = 91;
             _ImageDisplay1.TabStop = false;
-            ((OpenWire.Proxy.PinBase)SourcePin1).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin1.ConnectionData");
+            ((OpenWire.Persistent)SourcePin1).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin1.ConnectionData");
             _ImageDisplay1.UserControlOutputPin = SourcePin1;
             _ImageDisplay1.Visible = false;
             // 
@@ -877,54 +877,54 @@ namespace OBBEVIK
             // AviPlayer1
             // 
             _AviPlayer1.AudioBuffersAhead = 0u;
-            ((OpenWire.Proxy.PinBase)SourcePin2).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin2.ConnectionData");
+            ((OpenWire.Persistent)SourcePin2).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin2.ConnectionData");
             _AviPlayer1.AudioOutputPin = SourcePin2;
-            ((OpenWire.Proxy.PinBase)SinkPin3).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin3.ConnectionData");
+            ((OpenWire.Persistent)SinkPin3).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin3.ConnectionData");
             _AviPlayer1.ClockPin = SinkPin3;
-            ((OpenWire.Proxy.PinBase)StatePin1).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin1.ConnectionData");
+            ((OpenWire.Persistent)StatePin1).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin1.ConnectionData");
             _AviPlayer1.EnablePin = StatePin1;
-            ((OpenWire.Proxy.PinBase)SinkPin4).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin4.ConnectionData");
+            ((OpenWire.Persistent)SinkPin4).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin4.ConnectionData");
             _AviPlayer1.FileNamePin = SinkPin4;
             _AviPlayer1.InitialFrame = 0u;
-            ((OpenWire.Proxy.PinBase)SourcePin3).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin3.ConnectionData");
+            ((OpenWire.Persistent)SourcePin3).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin3.ConnectionData");
             _AviPlayer1.OutputPin = SourcePin3;
-            ((OpenWire.Proxy.PinBase)StatePin2).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin2.ConnectionData");
+            ((OpenWire.Persistent)StatePin2).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin2.ConnectionData");
             _AviPlayer1.PausePin = StatePin2;
             _AviPlayer1.PlaySegment = AviPlayerSegment1;
-            ((OpenWire.Proxy.PinBase)StatePin3).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin3.ConnectionData");
+            ((OpenWire.Persistent)StatePin3).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin3.ConnectionData");
             _AviPlayer1.ProgressPin = StatePin3;
             // 
             // DsVideoPlayer1
             // 
-            ((OpenWire.Proxy.PinBase)SourcePin4).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin4.ConnectionData");
+            ((OpenWire.Persistent)SourcePin4).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin4.ConnectionData");
             _DsVideoPlayer1.AudioOutputPin = SourcePin4;
             _DsVideoPlayer1.AudioPreview = DsAudioPreview1;
-            ((OpenWire.Proxy.PinBase)SinkPin5).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin5.ConnectionData");
+            ((OpenWire.Persistent)SinkPin5).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin5.ConnectionData");
             ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).ClockPin = SinkPin5;
-            ((OpenWire.Proxy.PinBase)StatePin4).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin4.ConnectionData");
+            ((OpenWire.Persistent)StatePin4).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin4.ConnectionData");
             ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).EnablePin = StatePin4;
-            ((OpenWire.Proxy.PinBase)SinkPin6).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin6.ConnectionData");
+            ((OpenWire.Persistent)SinkPin6).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin6.ConnectionData");
             ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).FileNamePin = SinkPin6;
-            ((OpenWire.Proxy.PinBase)SourcePin5).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin5.ConnectionData");
+            ((OpenWire.Persistent)SourcePin5).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin5.ConnectionData");
             DsGraph1.GraphPin = SourcePin5;
             ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).Graph = DsGraph1;
-            ((OpenWire.Proxy.PinBase)SourcePin6).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin6.ConnectionData");
+            ((OpenWire.Persistent)SourcePin6).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin6.ConnectionData");
             _DsVideoPlayer1.OutputPin = SourcePin6;
-            ((OpenWire.Proxy.PinBase)StatePin5).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin5.ConnectionData");
+            ((OpenWire.Persistent)StatePin5).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin5.ConnectionData");
             ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).PausePin = StatePin5;
             DsPlaybackPrefill1.Interval = 0L;
             ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).PlaybackPrefill = DsPlaybackPrefill1;
             DsPlaybackRate1.Rate = 1d;
             ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).PlaybackRate = DsPlaybackRate1;
-            ((OpenWire.Proxy.PinBase)StatePin6).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin6.ConnectionData");
+            ((OpenWire.Persistent)StatePin6).ConnectionData = (OpenWire.PinConnections)resources.GetObject("StatePin6.ConnectionData");
             ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).ProgressPin = StatePin6;
-            ((OpenWire.Proxy.PinBase)SourcePin7).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin7.ConnectionData");
+            ((OpenWire.Persistent)SourcePin7).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin7.ConnectionData");
             _DsVideoPlayer1.RawAudioOutputPin = SourcePin7;
-            ((OpenWire.Proxy.PinBase)SourcePin8).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin8.ConnectionData");
+            ((OpenWire.Persistent)SourcePin8).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin8.ConnectionData");
             _DsVideoPlayer1.RawOutputPin = SourcePin8;
-            ((OpenWire.Proxy.PinBase)SourcePin9).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin9.ConnectionData");
+            ((OpenWire.Persistent)SourcePin9).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin9.ConnectionData");
             ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).TextOutputPin = SourcePin9;
-            ((OpenWire.Proxy.PinBase)SourcePin10).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin10.ConnectionData");
+            ((OpenWire.Persistent)SourcePin10).ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin10.ConnectionData");
             ((Ixvotix.VideoLab.DSBasicVideoPreview)DsVideoPreview1).PreviewPin = SourcePin10;
             _DsVideoPlayer1.VideoPreview = DsVideoPreview1;
             // 
@@ -2275,8 +2275,8 @@ namespace OBBEVIK
             {
                 // Both the caption and progress handlers follow the AVI player;
                 // AviPlayer1_Progress is what moves the track bar and time box on that path.
-                Ixvotix.SignalLab.TextCaptionEvent obj = this.AviPlayer1_CaptionText;
-                Ixvotix.SignalLab.ProgressEvent progressHandler = this.AviPlayer1_Progress;
+                Ixvotix.BasicLab.TextCaptionEvent obj = this.AviPlayer1_CaptionText;
+                Ixvotix.BasicLab.ProgressEvent progressHandler = this.AviPlayer1_Progress;
                 if (_AviPlayer1 is not null)
                 {
                     _AviPlayer1.CaptionText -= obj;
@@ -2327,7 +2327,7 @@ namespace OBBEVIK
                 // The handler is attached through the DSPlayer base type, as in
                 // InitializeComponent; DsVideoPlayer1_Progress drives the time box and track bar
                 // on the DirectShow path.
-                Ixvotix.SignalLab.ProgressEvent obj = this.DsVideoPlayer1_Progress;
+                Ixvotix.BasicLab.ProgressEvent obj = this.DsVideoPlayer1_Progress;
                 if (_DsVideoPlayer1 is not null)
                 {
                     ((Ixvotix.AudioLab.DSPlayer)_DsVideoPlayer1).Progress -= obj;
@@ -3890,7 +3890,7 @@ namespace OBBEVIK
                 Trk_Pos.Enabled = false;
                 DsVideoPlayer1.VideoPreview.Visible = false;
                 DsVideoPlayer1.CurrentFrame = 0L;
-                DsVideoPlayer1.ClockSource = Ixvotix.SignalLab.ClockSource.Pins;
+                DsVideoPlayer1.ClockSource = Ixvotix.BasicLab.ClockSource.External;
                 DsVideoPlayer1.Start();
                 // The loop ends only on an exact match, counting up from 0; a target of 0 skips it
                 // entirely.
@@ -3904,7 +3904,7 @@ namespace OBBEVIK
 
                 // The short sleep after returning to the internal clock comes before progress
                 // updates resume.
-                DsVideoPlayer1.ClockSource = Ixvotix.SignalLab.ClockSource.Internal;
+                DsVideoPlayer1.ClockSource = Ixvotix.BasicLab.ClockSource.Internal;
                 System.Threading.Thread.Sleep(10);
                 mSeek = false;
                 DsVideoPlayer1.VideoPreview.Visible = true;
@@ -3927,14 +3927,14 @@ namespace OBBEVIK
         /// Shows the current time divided by mRate with one decimal, so 8.0 s into a clip with
         /// mRate 2 shows 4.0. It also moves the track bar to the current frame.
         /// </summary>
-        private void AviPlayer1_Progress(object Sender, Ixvotix.SignalLab.ProgressEventArgs Args)
+        private void AviPlayer1_Progress(object Sender, Ixvotix.BasicLab.ProgressEventArgs Args)
         {
             TextBox15.Text = Strings.Format(AviPlayer1.CurrentTime / 1e7d / mRate, "0.0") + " 秒";
             double sn = AviPlayer1.CurrentFrame;
             Trk_Pos.Value = checked((int)Math.Round(sn));
         }
 
-        private void AviPlayer1_CaptionText(object Sender, Ixvotix.SignalLab.TextCaptionEventArgs Args)
+        private void AviPlayer1_CaptionText(object Sender, Ixvotix.BasicLab.TextCaptionEventArgs Args)
         {
         }
 
@@ -3957,9 +3957,9 @@ namespace OBBEVIK
                     {
                         // A seek can leave the DirectShow player on pin clocking, so it is
                         // switched back to the internal clock before resuming.
-                        if (DsVideoPlayer1.ClockSource == Ixvotix.SignalLab.ClockSource.Pins)
+                        if (DsVideoPlayer1.ClockSource == Ixvotix.BasicLab.ClockSource.External)
                         {
-                            DsVideoPlayer1.ClockSource = Ixvotix.SignalLab.ClockSource.Internal;
+                            DsVideoPlayer1.ClockSource = Ixvotix.BasicLab.ClockSource.Internal;
                         }
 
                         DsVideoPlayer1.Resume();
@@ -3993,7 +3993,7 @@ namespace OBBEVIK
         /// / mRate, the track bar follows the sample number the event reports, and a pending mOkApp
         /// restores the cursor.
         /// </summary>
-        private void DsVideoPlayer1_Progress(object Sender, Ixvotix.SignalLab.ProgressEventArgs Args)
+        private void DsVideoPlayer1_Progress(object Sender, Ixvotix.BasicLab.ProgressEventArgs Args)
         {
             if (mSeek)
             {

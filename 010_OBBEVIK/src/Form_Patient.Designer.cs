@@ -71,14 +71,14 @@ namespace OBBEVIK
 			OpenWire.Proxy.SinkPin SinkPin1 = new OpenWire.Proxy.SinkPin();
 			OpenWire.Proxy.SinkPin SinkPin2 = new OpenWire.Proxy.SinkPin();
 			OpenWire.Proxy.SourcePin SourcePin6 = new OpenWire.Proxy.SourcePin();
-			OpenWire.Proxy.SinkPin SinkPin3 = new OpenWire.Proxy.SinkPin();
-			Ixvotix.SignalLab.Threading Threading1 = new Ixvotix.SignalLab.Threading();
-			Ixvotix.SignalLab.ThreadingQueue ThreadingQueue1 = new Ixvotix.SignalLab.ThreadingQueue();
+			OpenWire.Proxy.MultiSinkPin SinkPin3 = new OpenWire.Proxy.MultiSinkPin();
+			Ixvotix.BasicLab.Threading Threading1 = new Ixvotix.BasicLab.Threading();
+			Ixvotix.BasicLab.ThreadingQueue ThreadingQueue1 = new Ixvotix.BasicLab.ThreadingQueue();
 			OpenWire.Proxy.SinkPin SinkPin4 = new OpenWire.Proxy.SinkPin();
 			OpenWire.Proxy.SinkPin SinkPin5 = new OpenWire.Proxy.SinkPin();
 			OpenWire.Proxy.SourcePin SourcePin7 = new OpenWire.Proxy.SourcePin();
-			Ixvotix.SignalLab.Threading Threading2 = new Ixvotix.SignalLab.Threading();
-			Ixvotix.SignalLab.ThreadingQueue ThreadingQueue2 = new Ixvotix.SignalLab.ThreadingQueue();
+			Ixvotix.BasicLab.Threading Threading2 = new Ixvotix.BasicLab.Threading();
+			Ixvotix.BasicLab.ThreadingQueue ThreadingQueue2 = new Ixvotix.BasicLab.ThreadingQueue();
 			OpenWire.Proxy.SinkPin SinkPin6 = new OpenWire.Proxy.SinkPin();
 			Label13 = new System.Windows.Forms.Label();
 			Label10 = new System.Windows.Forms.Label();
@@ -621,7 +621,7 @@ namespace OBBEVIK
 			//Snapshot1
 			//
 			SinkPin1.ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin1.ConnectionData");
-			((Ixvotix.SignalLab.BasicThreadedEnableFilter)Snapshot1).EnablePin = SinkPin1;
+			((Ixvotix.BasicLab.BasicTypedThreadedEnableFilter)Snapshot1).EnablePin = SinkPin1;
 			SinkPin2.ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin2.ConnectionData");
 			((Ixvotix.VideoLab.CommonFilter)Snapshot1).InputPin = SinkPin2;
 			SourcePin6.ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin6.ConnectionData");
@@ -630,24 +630,24 @@ namespace OBBEVIK
 			Snapshot1.SnapshotPin = SinkPin3;
 			ThreadingQueue1.Size = 15U;
 			Threading1.Queue = ThreadingQueue1;
-			((Ixvotix.SignalLab.BasicThreadedFilter)Snapshot1).Threading = Threading1;
+			((Ixvotix.BasicLab.BasicTypedThreadedFilter)Snapshot1).Threading = Threading1;
 			//
 			//GenericFilter1
 			//
 			SinkPin4.ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin4.ConnectionData");
-			((Ixvotix.SignalLab.BasicThreadedEnableFilter)GenericFilter1).EnablePin = SinkPin4;
+			((Ixvotix.BasicLab.BasicTypedThreadedEnableFilter)GenericFilter1).EnablePin = SinkPin4;
 			SinkPin5.ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin5.ConnectionData");
 			((Ixvotix.VideoLab.CommonFilter)GenericFilter1).InputPin = SinkPin5;
 			SourcePin7.ConnectionData = (OpenWire.PinConnections)resources.GetObject("SourcePin7.ConnectionData");
 			((Ixvotix.VideoLab.CommonFilter)GenericFilter1).OutputPin = SourcePin7;
 			ThreadingQueue2.Size = 15U;
 			Threading2.Queue = ThreadingQueue2;
-			((Ixvotix.SignalLab.BasicThreadedFilter)GenericFilter1).Threading = Threading2;
+			((Ixvotix.BasicLab.BasicTypedThreadedFilter)GenericFilter1).Threading = Threading2;
 			//
 			//DsVideoPreviewDock1
 			//
 			DsVideoPreviewDock1.BackColor = System.Drawing.SystemColors.Control;
-			((Ixvotix.SignalLab.CustomControlItem)DsVideoPreviewDock1).InternalData = (Vcl.VclBinaryData)resources.GetObject("DsVideoPreviewDock1.InternalData");
+			((Ixvotix.BasicLab.CustomControlItem)DsVideoPreviewDock1).InternalData = (Vcl.VclBinaryData)resources.GetObject("DsVideoPreviewDock1.InternalData");
 			DsVideoPreviewDock1.Location = new System.Drawing.Point(610, 70);
 			DsVideoPreviewDock1.Name = "DsVideoPreviewDock1";
 			SinkPin6.ConnectionData = (OpenWire.PinConnections)resources.GetObject("SinkPin6.ConnectionData");
@@ -656,7 +656,7 @@ namespace OBBEVIK
 			DsVideoPreviewDock1.Stretch = true;
 			DsVideoPreviewDock1.TabIndex = 58;
 			DsVideoPreviewDock1.Text = "DsVideoPreviewDock1";
-			((Ixvotix.SignalLab.CustomControl)DsVideoPreviewDock1).Visible = false;
+			((Ixvotix.BasicLab.CustomControl)DsVideoPreviewDock1).Visible = false;
 			//Form_Patient
 			//
 			AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);

@@ -348,7 +348,7 @@ namespace OBBEVIK
 
         private void Timer1_Tick(object sender, EventArgs e)
         {
-            this.tsTime = DateTime.Now.Subtract(this.myTime.timeStart);
+            this.tsTime = System.DateTime.Now.Subtract(this.myTime.timeStart);
             if (this.tsTime.Minutes == 1)
             {
                 this.Text_Time.Text = Strings.Format(checked(this.tsTime.Seconds + 60), "00") + "." + Strings.Format(Conversion.Int(this.tsTime.Milliseconds / 100.0), "0");
@@ -363,7 +363,7 @@ namespace OBBEVIK
         {
             this.Timer2.Enabled = false;
             this.Timer1.Enabled = false;
-            this.tsTime = DateTime.Now.Subtract(this.myTime.timeStart);
+            this.tsTime = System.DateTime.Now.Subtract(this.myTime.timeStart);
             checked
             {
                 int hundredths = (int) Math.Round(Conversions.ToDouble(this.Text_Time.Text) * 100.0);

@@ -175,7 +175,7 @@ namespace OBBEVIK
 		private void Button_Start_Click(System.Object sender, System.EventArgs e)
 		{
 			DsCapture1.Enabled = false;
-			var result = DsCapture1.ShowVideoDialog(DSCaptureDialog.Source);
+			var result = DsCapture1.ShowVideoDialog(DSCaptureDialog.VideoSource);
 			DsCapture1.Enabled = true;
 		}
         private void Form_Test_Paint(object sender, PaintEventArgs e)
