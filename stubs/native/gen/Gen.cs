@@ -459,6 +459,10 @@ static class Gen
 		if (File.Exists("/etc/mono/config"))
 			foreach (Match m in Regex.Matches(File.ReadAllText("/etc/mono/config"), @"<dllmap dll=""(?:i:)?([^""]+)""\s+target="))
 				mapped.Add(m.Groups[1].Value);
+		// A library that an assembly's own .config maps back to its name is a stand-in after all.
+		foreach (var config in Directory.GetFiles(dir, "*.config"))
+			foreach (Match m in Regex.Matches(File.ReadAllText(config), @"<dllmap dll=""([^""]+)""\s+target=""\1"""))
+				mapped.Remove(m.Groups[1].Value);
 		Func<string, bool> system = l => mapped.Contains(l) || Regex.IsMatch(l, @"^lib[^.]*$|\.so(\.\d+)*$|\.dylib$|[/\\]");
 		foreach (var l in entries.Select(e => e.Lib).Distinct().Where(system)) Console.Error.WriteLine("gen: " + l + " is a system library, not generated");
 		foreach (var g in entries.Where(e => !system(e.Lib)).GroupBy(e => e.Lib).OrderBy(g => g.Key, StringComparer.Ordinal))
