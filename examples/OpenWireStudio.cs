@@ -43,6 +43,9 @@ namespace Examples
 			Console.WriteLine( "Start " + studio.Start() );
 			studio.Stop();
 			studio.Close();
+			// As a form does on closing: the components go before the studio that holds the channels.
+			foreach( IDisposable component in new IDisposable[] { filter, gen, player, studio } )
+				component.Dispose();
 
 			// Edit a graph in the editor, with the navigator attached.
 			Form form = new Form { Text = "OpenWireStudio", ClientSize = new Size( 800, 480 ) };

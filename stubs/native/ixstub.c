@@ -195,16 +195,26 @@ IXAPI const char *ix_class(void *h)
 IXAPI void ix_delete(void *h)
 {
 	rec **rp;
+	void *kids[64];
+	int n = 0;
 	LOCK;
 	for (rp = &tab[hp(h)]; *rp; rp = &(*rp)->next)
 		if ((*rp)->h == h) {
 			rec *r = *rp;
 			*rp = r->next;
-			while (r->props) { prop *p = r->props; r->props = p->next; val_free(&p->v); free(p->key); free(p); }
+			while (r->props) {
+				prop *p = r->props;
+				r->props = p->next;
+				/* a child object (a pin) goes with its owner, and so do its links */
+				if (p->v.cat == 'p' && p->v.p && ((hnd *)p->v.p)->magic == 0x1C5AB1E && n < 64) kids[n++] = p->v.p;
+				val_free(&p->v); free(p->key); free(p);
+			}
 			free(r);
 			break;
 		}
 	UNLOCK;
+	ix_unlink(h);
+	while (n) ix_unlink(kids[--n]);
 }
 
 IXAPI const char *ix_key(char *buf, size_t size, const char *name, int n, ...)

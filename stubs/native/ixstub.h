@@ -34,6 +34,7 @@ extern const ixiface *const ix_ifaces[]; /* generated, NULL-terminated */
  * W string instance, S/T new UTF-8/UTF-16 copy. */
 IXAPI void *ix_new_handle(const char *cls);
 IXAPI void ix_delete(void *h);
+IXAPI void ix_unlink(void *x);          /* drops the pin links that x is an end of (vcl.c) */
 IXAPI const char *ix_class(void *h);     /* the VCL class a component was made as, or "" */
 IXAPI const char *ix_key(char *buf, size_t size, const char *name, int n, ...);
 IXAPI const char *ix_key_s(char *buf, size_t size, const void *name, int wide);

@@ -101,6 +101,14 @@ static void *nth(void *x, char k, int i, int *n)
 
 static int cnt(void *x, char k) { int n; nth(x, k, -1, &n); return n; }
 
+IXAPI void ix_unlink(void *x)
+{
+	int i;
+	pthread_mutex_lock(&mu);
+	for (i = nlk - 1; i >= 0; i--) if (lk[i].a == x || lk[i].b == x) drop(i);
+	pthread_mutex_unlock(&mu);
+}
+
 static uint8_t link2(void *a, void *b, char k)
 {
 	if (!a || !b || a == b) return 0;
