@@ -335,7 +335,7 @@ public class TransparentColor: CommonCombine // VLTransparentColor.TVLTransparen
 			var old_value = InputPin;
 			VclProperty.DisposeElement(ref __m_VCL_InputPin);
 			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin", value);
-			(__m_VCL_InputPin).OWPinRegister();
+			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
 			old_value.Dispose();
 		}
 }
@@ -353,7 +353,7 @@ public class TransparentColor: CommonCombine // VLTransparentColor.TVLTransparen
 			var old_value = BackgroundInputPin;
 			VclProperty.DisposeElement(ref __m_VCL_BackgroundInputPin);
 			__m_VCL_BackgroundInputPin = new OpenWire.Proxy.SinkPin(this, "BackgroundInputPin", value);
-			(__m_VCL_BackgroundInputPin).OWPinRegister();
+			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_BackgroundInputPin );
 			old_value.Dispose();
 		}
 }
@@ -361,15 +361,15 @@ public class TransparentColor: CommonCombine // VLTransparentColor.TVLTransparen
 
     public override void _VCL_RegisterPins()
     {
-		(__m_VCL_InputPin).OWPinRegister();
-		(__m_VCL_BackgroundInputPin).OWPinRegister();
+		OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
+		OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_BackgroundInputPin );
         base._VCL_RegisterPins();
     }
 
     public override void _VCL_UnRegisterPins()
     {
-		(__m_VCL_InputPin).OWPinDeleted();
-		(__m_VCL_BackgroundInputPin).OWPinDeleted();
+		OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_InputPin );
+		OpenWire.Proxy.Pin.OWPinDeleted( __m_VCL_BackgroundInputPin );
         base._VCL_UnRegisterPins();
     }
 
@@ -532,10 +532,10 @@ public class TransparentColor: CommonCombine // VLTransparentColor.TVLTransparen
 
 		VclProperty.DisposeElement(ref __m_VCL_InputPin);
 		__m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin");
-		(__m_VCL_InputPin).OWPinRegister();
+		OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
 		VclProperty.DisposeElement(ref __m_VCL_BackgroundInputPin);
 		__m_VCL_BackgroundInputPin = new OpenWire.Proxy.SinkPin(this, "BackgroundInputPin");
-		(__m_VCL_BackgroundInputPin).OWPinRegister();
+		OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_BackgroundInputPin );
 		VclProperty.DisposeElement(ref __m_VCL_TransparentColors);
 		__m_VCL_TransparentColors = new ColorRanges(this, "TransparentColors");
 	}
@@ -547,8 +547,8 @@ public class TransparentColor: CommonCombine // VLTransparentColor.TVLTransparen
 
 	protected override void __INT_Disposed(bool disposing)
 	{
-		((__m_VCL_InputPin)).OWPinDispose();
-		((__m_VCL_BackgroundInputPin)).OWPinDispose();
+		OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_InputPin );
+		OpenWire.Proxy.Pin.OWPinDispose( __m_VCL_BackgroundInputPin );
 		VclProperty.DisposeElement(ref __m_VCL_InputPin);
 		VclProperty.DisposeElement(ref __m_VCL_BackgroundInputPin);
 		VclProperty.DisposeElement(ref __m_VCL_TransparentColors);
