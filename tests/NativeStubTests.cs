@@ -6,8 +6,8 @@ using Xunit;
 namespace Tests
 {
 	// The core (001 + 029) on the native stand-in (stubs/native): a component keeps what its wrapper
-	// sets and takes an event handler, pins keep their links, and buffers filled from C# keep their
-	// values through a resize and a copy.
+	// sets and takes an event handler, pins keep their links, buffers filled from C# keep their
+	// values through a resize and a copy and compute complex results, and structures lose elements.
 	public class NativeStubTests
 	{
 		// The stand-in's record of a registered callback, which the native side would call.
@@ -96,6 +96,60 @@ namespace Tests
 			Assert.Equal(21, copy.GetItem(2, 1));
 			Assert.Equal(4, copy.GetCols());
 			Assert.Throws<IndexOutOfRangeException>(() => copy[4]);
+		}
+
+		[Fact]
+		public void ComplexBufferSqrtTakesTheRootOfItsSource()
+		{
+			ComplexBuffer source = new ComplexBuffer(new RealBuffer(new double[] { 4 }), new RealBuffer(new double[] { 0 }));
+			ComplexBuffer root = new ComplexBuffer();
+			root.Sqrt(source);
+			Assert.Equal(2, root.ToArray()[0].Real, 9);
+		}
+
+		[Fact]
+		public void ComplexBufferMathsWorksOnComplexValues()
+		{
+			ComplexBuffer squared = new ComplexBuffer(new RealBuffer(new double[] { 1 }), new RealBuffer(new double[] { 1 }));
+			squared.Sqr();
+			Assert.Equal(0, squared.ToArray()[0].Real, 9);
+			Assert.Equal(2, squared.ToArray()[0].Imaginary, 9);
+
+			ComplexBuffer root = new ComplexBuffer(new RealBuffer(new double[] { -7 }), new RealBuffer(new double[] { -24 }));
+			root.Sqrt();
+			Assert.Equal(3, root.ToArray()[0].Real, 9);
+			Assert.Equal(-4, root.ToArray()[0].Imaginary, 9);
+		}
+
+		[Fact]
+		public void ItemRemovedFromAStructureLeavesTheOthers()
+		{
+			MakeStructure make = new MakeStructure();
+			RealMakeStructureElement first = new RealMakeStructureElement(), second = new RealMakeStructureElement();
+			make.Elements.Add(first);
+			make.Elements.Add(second);
+			make.Elements.Remove(first);
+			Assert.Equal(1, make.Elements.Count);
+			Assert.Same(second, make.Elements[0]);
+			make.Dispose();
+		}
+
+		// SignalLabAdditional (028): an AverageValue takes its input from a structure's element, and the
+		// link goes when the structure is deleted.
+		[Fact]
+		public void AverageValueFedFromASplitStructureElement()
+		{
+			SplitStructure split = new SplitStructure();
+			RealSplitStructureElement element = new RealSplitStructureElement();
+			split.Elements.Add(element);
+			AverageValue average = new AverageValue { Count = 4 };
+			Assert.True(element.OutputPin.Connect(average.InputPin));
+			Assert.True(average.InputPin.IsConnectedTo(element.OutputPin));
+			Assert.Equal(4u, average.Count);
+
+			split.Dispose();
+			Assert.False(average.InputPin.IsConnected());
+			average.Dispose();
 		}
 	}
 }

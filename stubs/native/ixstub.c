@@ -6,6 +6,7 @@
  */
 #define _GNU_SOURCE
 #include "ixstub.h"
+#include <complex.h>
 #include <math.h>
 #include <pthread.h>
 #include <stdarg.h>
@@ -192,11 +193,30 @@ IXAPI const char *ix_class(void *h)
 	return x && x->magic == 0x1C5AB1E && x->cls ? x->cls : "";
 }
 
+/* The links of an object's child objects (its pins) go with it, and so, down the tree, do those of
+ * what it owns: the child objects the store made (no class) and the items of its collections. */
+static void unlink_kids(void *h, int depth)
+{
+	rec *r;
+	prop *p;
+	void *kids[64];
+	int n = 0;
+	LOCK;
+	if ((r = find_rec(h, 0)))
+		for (p = r->props; p && n < 64; p = p->next)
+			if (p->v.cat == 'p' && p->v.p && ((hnd *)p->v.p)->magic == 0x1C5AB1E) kids[n++] = p->v.p;
+	UNLOCK;
+	while (n--) {
+		ix_unlink(kids[n]);
+		if (depth && (!((hnd *)kids[n])->cls || strcmp(((hnd *)kids[n])->cls, "TCollectionItem") == 0))
+			unlink_kids(kids[n], depth - 1);
+	}
+}
+
 IXAPI void ix_delete(void *h)
 {
 	rec **rp;
-	void *kids[64];
-	int n = 0;
+	unlink_kids(h, 8);
 	LOCK;
 	for (rp = &tab[hp(h)]; *rp; rp = &(*rp)->next)
 		if ((*rp)->h == h) {
@@ -205,8 +225,6 @@ IXAPI void ix_delete(void *h)
 			while (r->props) {
 				prop *p = r->props;
 				r->props = p->next;
-				/* a child object (a pin) goes with its owner, and so do its links */
-				if (p->v.cat == 'p' && p->v.p && ((hnd *)p->v.p)->magic == 0x1C5AB1E && n < 64) kids[n++] = p->v.p;
 				val_free(&p->v); free(p->key); free(p);
 			}
 			free(r);
@@ -214,7 +232,6 @@ IXAPI void ix_delete(void *h)
 		}
 	UNLOCK;
 	ix_unlink(h);
-	while (n) ix_unlink(kids[--n]);
 }
 
 IXAPI const char *ix_key(char *buf, size_t size, const char *name, int n, ...)
@@ -789,24 +806,33 @@ IXB int64_t ixb_IsEqualToValue(void *self, double v)
 	return 1;
 }
 
-static void map(void *self, void *src, double (*f)(double))
+/* f on every element; a complex buffer takes cf on each (re, im) pair. */
+static void map(void *self, void *src, double (*f)(double), double complex (*cf)(double complex))
 {
 	ixobj *o = OBJ(self);
 	size_t j;
 	if (src && src != self) ixb_Assign(self, src);
-	for (j = 0; j < cnt(o); j++) st(o, j, f(ld(o, j)));
+	if (o->kind == 'c')
+		for (j = 0; j + 1 < cnt(o); j += 2) {
+			double complex z = cf(CMPLX(ld(o, j), ld(o, j + 1)));
+			st(o, j, creal(z)); st(o, j + 1, cimag(z));
+		}
+	else
+		for (j = 0; j < cnt(o); j++) st(o, j, f(ld(o, j)));
 }
 static double sqr(double x) { return x * x; }
-IXB void ixb_Abs(void *self) { map(self, NULL, fabs); }
-IXB void ixb_Sqr(void *self) { map(self, NULL, sqr); }
-IXB void ixb_Sqrt(void *self) { map(self, NULL, sqrt); }
-IXB void ixb_Exp(void *self) { map(self, NULL, exp); }
-IXB void ixb_Ln(void *self) { map(self, NULL, log); }
-IXB void ixb_AbsFrom(void *self, void *src) { map(self, src, fabs); }
-IXB void ixb_SqrFrom(void *self, void *src) { map(self, src, sqr); }
-IXB void ixb_SqrtFrom(void *self, void *src) { map(self, src, sqrt); }
-IXB void ixb_ExpFrom(void *self, void *src) { map(self, src, exp); }
-IXB void ixb_LnFrom(void *self, void *src) { map(self, src, log); }
+static double complex csqr(double complex z) { return z * z; }
+static double complex cabs1(double complex z) { return cabs(z); }
+IXB void ixb_Abs(void *self) { map(self, NULL, fabs, cabs1); }
+IXB void ixb_Sqr(void *self) { map(self, NULL, sqr, csqr); }
+IXB void ixb_Sqrt(void *self) { map(self, NULL, sqrt, csqrt); }
+IXB void ixb_Exp(void *self) { map(self, NULL, exp, cexp); }
+IXB void ixb_Ln(void *self) { map(self, NULL, log, clog); }
+IXB void ixb_AbsFrom(void *self, void *src) { map(self, src, fabs, cabs1); }
+IXB void ixb_SqrFrom(void *self, void *src) { map(self, src, sqr, csqr); }
+IXB void ixb_SqrtFrom(void *self, void *src) { map(self, src, sqrt, csqrt); }
+IXB void ixb_ExpFrom(void *self, void *src) { map(self, src, exp, cexp); }
+IXB void ixb_LnFrom(void *self, void *src) { map(self, src, log, clog); }
 
 IXB double ixb_Mean(void *self)
 {

@@ -34,6 +34,13 @@ IXAPI void *Vcl_o_TCollection_o_Method_o_Add(void *c)
 	return item;
 }
 
+/* An item made by class name joins its collection as TCollection's Add makes one. */
+IXAPI void *Vcl_o_TPersistentCollection_o_Method_o_AddTypeName(void *c, const uint16_t *cls)
+{
+	(void)cls;
+	return Vcl_o_TCollection_o_Method_o_Add(c);
+}
+
 IXAPI void Vcl_o_TCollection_o_Method_o_Delete(void *c, int32_t i)
 {
 	char k[16];

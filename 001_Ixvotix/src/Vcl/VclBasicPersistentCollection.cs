@@ -509,11 +509,12 @@ public class VclBasicPersistentCollection : System.Collections.CollectionBase, V
     }
 
     /// <summary>
-    /// Items must implement IVclComponent; any other non-null value fails the cast.
+    /// A component item (IVclComponent) deletes its native object; a persistent item (VclProperty)
+    /// has none of its own to delete here.
     /// </summary>
     protected override void OnRemove(int index, object value)
     {
-		if( value != null )
+		if( value is IVclComponent )
 			((IVclComponent)value).IntDestroy();
 
 		base.OnRemove( index, value );

@@ -459,7 +459,7 @@ namespace Ixvotix.SignalLab
 
 		public void Sqrt(ComplexBuffer Src)
 		{
-			pPasBuffer.SqrFrom(Src.pPasBuffer);
+			pPasBuffer.SqrtFrom(Src.pPasBuffer);
 			PopulateCahces();
 		}
 
