@@ -49,6 +49,13 @@ namespace Examples
 			}
 		}
 
+		// The layers editor's write of the edited list, as its dialog makes it on OK.
+		class LayersEditor : LayerCollectionCollectionEditor
+		{
+			public LayersEditor() : base( typeof( Ixvotix.BasicLab.LayerCollection ) ) {}
+			public object Set( object collection, object[] items ) { return SetItems( collection, items ); }
+		}
+
 		static bool FromParts( object o )
 		{
 			string name = o == null ? "" : o.GetType().Assembly.GetName().Name;
@@ -114,6 +121,20 @@ namespace Examples
 			object before = graph.Filters.Color;
 			edit.PropertyDescriptor.SetValue( graph.Filters, colorEditor.EditValue( edit, edit, before ) );
 			Console.WriteLine( colorEditor.GetType().Name + " (" + colorEditor.GetEditStyle( edit ) + ") on dsGraphView1.Filters.Color: " + before + " -> " + graph.Filters.Color );
+
+			// The collection and pin editors that the core's attributes name in 019.
+			foreach( Type t in new[] { typeof( Ixvotix.BasicLab.CaptionCollection ), typeof( Ixvotix.BasicLab.CollectionPoints ), typeof( Ixvotix.BasicLab.ColorItems ),
+				typeof( Ixvotix.BasicLab.GPColorItems ), typeof( Ixvotix.SignalLab.GPPenCollection ), typeof( Ixvotix.BasicLab.LayerCollection ),
+				typeof( OpenWire.Proxy.StatePin ), typeof( OpenWire.Proxy.MultiSinkPin ), typeof( OpenWire.Proxy.PinListOwner ) } )
+			{
+				object editor = TypeDescriptor.GetEditor( t, typeof( UITypeEditor ) );
+				Console.WriteLine( "editor of " + t.Name + ": " + ( editor == null ? "none" : editor.GetType().FullName ) );
+			}
+
+			// One layer added to a layer collection through the editor's SetItems.
+			var layers = new Ixvotix.BasicLab.LayerCollection();
+			new LayersEditor().Set( layers, new object[] { new Ixvotix.BasicLab.LayerCollectionItem() } );
+			Console.WriteLine( "LayerCollectionCollectionEditor.SetItems: layers " + layers.Count );
 		}
 	}
 }

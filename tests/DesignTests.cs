@@ -38,6 +38,33 @@ namespace Tests
 			Assert.Equal( Color.Blue, new Vcl.VclAlphaColorEditor().EditValue( null, new ServiceContainer(), Color.Blue ) );
 		}
 
+		static string EditorName( Type type )
+		{
+			object editor = TypeDescriptor.GetEditor( type, typeof( UITypeEditor ) );
+			return editor == null ? null : editor.GetType().FullName;
+		}
+
+		// 019: the collection editors that the core's collections name, each the collection's name
+		// and "CollectionEditor".
+		[Fact]
+		public void BasicLabCollectionEditors()
+		{
+			foreach( Type t in new[] { typeof( Ixvotix.BasicLab.CaptionCollection ), typeof( Ixvotix.BasicLab.CollectionPoints ), typeof( Ixvotix.BasicLab.ColorItems ),
+				typeof( Ixvotix.BasicLab.GPColorItems ), typeof( Ixvotix.SignalLab.GPPenCollection ), typeof( Ixvotix.BasicLab.LayerCollection ) } )
+				Assert.Equal( t.Name + "CollectionEditor", EditorName( t ) );
+		}
+
+		// 019: the pin editors that the OpenWire pins name hand the edit to the native property editor.
+		[Fact]
+		public void BasicLabPinEditors()
+		{
+			foreach( Type t in new[] { typeof( OpenWire.Proxy.StatePin ), typeof( OpenWire.Proxy.MultiSinkPin ), typeof( OpenWire.Proxy.PinListOwner ) } )
+			{
+				Assert.Equal( "OpenWire.VCL" + t.Name + "Editor", EditorName( t ) );
+				Assert.IsAssignableFrom<Vcl.VclPropertyEditor>( TypeDescriptor.GetEditor( t, typeof( UITypeEditor ) ) );
+			}
+		}
+
 		// 005: the graph view gets the MediaLabBasic control designer and property editor.
 		[Fact]
 		public void MediaLabBasicDesigner()
