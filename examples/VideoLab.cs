@@ -1,6 +1,9 @@
 using System;
+using System.Drawing;
+using System.Windows.Forms;
 using OpenWire.Proxy;
 using Ixvotix.VideoLab;
+using Size = System.Drawing.Size;
 
 namespace Examples
 {
@@ -16,11 +19,13 @@ namespace Examples
 
 		public static void Run( string[] args )
 		{
-			// Display video: both displays are fed by the chains below.
-			ImageDisplay display = new ImageDisplay { Stretch = true, Proportional = true };
+			// Display video: both displays sit on a form and are fed by the chains below.
+			Form form = new Form { Text = "VideoLab", ClientSize = new Size( 640, 240 ) };
+			ImageDisplay display = new ImageDisplay { Bounds = new Rectangle( 0, 0, 320, 240 ), Stretch = true, Proportional = true };
 			display.AspectRatio.Width = 16;
 			display.AspectRatio.Height = 9;
-			DSImageDisplay dsDisplay = new DSImageDisplay { UseVMR = true };
+			DSImageDisplay dsDisplay = new DSImageDisplay { Bounds = new Rectangle( 320, 0, 320, 240 ), UseVMR = true };
+			form.Controls.AddRange( new Control[] { display, dsDisplay } );
 			Console.WriteLine( "ImageDisplay: Stretch " + display.Stretch + ", Proportional " + display.Proportional + ", AspectRatio "
 				+ display.AspectRatio.Width + ":" + display.AspectRatio.Height + "; DSImageDisplay: UseVMR " + dsDisplay.UseVMR );
 
@@ -142,6 +147,11 @@ namespace Examples
 				+ histogram.LowerLevel + ".." + histogram.UpperLevel + " " + histogram.ColorMode + "; ChangeRate " + rate.FrameRate + " fps, blending " + rate.UseBlending
 				+ "; Delay " + delay.FrameDelay + " frames; Switch Enabled " + gate.Enabled + "; VideoSynchronize channels " + sync.Channels.Count );
 			jaehne.Start(); jaehne.Stop();
+
+			form.Show();
+			Application.DoEvents();
+			Console.WriteLine( "Form shows " + form.Controls.Count + " controls" );
+			form.Close();
 		}
 	}
 }

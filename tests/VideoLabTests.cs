@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using System.Windows.Forms;
 using Ixvotix.VideoLab;
 using Xunit;
 
@@ -57,6 +59,19 @@ namespace Tests
 			Assert.Equal(3u, display.AspectRatio.Height);
 			Assert.True(dsDisplay.ShowCursor);
 			Assert.True(new AVIPlayer().OutputPin.Connect(display.InputPin));
+			Exception failure = null;
+			ThreadExceptionEventHandler record = (sender, e) => failure = e.Exception;
+			Application.ThreadException += record;
+			using (Form form = new Form())
+			{
+				form.Controls.AddRange(new Control[] { display, dsDisplay });
+				form.Show();
+				Application.DoEvents();
+				Application.ThreadException -= record;
+				Assert.Null(failure);
+				Assert.True(display.Visible);
+				Assert.True(dsDisplay.Visible);
+			}
 		}
 
 		[Fact]
