@@ -10,7 +10,8 @@ using ScopeGLTools3D;
 namespace Examples
 {
 	// ScopeGLTools (035, 036): every video scope gets a test image (colour bars over a grey ramp), every audio
-	// scope a stereo sine; all of them draw with OpenGL in one window.
+	// scope a stereo sine; all of them draw with OpenGL in one window. The last three open through ModularScopeDisplay3D:
+	// the phase scope, the trial mode (its art is a blank placeholder) and OFF.
 	public static class ScopeGL
 	{
 		public static void Run(string[] args)
@@ -28,7 +29,7 @@ namespace Examples
 			}
 
 			Form form = new Form { Text = "ScopeGLTools", ClientSize = new Size(4 * Panel, 4 * Panel * 3 / 4) };
-			ScopeBase[] scopes = new ScopeBase[14];
+			ScopeBase[] scopes = new ScopeBase[16];
 			for (int i = 0; i < scopes.Length; i++)
 			{
 				GLControl gl = new GLControl { Bounds = new Rectangle(i % 4 * Panel, i / 4 * Panel * 3 / 4, Panel - 4, Panel * 3 / 4 - 4) };
@@ -48,7 +49,9 @@ namespace Examples
 					case 10: scopes[i] = new Scope_YUVC(ref gl); break;
 					case 11: scopes[i] = new Scope_OSC(ref gl); break;
 					case 12: scopes[i] = new Scope_PPM(ref gl); break;
-					default: scopes[i] = new Scope_PHA(ref gl); break;
+					case 13: scopes[i] = new ModularScopeDisplay3D(ref gl, ScopeBase.ScopeMode.PHASE_OVERLAY_MODE).scope; break;
+					case 14: scopes[i] = new ModularScopeDisplay3D(ref gl, ScopeBase.ScopeMode.TRIAL_MODE).scope; break;
+					default: scopes[i] = new ModularScopeDisplay3D(ref gl, ScopeBase.ScopeMode.NO_OVERLAY_MODE).scope; break;
 				}
 			}
 			form.Show();

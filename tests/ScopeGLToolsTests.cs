@@ -1,8 +1,11 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.Globalization;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using OpenTK;
+using OpenTK.Graphics.OpenGL;
 using ScopeGLTools;
 using ScopeGLTools3D;
 using Xunit;
@@ -116,6 +119,88 @@ namespace Tests
 				Assert.Equal(-Height / 4f, y(12), 3);
 				Assert.Equal(0f, y(8), 3);
 				Assert.Equal(Width * 4f / 64, float.Parse(lines[4].Split(' ')[1], CultureInfo.CurrentCulture), 3);
+			}
+		}
+
+		// The trial mode loads its art from "Trial Art" beside the program (Application.StartupPath), which for
+		// this runner is the runner's folder: the ScopeGL example, started from bin/, opens it in its own process.
+		[Fact]
+		public void TrialModeOpensBesideTheProgram()
+		{
+			ProcessStartInfo psi = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName, "Examples.exe ScopeGL")
+			{
+				UseShellExecute = false,
+				RedirectStandardOutput = true,
+				WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
+			};
+			using (Process p = Process.Start(psi))
+			{
+				Task<string> drawn = Task.Run(() =>
+				{
+					string line;
+					while ((line = p.StandardOutput.ReadLine()) != null && line != "Scope_Trial drawn") { }
+					return line;
+				});
+				drawn.Wait(60000);
+				if (!p.HasExited)
+					p.Kill();
+				Assert.Equal("Scope_Trial drawn", drawn.Result);
+			}
+		}
+
+		// The peak meter's bars as drawn (the frame stays in the back buffer after the swap): each channel's lit part
+		// reaches its peak on the meter's scale, from -48 dB at the bar's foot to 0 dB at its top.
+		[Fact]
+		public void PeakMeterBarsReachEachChannelsPeak()
+		{
+			GLControl gl;
+			using (Window(out gl))
+			{
+				Scope_PPM ppm = new Scope_PPM(ref gl);
+				ppm.SetupProjection(gl.Width, gl.Height);
+				ppm.Init(48000, 2, 16, 256);
+				ppm.HT_Aud_Buffer = new int[256, 2];
+				for (int n = 0; n < 256; n++)
+				{
+					ppm.HT_Aud_Buffer[n, 0] = (int)Math.Round(12000 * Math.Sin(2 * Math.PI * n / 256));
+					ppm.HT_Aud_Buffer[n, 1] = (int)Math.Round(8000 * Math.Sin(2 * Math.PI * n / 256));
+				}
+				ppm.HT_DataPrep();
+				ppm.HT_Render();
+
+				byte[] rgb = new byte[Width * Height * 3];
+				GL.ReadBuffer(ReadBufferMode.Back);
+				GL.PixelStore(PixelStoreParameter.PackAlignment, 1);
+				GL.ReadPixels(0, 0, Width, Height, OpenTK.Graphics.OpenGL.PixelFormat.Rgb, PixelType.UnsignedByte, rgb);
+				Func<int, double> level = x =>                                // the bar through column x, in dB
+				{
+					Func<int, int> green = y => rgb[3 * (y * Width + x) + 1];
+					int foot = 0, top = Height - 1, lit;
+					while (green(foot) == 0) foot++;
+					while (green(top) == 0) top--;
+					for (lit = top - 1; green(lit) < 40; lit--) { }        // above it the unlit part, dark brown
+					return 20 * Math.Log10(256) * ((lit + 1.0 - foot) / (top + 1 - foot) - 1);
+				};
+				Assert.Equal(20 * Math.Log10(12000 / 32768.0), level(Width * 3 / 8), 0.5);  // left: -8.7 dB
+				Assert.Equal(20 * Math.Log10(8000 / 32768.0), level(Width * 5 / 8), 0.5);   // right: -12.3 dB
+			}
+		}
+
+		[Fact]
+		public void PhaseModeIn3DIsThePhaseScope()
+		{
+			GLControl gl;
+			using (Window(out gl))
+			{
+				PreData_Publisher pub = new PreData_Publisher();
+				ModularScopeDisplay3D display = new ModularScopeDisplay3D(ref gl, ScopeBase.ScopeMode.PHASE_OVERLAY_MODE);
+				Assert.IsType<Scope_PHA>(display.scope);
+				display = new ModularScopeDisplay3D(ref gl, ref pub, ScopeBase.ScopeMode.PHASE_OVERLAY_MODE);
+				Assert.IsType<Scope_PHA>(display.scope);
+				display.ChangeScope(ref gl, ref pub, ScopeBase.ScopeMode.PHASE_OVERLAY_MODE);
+				Assert.IsType<Scope_PHA>(display.scope);
+				display.ChangeScopeAdv(ref gl, ref pub, ScopeBase.ScopeMode.PHASE_OVERLAY_MODE);
+				Assert.IsType<Scope_PHA>(display.scope);
 			}
 		}
 	}

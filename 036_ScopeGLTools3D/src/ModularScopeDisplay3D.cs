@@ -37,7 +37,7 @@ namespace ScopeGLTools3D
             else if (mode == ScopeGLTools.ScopeBase.ScopeMode.PARTICLE_OVERLAY_MODE)
             { sBase = new ScopeGLTools.Scope_PPM(ref GL_Display); sBase._HT_ID = Thread_id; }
             else if (mode == ScopeGLTools.ScopeBase.ScopeMode.PHASE_OVERLAY_MODE)
-            { sBase = new ScopeGLTools.Scope_PPM(ref GL_Display); sBase._HT_ID = Thread_id; }
+            { sBase = new ScopeGLTools.Scope_PHA(ref GL_Display); sBase._HT_ID = Thread_id; }
             else if (mode == ScopeGLTools.ScopeBase.ScopeMode.TRIAL_MODE)
             { sBase = new ScopeGLTools.Scope_Trial(ref GL_Display); sBase._HT_ID = Thread_id; }
             else System.Windows.Forms.MessageBox.Show("Trying to configure to a non-Existant configuration", "Modular Scope Display Error \n modeID: " + mode.ToString());
@@ -74,7 +74,7 @@ namespace ScopeGLTools3D
             else if (mode == ScopeGLTools.ScopeBase.ScopeMode.PARTICLE_OVERLAY_MODE)
             { sBase = new ScopeGLTools.Scope_PPM(ref GL_Display, ref HT_Data_Pub); sBase._HT_ID = Thread_id; }
             else if (mode == ScopeGLTools.ScopeBase.ScopeMode.PHASE_OVERLAY_MODE)
-            { sBase = new ScopeGLTools.Scope_PPM(ref GL_Display, ref HT_Data_Pub); sBase._HT_ID = Thread_id; }
+            { sBase = new ScopeGLTools.Scope_PHA(ref GL_Display, ref HT_Data_Pub); sBase._HT_ID = Thread_id; }
             else if (mode == ScopeGLTools.ScopeBase.ScopeMode.TRIAL_MODE)
             { sBase = new ScopeGLTools.Scope_Trial(ref GL_Display, ref HT_Data_Pub); sBase._HT_ID = Thread_id; }
             else System.Windows.Forms.MessageBox.Show("Trying to configure to a non-Existant configuration", "Modular Scope Display Error \n modeID: " + mode.ToString());
@@ -148,7 +148,7 @@ namespace ScopeGLTools3D
             else if (mode == ScopeGLTools.ScopeBase.ScopeMode.PARTICLE_OVERLAY_MODE)
             { sBase = new ScopeGLTools.Scope_PPM(ref GL_Display, ref HT_Data_Pub); sBase._HT_ID = Thread_id; }
             else if (mode == ScopeGLTools.ScopeBase.ScopeMode.PHASE_OVERLAY_MODE)
-            { sBase = new ScopeGLTools.Scope_PPM(ref GL_Display, ref HT_Data_Pub); sBase._HT_ID = Thread_id; }
+            { sBase = new ScopeGLTools.Scope_PHA(ref GL_Display, ref HT_Data_Pub); sBase._HT_ID = Thread_id; }
             else if (mode == ScopeGLTools.ScopeBase.ScopeMode.TRIAL_MODE)
             { sBase = new ScopeGLTools.Scope_Trial(ref GL_Display, ref HT_Data_Pub); sBase._HT_ID = Thread_id; }
             else System.Windows.Forms.MessageBox.Show("Trying to configure to a non-Existant configuration", "Modular Scope Display Error \n modeID: " + mode.ToString());
@@ -489,7 +489,7 @@ namespace ScopeGLTools3D
             }
             else if (mode == ScopeGLTools.ScopeBase.ScopeMode.PHASE_OVERLAY_MODE)
             {
-                sBase = new ScopeGLTools.Scope_PPM(ref GL_Display, ref HT_Data_Pub);
+                sBase = new ScopeGLTools.Scope_PHA(ref GL_Display, ref HT_Data_Pub);
                 sBase._HT_ID = Thread_id;
                 if (audSampleRate != 0 && AudChannels != 0 && AudBitDepth != 0 && audBuffer != 0)
                     sBase.Init(audSampleRate, AudChannels, AudBitDepth, audBuffer);

@@ -1005,7 +1005,7 @@ namespace ScopeGLTools
             int id = GL.GenTexture();
             GL.BindTexture(TextureTarget.Texture2D, id);
 
-            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(filename);
+            System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(filename.Replace('\\', '/'));
             System.Drawing.Imaging.BitmapData bmp_data = bmp.LockBits(
                 new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height),
                 System.Drawing.Imaging.ImageLockMode.ReadOnly, System.Drawing.Imaging.PixelFormat.Format32bppArgb);

@@ -1324,7 +1324,7 @@ namespace ScopeGLTools
                 
                 for (uint i = 0; i < Channels; i++) // create a single scope set
                 {   
-                    GL.Begin(PrimitiveType.Quads);
+                    GL.Begin(PrimitiveType.QuadStrip);
                     for (int sv = 0; sv < vBuffer2[0].Size; ++sv)
                     {   
                         GL.Color3(vBuffer2[i].ColData[sv].r, 
