@@ -212,6 +212,16 @@ namespace Tests
 				answers.Enqueue(2);
 				Trial(test, 2, 0);
 				Assert.Equal(new[] { "3.0", "9", "2" }, new[] { Text(test, "Label_Time2"), Text(test, "Label_Test2"), Text(test, "Label_Left2") });
+				// A third failure, then No at 再計測確認: sub-test 1 fails all and counts 0; sub-test 3 still starts.
+				Trial(test, 1, 2500);
+				Trial(test, 1, 2500);
+				Assert.Equal("3", Text(test, "Label_Fail01"));
+				answers.Enqueue(DialogResult.No);
+				Click(test, "Button_Test1");
+				Assert.Contains("再計測確認", messages.Last());
+				Assert.Equal("0", Text(test, "Label_Test1"));
+				Trial(test, 3, 2500);
+				Assert.Equal("9", Text(test, "Label_Test3"));
 
 				Click(test, "Button2");
 				Assert.Equal("検査説明", Wait("Form_Help").Text);
@@ -222,9 +232,9 @@ namespace Tests
 				Click(test, "Button1");
 				Until(() => Open("Form_Test") == null);
 			});
-			Assert.Equal(new[] { Sample, "45", "佐藤", "8", "9", "0" }, Rows("OBBEVIK_TEST_INFO", "GlobalID", "Age_at_Test", "Inspector", "Result_R", "Result_L", "STARTSIDE").Single());
+			Assert.Equal(new[] { Sample, "45", "佐藤", "9", "9", "0" }, Rows("OBBEVIK_TEST_INFO", "GlobalID", "Age_at_Test", "Inspector", "Result_R", "Result_L", "STARTSIDE").Single());
 			List<string[]> trials = Rows("OBBEVIK_Result", "TestNO", "TestSide", "Test_Score", "Test_Number", "Pass_Fail", "Test_CAM1");
-			Assert.Equal(new[] { "1 0 9 0 F", "1 0 8 0 P", "1 1 9 2 P" }, trials.Select(t => string.Join(" ", t.Take(5))));
+			Assert.Equal(new[] { "1 0 9 0 F", "1 0 8 0 F", "1 1 9 2 P", "1 0 9 0 F", "1 0 9 0 F", "2 0 9 0 P" }, trials.Select(t => string.Join(" ", t.Take(5))));
 			Assert.All(trials, t => Assert.True(t[5].StartsWith(Videos + "\\") && File.Exists(t[5].Replace('\\', '/')), t[5]));
 		}
 
@@ -406,7 +416,7 @@ namespace Tests
 		}
 
 		// Answers what the program shows modally: a message box with the next DialogResult (else OK), a
-		// file dialog with the next file name, Form_OutNumber with the next number.
+		// file dialog with the next file name, Form_OutNumber with the next number typed.
 		void Answer()
 		{
 			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
@@ -423,7 +433,7 @@ namespace Tests
 				}
 				else if (f is OBBEVIK.Form_OutNumber && answers.Count > 0 && answers.Peek() is int)
 				{
-					Get<NumericUpDown>(f, "NumericUpDown_Out").Value = (int)answers.Dequeue();
+					Get<NumericUpDown>(f, "NumericUpDown_Out").Text = answers.Dequeue().ToString();
 					Get<Button>(f, "Button_OK").PerformClick();
 				}
 		}

@@ -108,6 +108,9 @@ namespace OBBEVIK
 
 		private void Button_OK_Click(object sender, EventArgs e)
 		{
+			//入力された文字を Minimum/Maximum の範囲で取り込む
+			if (decimal.TryParse(NumericUpDown_Out.Text, out decimal typed))
+				NumericUpDown_Out.Value = Math.Max(NumericUpDown_Out.Minimum, Math.Min(NumericUpDown_Out.Maximum, typed));
 			mOutNo = (int)NumericUpDown_Out.Value;
 			DialogResult = System.Windows.Forms.DialogResult.OK;
 		}

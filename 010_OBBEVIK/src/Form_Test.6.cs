@@ -188,6 +188,7 @@ namespace OBBEVIK
 				{
 					Label_Fail(aNo).Text = Conversions.ToString(0);
 				}
+				result = MsgBoxResult.Yes;
 				if (Conversions.ToInteger(Label_Fail(aNo).Text) >= 3)
 				{
 					int m_No = Conversions.ToInteger(Label_Fail(aNo).Text);
@@ -199,6 +200,7 @@ namespace OBBEVIK
 					Label_Test(aNo).Text = "0";
 					Label_Time(aNo).Text = "0";
 					Label_Left(aNo).Text = "0";
+					Module_Public.OBBEVIK_Data[ComboBox_TextNo.SelectedIndex + 1, ComboBox_TestSide.SelectedIndex].TestScore = 0;
 					FailAllResult();
 					return;
 				}
