@@ -108,7 +108,7 @@ namespace OBBEVIK
 
 		private void Button_OK_Click(object sender, EventArgs e)
 		{
-			//入力された文字を Minimum/Maximum の範囲で取り込む
+			// What was typed, within the control's Minimum/Maximum: Mono may not have taken it into Value yet.
 			if (decimal.TryParse(NumericUpDown_Out.Text, out decimal typed))
 				NumericUpDown_Out.Value = Math.Max(NumericUpDown_Out.Minimum, Math.Min(NumericUpDown_Out.Maximum, typed));
 			mOutNo = (int)NumericUpDown_Out.Value;
