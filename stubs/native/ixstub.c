@@ -806,13 +806,14 @@ IXB int64_t ixb_IsEqualToValue(void *self, double v)
 	return 1;
 }
 
-/* f on every element; a complex buffer takes cf on each (re, im) pair. */
+/* f on every element; a complex buffer takes cf, where given, on each (re, im) pair (its interface
+ * has only Sqr and Sqrt). */
 static void map(void *self, void *src, double (*f)(double), double complex (*cf)(double complex))
 {
 	ixobj *o = OBJ(self);
 	size_t j;
 	if (src && src != self) ixb_Assign(self, src);
-	if (o->kind == 'c')
+	if (o->kind == 'c' && cf)
 		for (j = 0; j + 1 < cnt(o); j += 2) {
 			double complex z = cf(CMPLX(ld(o, j), ld(o, j + 1)));
 			st(o, j, creal(z)); st(o, j + 1, cimag(z));
@@ -822,17 +823,16 @@ static void map(void *self, void *src, double (*f)(double), double complex (*cf)
 }
 static double sqr(double x) { return x * x; }
 static double complex csqr(double complex z) { return z * z; }
-static double complex cabs1(double complex z) { return cabs(z); }
-IXB void ixb_Abs(void *self) { map(self, NULL, fabs, cabs1); }
+IXB void ixb_Abs(void *self) { map(self, NULL, fabs, NULL); }
 IXB void ixb_Sqr(void *self) { map(self, NULL, sqr, csqr); }
 IXB void ixb_Sqrt(void *self) { map(self, NULL, sqrt, csqrt); }
-IXB void ixb_Exp(void *self) { map(self, NULL, exp, cexp); }
-IXB void ixb_Ln(void *self) { map(self, NULL, log, clog); }
-IXB void ixb_AbsFrom(void *self, void *src) { map(self, src, fabs, cabs1); }
+IXB void ixb_Exp(void *self) { map(self, NULL, exp, NULL); }
+IXB void ixb_Ln(void *self) { map(self, NULL, log, NULL); }
+IXB void ixb_AbsFrom(void *self, void *src) { map(self, src, fabs, NULL); }
 IXB void ixb_SqrFrom(void *self, void *src) { map(self, src, sqr, csqr); }
 IXB void ixb_SqrtFrom(void *self, void *src) { map(self, src, sqrt, csqrt); }
-IXB void ixb_ExpFrom(void *self, void *src) { map(self, src, exp, cexp); }
-IXB void ixb_LnFrom(void *self, void *src) { map(self, src, log, clog); }
+IXB void ixb_ExpFrom(void *self, void *src) { map(self, src, exp, NULL); }
+IXB void ixb_LnFrom(void *self, void *src) { map(self, src, log, NULL); }
 
 IXB double ixb_Mean(void *self)
 {
