@@ -91,7 +91,10 @@ namespace Ixvotix.BasicLab
 			{
 				if( __VCL_TMP_Storage__ != null )
 				{
-					// Storage is dropped without writing Index back to the handle.
+					// A buffered Index is written to the handle before storage is dropped.
+					if( __VCL_TMP_Storage__.Index.IsAssigned() )
+						LocalImports.CustomControlItem.SLControlCollection_o_TSLCustomControlItem_o_SetProperty_o_Index( tempHandle, __VCL_TMP_Storage__.Index.Get() );
+
 					__VCL_TMP_Storage__ = null;
 				}
 			}
