@@ -87,6 +87,11 @@ namespace Ixvotix.BasicLab
 				LayerCollectionItem.__T_VCL_TMP_STORAGE__ templocal_VCL_TMP_Storage_ = new LayerCollectionItem.__T_VCL_TMP_STORAGE__();
 				__VCL_TMP_Storage__ = templocal_VCL_TMP_Storage_;
 			}
+			IntPtr tempHandle = Get_Own_Handle();
+			if( ( tempHandle != IntPtr.Zero ) && !__VCL_TMP_Storage__.LayerIndex.IsAssigned() )
+			{
+				__VCL_TMP_Storage__.LayerIndex.Set( LocalImports.LayerCollectionItem.LPDrawLayers_o_TLPLayerCollectionItem_o_GetProperty_o_LayerIndex( tempHandle ) );
+			}
 			base.VCL_PopulateStorage( InvalidateHandle );
 		}
 
@@ -99,8 +104,11 @@ namespace Ixvotix.BasicLab
 			{
 				if( __VCL_TMP_Storage__ != null )
 				{
-					// LayerIndex is not written back to the handle here, so a buffered LayerIndex
-					// is discarded when the handle takes over.
+					// A buffered LayerIndex is written to the handle before the storage is dropped.
+					if( __VCL_TMP_Storage__.LayerIndex.IsAssigned() )
+					{
+						LocalImports.LayerCollectionItem.LPDrawLayers_o_TLPLayerCollectionItem_o_SetProperty_o_LayerIndex( tempHandle, __VCL_TMP_Storage__.LayerIndex.Get() );
+					}
 					__VCL_TMP_Storage__ = null;
 				}
 			}
