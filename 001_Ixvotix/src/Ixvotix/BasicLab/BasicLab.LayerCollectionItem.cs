@@ -88,7 +88,11 @@ namespace Ixvotix.BasicLab
 			{
 				if( __VCL_TMP_Storage__ != null )
 				{
-					// A buffered Index is discarded here rather than applied to the handle.
+					// A buffered Index is applied to the handle, then the storage is released.
+					if( __VCL_TMP_Storage__.Index.IsAssigned() )
+					{
+						LocalImports.ComponentItem.SLComponentCollection_o_TSLComponentItem_o_SetProperty_o_Index( tempHandle, __VCL_TMP_Storage__.Index.Get() );
+					}
 					__VCL_TMP_Storage__ = null;
 				}
 			}
