@@ -127,7 +127,7 @@ namespace Ixvotix.BasicLab
     [System.ComponentModel.Editor( "Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
     [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
     [System.ComponentModel.Browsable( true )]
-    [System.ComponentModel.DefaultValue( 1.0 )]
+    [System.ComponentModel.DefaultValue( 1.0f )]
     [System.ComponentModel.Description( "Specifies the range for the color." )]
     public virtual float Range
     {
