@@ -34,7 +34,6 @@ namespace Ixvotix.BasicLab
 			set
 			{
 				OpenWire.Proxy.SourcePin temp = OutputPin;
-				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
 				temp.Dispose();
@@ -54,7 +53,6 @@ namespace Ixvotix.BasicLab
 			set
 			{
 				OpenWire.Proxy.SinkPin temp = InputPin;
-				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
 				temp.Dispose();
