@@ -64,6 +64,10 @@ namespace Ixvotix.BasicLab
 				// From here on, SampleRate reads and writes go straight to the native object.
 				if( __VCL_TMP_Storage__ != null )
 				{
+					if( __VCL_TMP_Storage__.SampleRate.IsAssigned() )
+					{
+						Ixvotix.BasicLab.LocalImports.CommonTapsFilter.SLCommonFilter_o_TSLCommonTapsFilter_o_SetProperty_o_SampleRate(_instance, __VCL_TMP_Storage__.SampleRate.Get());
+					}
 					__VCL_TMP_Storage__ = null;
 				}
 			}
