@@ -9,10 +9,10 @@ namespace Ixvotix.BasicLab
 	public class FilterFrequencyResponse : Vcl.VclProperty
 	{
 		[DllImport( "VSIxvotix_VCL_BasicLab260.bpl", SetLastError = true )]
-		private static extern void SLCommonFilter_o_TSLFilterFrequencyResponse_o_Method_o_GetMagnitudeInt_o_PReal_o_Integer(System.IntPtr _Instance, [Out, MarshalAs( UnmanagedType.LPArray, ArraySubType = UnmanagedType.U8, SizeParamIndex = 2 )] Double[] AMagnitudes, System.Int32 ASize);
+		private static extern void SLCommonFilter_o_TSLFilterFrequencyResponse_o_Method_o_GetMagnitudeInt_o_PReal_o_Integer(System.IntPtr _Instance, [Out, MarshalAs( UnmanagedType.LPArray, ArraySubType = UnmanagedType.R8, SizeParamIndex = 2 )] Double[] AMagnitudes, System.Int32 ASize);
 
 		[DllImport( "VSIxvotix_VCL_BasicLab260.bpl", SetLastError = true )]
-		private static extern void SLCommonFilter_o_TSLFilterFrequencyResponse_o_Method_o_GetPhaseInt_o_PReal_o_Integer(System.IntPtr _Instance, [Out, MarshalAs( UnmanagedType.LPArray, ArraySubType = UnmanagedType.U8, SizeParamIndex = 2 )] Double[] AMagnitudes, System.Int32 ASize);
+		private static extern void SLCommonFilter_o_TSLFilterFrequencyResponse_o_Method_o_GetPhaseInt_o_PReal_o_Integer(System.IntPtr _Instance, [Out, MarshalAs( UnmanagedType.LPArray, ArraySubType = UnmanagedType.R8, SizeParamIndex = 2 )] Double[] AMagnitudes, System.Int32 ASize);
 
 		/// <summary>
 		/// Empty on purpose. Calling it forces the static constructor, and with it the name
