@@ -70,8 +70,8 @@ private class __T_VCL_TMP_STORAGE__
 	}
 
 	/// <summary>
-	/// Once a native handle exists, the pending values are dropped here and the base class applies
-	/// them; with no handle the storage stays so values are not lost.
+	/// Once a native handle exists, the pending values are sent to it here and the storage is
+	/// dropped; with no handle the storage stays so values are not lost.
 	/// </summary>
 	public override void VCL_PopulateFromStorage()
 	{
@@ -81,7 +81,16 @@ private class __T_VCL_TMP_STORAGE__
         if( HandleValue != IntPtr.Zero )
         {
          	if( __VCL_TMP_Storage__ != null )
+         	{
+              __T_VCL_TMP_STORAGE__ Pending = __VCL_TMP_Storage__;
               __VCL_TMP_Storage__ = null;
+              if( Pending.PixelFormat.IsAssigned() )
+                PixelFormat = Pending.PixelFormat.Get();
+              if( Pending.Height.IsAssigned() )
+                Height = Pending.Height.Get();
+              if( Pending.Width.IsAssigned() )
+                Width = Pending.Width.Get();
+         	}
 
         }
 
