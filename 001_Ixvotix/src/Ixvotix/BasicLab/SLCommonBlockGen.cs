@@ -75,11 +75,10 @@ public class CommonBlockGen : Ixvotix.BasicLab.CommonPinBufferGen
 		set
 		{
 			var oldValue = this.OutputPin;
-			VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
 
-			oldValue.Dispose();
+			VclProperty.DisposeElement( ref oldValue );
 		}
 	}
 #endregion OutputPin
