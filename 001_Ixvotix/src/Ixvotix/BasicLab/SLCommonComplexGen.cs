@@ -78,7 +78,6 @@ public class CommonComplexGen : Ixvotix.BasicLab.CommonPinBufferGen
 		set
 		{
 			var oldValue = this.OutputPin;
-			VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
 
