@@ -818,6 +818,7 @@ namespace Ixvotix.BasicLab
 		{
 			System.Drawing.Bitmap ResultBitmap = new System.Drawing.Bitmap( 10, 10 );
 			System.IntPtr Handle = ResultBitmap.GetHbitmap();
+			ResultBitmap.Dispose();
 			Ixvotix.BasicLab.LocalImports.BasicControl.ULBasicControl_o_TULBasicControl_o_Method_o_CopyToBitmap_o_TBitmap( Get_Own_Handle(), ref Handle );
 			// FromHbitmap makes a managed copy, so the GDI handle can be freed right after.
 			ResultBitmap = System.Drawing.Image.FromHbitmap( Handle );
