@@ -121,11 +121,11 @@ namespace SignalLab
 
         /// <summary>
         /// Checks storage first, then the native object, then the default; Raised is returned only
-        /// when there is neither storage nor a handle.
+        /// when storage holds no assigned Style and there is no handle.
         /// </summary>
         protected BevelStyle __VCL_Getter_Style( BevelStyle _default_value_ )
         {
-            if( this.__VCL_TMP_Storage__ != null )
+            if( ( this.__VCL_TMP_Storage__ != null ) && this.__VCL_TMP_Storage__.Style.IsAssigned() )
                 return __VCL_TMP_Storage__.Style.Get();
 
             if( this.Get_Own_Handle() != IntPtr.Zero ) 
