@@ -31,7 +31,7 @@ namespace SignalLab
         [Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
         [DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         [Browsable(true)]
-        [DefaultValue( 90D )]
+        [DefaultValue( 90F )]
         public override float Angle
         {
             get
