@@ -36,6 +36,9 @@ namespace Ixvotix.SignalLab
 			if( __VCL_TMP_Storage__ == null )
 			{
 				__T_VCL_TMP_STORAGE__ VCL_TMP_STORAGE = new __T_VCL_TMP_STORAGE__();
+				VCL_TMP_STORAGE.PixelFormat.Set( PixelFormat );
+				VCL_TMP_STORAGE.Height.Set( Height );
+				VCL_TMP_STORAGE.Width.Set( Width );
 				__VCL_TMP_Storage__ = VCL_TMP_STORAGE;
 			}
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -46,6 +49,9 @@ namespace Ixvotix.SignalLab
 			IntPtr LOwnHandle = Get_Own_Handle();
 			if( LOwnHandle != System.IntPtr.Zero && __VCL_TMP_Storage__ != null )
 			{
+				Ixvotix.SignalLab.LocalImports.BasicBitmap.VLBasicBitmap_o_TVLBasicBitmap_o_SetProperty_o_PixelFormat( LOwnHandle, __VCL_TMP_Storage__.PixelFormat.Get() );
+				Ixvotix.SignalLab.LocalImports.BasicBitmap.VLBasicBitmap_o_TVLBasicBitmap_o_SetProperty_o_Height( LOwnHandle, __VCL_TMP_Storage__.Height.Get() );
+				Ixvotix.SignalLab.LocalImports.BasicBitmap.VLBasicBitmap_o_TVLBasicBitmap_o_SetProperty_o_Width( LOwnHandle, __VCL_TMP_Storage__.Width.Get() );
 				__VCL_TMP_Storage__ = null;
 			}
 			base.VCL_PopulateFromStorage();
@@ -156,6 +162,12 @@ namespace Ixvotix.SignalLab
 		{
 			IntPtr LABitmap = ABitmap.GetHbitmap();
 			Ixvotix.SignalLab.LocalImports.BasicBitmap.VLBasicBitmap_o_TVLBasicBitmap_o_Method_o_ToBitmap_o_TBitmap( Get_Own_Handle(), ref LABitmap );
+			using( System.Drawing.Bitmap LResult = System.Drawing.Image.FromHbitmap( LABitmap ) )
+			using( System.Drawing.Graphics LGraphics = System.Drawing.Graphics.FromImage( ABitmap ) )
+			{
+				LGraphics.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
+				LGraphics.DrawImageUnscaled( LResult, 0, 0 );
+			}
 			Vcl.Imports.DeleteObject( LABitmap );
 		}
 
