@@ -186,7 +186,7 @@ namespace Ixvotix.SignalLab
         [System.ComponentModel.Browsable( true )]
         [System.ComponentModel.Description("Specifies the scale of the blend.")]
         [System.ComponentModel.Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
-        [System.ComponentModel.DefaultValue( 1D )]
+        [System.ComponentModel.DefaultValue( 1F )]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         public virtual float  Scale
         {
