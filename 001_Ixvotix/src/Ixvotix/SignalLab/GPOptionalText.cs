@@ -49,7 +49,7 @@ public class GPOptionalText : Vcl.VclProperty
 	/// <summary>
 	/// When a handle exists the current Enabled value is copied in, so dropping the handle
 	/// afterwards does not lose it; with no handle the storage starts empty and the getter then
-	/// reports the storage's value.
+	/// reports the default until a value is stored.
 	/// </summary>
 	public override void VCL_PopulateStorage(Boolean InvalidateHandle)
 	{
@@ -112,8 +112,8 @@ public class GPOptionalText : Vcl.VclProperty
 	{
 		get
 		{
-			// The default of true here matches the DefaultValue attribute and is returned only
-			// when there is neither storage nor a handle.
+			// The default of true here matches the DefaultValue attribute and is returned when
+			// there is no handle and no assigned storage value.
 			return __VCL_Getter_Enabled( true );
 		}
 		
@@ -141,7 +141,12 @@ public class GPOptionalText : Vcl.VclProperty
 	{
 		if( __VCL_TMP_Storage__ != null )
 		{
-			return __VCL_TMP_Storage__.Enabled.Get();
+			if( __VCL_TMP_Storage__.Enabled.IsAssigned() )
+			{
+				return __VCL_TMP_Storage__.Enabled.Get();
+			}
+
+			return _default_value_;
 		}
 		
 		if( Get_Own_Handle() != IntPtr.Zero )
