@@ -275,11 +275,17 @@ namespace Ixvotix.SignalLab
 
 		public static bool operator == ( BlockBuffer lhs, BlockBuffer rhs )
 		{
+			if( (object) lhs == null )
+				return (object) rhs == null;
+
 			return lhs.IsEqual( rhs );
 		}
 		
 		public static bool operator != ( BlockBuffer lhs, BlockBuffer rhs )
 		{
+			if( (object) lhs == null )
+				return (object) rhs != null;
+
 			return	!( lhs.IsEqual( rhs ) );
 		}
 		
