@@ -152,7 +152,7 @@ namespace Ixvotix.SignalLab
 		}
 		protected float __VCL_Getter_Range( float _default_value_ )
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Range.IsAssigned() )
 				return __VCL_TMP_Storage__.Range.Get();
 			if( Get_Own_Handle() != IntPtr.Zero )
 				return Ixvotix.SignalLab.LocalImports.ColorItem.ULBasicControl_o_TULColorItem_o_GetProperty_o_Range(Get_Own_Handle());
