@@ -90,6 +90,8 @@ public class CommonTapsFilter : CommonRealFilter
 		if( __VCL_TMP_Storage__ == null )
 		{
 			__T_VCL_TMP_STORAGE__ newStorage = new __T_VCL_TMP_STORAGE__();
+			if( Get_Own_Handle() != IntPtr.Zero )
+				newStorage.SampleRate.Set( __VCL_Getter_SampleRate(0) );
 			__VCL_TMP_Storage__ = newStorage;
 		}
 
@@ -107,6 +109,8 @@ public class CommonTapsFilter : CommonRealFilter
 			VclProperty.DisposeElement<System.IDisposable>(ref __Local_disposable_interface_0);
 			if( __VCL_TMP_Storage__ != null )
 			{
+				if( __VCL_TMP_Storage__.SampleRate.IsAssigned() )
+					Ixvotix.SignalLab.LocalImports.CommonTapsFilter.SLCommonFilter_o_TSLCommonTapsFilter_o_SetProperty_o_SampleRate(Instance_0, __VCL_TMP_Storage__.SampleRate.Get());
 				__VCL_TMP_Storage__ = null;
 			}
 		}
