@@ -31,6 +31,7 @@ public class   LayerCollectionItem : Vcl.VclCollectionItem
     if( __VCL_TMP_Storage__ == null )
      {
       __T_VCL_TMP_STORAGE__ NewStorageVariable = new __T_VCL_TMP_STORAGE__();
+      if( Get_Own_Handle() != System.IntPtr.Zero ) NewStorageVariable . LayerIndex . Set( LayerIndex );
       __VCL_TMP_Storage__ = NewStorageVariable;
      }
     base . VCL_PopulateStorage( InvalidateHandle );
@@ -41,6 +42,7 @@ public class   LayerCollectionItem : Vcl.VclCollectionItem
     System.IntPtr l_m_C_Handle = Get_Own_Handle();
     if( l_m_C_Handle != System.IntPtr.Zero && __VCL_TMP_Storage__ != null )
      {
+      if( __VCL_TMP_Storage__ . LayerIndex . IsAssigned() ) Ixvotix.SignalLab.LocalImports.LayerCollectionItem.LPDrawLayers_o_TLPLayerCollectionItem_o_SetProperty_o_LayerIndex( l_m_C_Handle, __VCL_TMP_Storage__ . LayerIndex . Get() );
       __VCL_TMP_Storage__ = null;
      }
     base . VCL_PopulateFromStorage();
