@@ -107,7 +107,7 @@ namespace Ixvotix.SignalLab
 		[Browsable(true)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Description("Specifies the color of the background.")]
-		[DefaultValue(KnownColor.Black)]
+		[DefaultValue(typeof(Color), "Black")]
 		[Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
 		public virtual Color Color
 		{
