@@ -58,7 +58,7 @@ public void Clear()
 
 public void Add(System.Drawing.Color AColor)
 {
-	LocalImports.GPColors.LPGDIPlusProperties_o_TLPGPColors_o_Method_o_Add_o_TGPColor(Get_Own_Handle(), AColor);
+	LocalImports.GPColors.LPGDIPlusProperties_o_TLPGPColors_o_Method_o_Add_o_TGPColor(Get_Own_Handle(), AColor.B + (((uint) (AColor.G)) << 0x08) + (((uint) (AColor.R)) << 0x10) + (((uint) (AColor.A)) << 0x18) );
 }
 
 public void BeginUpdate()
@@ -140,7 +140,7 @@ namespace Ixvotix.SignalLab.LocalImports
 		extern public static void LPGDIPlusProperties_o_TLPGPColors_o_Method_o_Clear( System.IntPtr _Instance );
 
 		[System.Runtime.InteropServices.DllImport( "VSIxvotix.BasicLab.D16.bpl", SetLastError=true )]
-		extern public static void LPGDIPlusProperties_o_TLPGPColors_o_Method_o_Add_o_TGPColor( System.IntPtr _Instance, System.Drawing.Color AColor);
+		extern public static void LPGDIPlusProperties_o_TLPGPColors_o_Method_o_Add_o_TGPColor( System.IntPtr _Instance, uint AColor);
 
 		[System.Runtime.InteropServices.DllImport( "VSIxvotix.BasicLab.D16.bpl", SetLastError=true )]
 		extern public static void LPGDIPlusProperties_o_TLPGPColors_o_Method_o_BeginUpdate( System.IntPtr _Instance );
