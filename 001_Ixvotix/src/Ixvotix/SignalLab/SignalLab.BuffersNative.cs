@@ -462,9 +462,9 @@ private static extern void SLIntegerBuffer_CreateOther(
 	public static IntegerBuffer operator- (int lhs, IntegerBuffer rhs)
 	{
 		IntegerBuffer result = new IntegerBuffer(rhs);
-		// This computes rhs - lhs: the scalar is subtracted from the buffer, not the buffer from
-		// the scalar.
-		result.Subtract(lhs);
+		// This computes lhs - rhs: the buffer is negated, then the scalar is added.
+		result.Multiply(-1);
+		result.Add(lhs);
 		return result;
 	}
 // ---------------------------------------------------------------------------
@@ -582,9 +582,10 @@ static public IntegerBuffer operator% (IntegerBuffer lhs, int rhs)
 // ---------------------------------------------------------------------------
 public static IntegerBuffer operator% (int lhs, IntegerBuffer rhs) 
 {
-	IntegerBuffer result = new IntegerBuffer(rhs);
-	// This computes rhs % lhs: the buffer is reduced modulo the scalar.
-	result.Mod(lhs);
+	IntegerBuffer result = new IntegerBuffer((int)rhs.GetSize());
+	// This computes lhs % rhs: a buffer filled with the scalar is reduced modulo the buffer.
+	result.Set(lhs);
+	result.Mod(rhs);
 	return result;
 }
 // ---------------------------------------------------------------------------
@@ -1089,6 +1090,7 @@ private static extern void SLRealBuffer_CreateOther(
 
 	public bool IsEqual( RealBuffer Other )
 	{
+		if( (object)Other == null ) return false;
 		return pPasBuffer.IsEqual(Other.pPasBuffer);
 	}
 // ---------------------------------------------------------------------------
@@ -1169,8 +1171,9 @@ private static extern void SLRealBuffer_CreateOther(
 	public static RealBuffer operator- (double lhs, RealBuffer rhs)
 	{
 		RealBuffer result = new RealBuffer(rhs);
-		// This computes rhs - lhs: the scalar is subtracted from each element.
-		result.Subtract(lhs);
+		// This computes lhs - rhs: the buffer is negated, then the scalar is added.
+		result.Multiply(-1.0);
+		result.Add(lhs);
 		return result;
 	}
 // ---------------------------------------------------------------------------
@@ -1211,11 +1214,13 @@ private static extern void SLRealBuffer_CreateOther(
 // ---------------------------------------------------------------------------
 	static public bool operator== (RealBuffer lhs, RealBuffer rhs)
 	{
+		if( (object)lhs == null ) return (object)rhs == null;
 		return lhs.IsEqual(rhs);
 	}
 // ---------------------------------------------------------------------------
 	static public bool operator!= (RealBuffer lhs, RealBuffer rhs) 
 	{
+		if( (object)lhs == null ) return (object)rhs != null;
 		return ! lhs.IsEqual(rhs);
 	}
 // ---------------------------------------------------------------------------
