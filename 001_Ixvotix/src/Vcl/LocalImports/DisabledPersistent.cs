@@ -10,6 +10,7 @@ namespace Vcl.LocalImports
 		/// this first.
 		/// </summary>
 		[ DllImport( "VSIxvotix_BasicLab260.bpl", SetLastError = true , EntryPoint = "LPComponent_o_TLPDisabledPersistent_o_GetProperty_o_Enabled" ) ]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool LPComponent_o_TLPDisabledPersistent_o_GetProperty_o_Enabled(IntPtr _Instance);
 		/// <summary>
 		/// The value is marshalled as a single byte.
