@@ -398,7 +398,9 @@ namespace Vcl
                     // The constructor sought takes an IVclContainer and an int; the owner fills
                     // the first argument and the native value handle the second.
                     System.Reflection.ConstructorInfo Constructor = PropertyType.GetConstructor( new System.Type[]{ typeof(IVclContainer), typeof(int) } );
-                    m_Instance = Constructor.Invoke( new Object[]{ m_Owner, fEditorProxy.GetVCLHandle() } );
+                    if( Constructor == null )
+                        return fEditorProxy.GetValueText();
+                    m_Instance = Constructor.Invoke( new Object[]{ m_Owner, (int)fEditorProxy.GetVCLHandle() } );
                     return m_Instance;
             }
             else
@@ -416,7 +418,7 @@ namespace Vcl
 
                     if( Constructor != null )
                     {
-                        m_Instance = Constructor.Invoke( new Object[]{ m_Owner, fEditorProxy.GetVCLHandle() } );
+                        m_Instance = Constructor.Invoke( new Object[]{ m_Owner, (int)fEditorProxy.GetVCLHandle() } );
                         return m_Instance;
                     }
                 }
@@ -671,8 +673,8 @@ namespace Vcl
         /// <summary>
         /// context.Instance must be an IVclContainer, since the cast throws for anything else. The
         /// editor is looked up by the descriptor's name, or "Unknown" when there is no descriptor.
-        /// Each call with a context replaces the proxy; with a null context the field is left as it
-        /// was, so a proxy found by an earlier call is reused.
+        /// Each call with a context replaces the proxy; with a null context the field is cleared, so
+        /// no proxy found by an earlier call is reused.
         /// </summary>
         private bool GetEditorProxy( ITypeDescriptorContext context )
         {
@@ -687,6 +689,8 @@ namespace Vcl
                     
                 fEditorProxy = VclPropertyEditorProxy.GetEditor( Instance.Get_Own_Handle(), PropertyName );
             }   
+            else
+                fEditorProxy = null;
             return fEditorProxy != null;
         }
 
@@ -824,8 +828,8 @@ namespace Vcl
         }
 
         /// <summary>
-        /// TryParse uses the current culture. Text it cannot parse yields a default DateTime, so a
-        /// bad entry replaces the value instead of being rejected.
+        /// TryParse uses the current culture. Text it cannot parse is rejected with a
+        /// FormatException, so the value is kept.
         /// </summary>
         public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value) 
         {
@@ -835,7 +839,7 @@ namespace Vcl
                 if( DateTime.TryParse( (string)(value), out Result ) )
                     return Result;
                     
-                return new DateTime();
+                throw new FormatException( "The text is not a valid time." );
             }
 
             return base.ConvertFrom(context, culture, value);
