@@ -239,7 +239,8 @@ public class TGlobalMap
     	if( g_NameMap.ContainsKey( VclName ))
         	return;
         g_NameMap.Add( VclName, NETName );
-        g_TypeMap.Add( NETName, VclName );
+        if( !g_TypeMap.ContainsKey( NETName ))
+            g_TypeMap.Add( NETName, VclName );
     }
 
     public class TFormItem
