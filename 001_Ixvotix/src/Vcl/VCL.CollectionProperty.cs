@@ -125,7 +125,10 @@ namespace Vcl
 		{
 			// Writes at or past Count are dropped without notice.
 			if( index < Count ) 
+			{
 				List[index] = value; 
+				value.CollectionOwner = this;
+			}
 		}
 
 		protected _TMP_TYPE_ InitAdd()
