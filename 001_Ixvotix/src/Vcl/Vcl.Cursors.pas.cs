@@ -218,8 +218,9 @@ namespace Vcl
 		        gMaxCursorIndex ++;
 
 	        g_CursorList.Add( new TCursorItem( AValue, AIndex  ) );
+	        VCL_SetCustomCursor( AIndex, AValue );
 
-	        return (int)Vcl.Graphics.TCursor.crDefault;
+	        return AIndex;
         }
 
 
@@ -298,18 +299,16 @@ namespace Vcl
 
                 bool AErased;
 
-		        // After the first drop, the loop keeps lowering the ceiling while a table entry
-		        // sits at the new top number, removing each such entry.
+		        // After the first drop, the loop keeps lowering the ceiling while a freed number
+		        // sits at the new top number, taking each such number off the free list.
 		        do
 		        {
 			        AErased = false;
 
-			        TCursorItem I = g_CursorList.Find( (TCursorItem Item) => { return Item.CursorIndex == gMaxCursorIndex - 1; } );
-
-			        if( I != null )
+			        if( g_AvailableCursorIndexes.Contains( gMaxCursorIndex - 1 ) )
 			        {
 				        AErased = true;
-				        g_CursorList.Remove( I );
+				        g_AvailableCursorIndexes.Remove( gMaxCursorIndex - 1 );
 				        gMaxCursorIndex --;
 			        }
                 } while (AErased) ;
