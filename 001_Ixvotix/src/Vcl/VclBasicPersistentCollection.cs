@@ -22,7 +22,7 @@ public class VclBasicPersistentCollection : System.Collections.CollectionBase, V
     protected IntPtr m_Handle = IntPtr.Zero;
     internal string m_Name = null;
     /// <summary>
-    /// Bytes saved by VCL_PopulateStorage and written back to the container handle by
+    /// Bytes saved by VCL_PopulateStorage and written back to the own handle by
     /// VCL_PopulateFromStorage.
     /// </summary>
     protected byte[] m_BinStorage = null;
@@ -403,7 +403,7 @@ public class VclBasicPersistentCollection : System.Collections.CollectionBase, V
     }
 
     /// <summary>
-    /// Children restore first. The saved bytes are then written to the container's handle and
+    /// Children restore first. The saved bytes are then written to the own handle and
     /// cleared only if that handle exists, and pins are registered last.
     /// </summary>
     public virtual void VCL_PopulateFromStorage()
@@ -416,7 +416,7 @@ public class VclBasicPersistentCollection : System.Collections.CollectionBase, V
             SetBinaryDataOwner();
             if (m_BinStorage != null)
             {
-                IntPtr TempContainerHandle = m_Container.Get_VCL_Handle();
+                IntPtr TempContainerHandle = Get_Own_Handle();
                 if (TempContainerHandle != IntPtr.Zero)
                 {
                     Imports.VCL_SetBinaryData(TempContainerHandle, m_BinStorage);
