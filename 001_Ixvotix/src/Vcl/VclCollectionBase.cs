@@ -153,6 +153,7 @@ public abstract class VclCollectionBase : System.Collections.CollectionBase, Vcl
     public VclCollectionBase( IntPtr handle )
 	{
         m_CreatedFromHandle = true;
+        m_Handle = handle;
         Init();
     }
 
@@ -547,11 +548,11 @@ public abstract class VclCollectionBase : System.Collections.CollectionBase, Vcl
 			item.VCL_PopulateFromStorage();	
 
 		SetBinaryDataOwner();
-		// The saved bytes go to the container's native handle, not to this collection's own
-		// handle, and are dropped only once that write has happened.
+		// The saved bytes go back to this collection's own native handle, and are dropped only
+		// once that write has happened.
 		if( ( m_Container != null ) && (m_BinStorage != null ) )
 		{
-            IntPtr TempContainerHandle = m_Container.Get_VCL_Handle();
+            IntPtr TempContainerHandle = Get_Own_Handle();
             if (TempContainerHandle != IntPtr.Zero)
             {
                 Imports.VCL_SetBinaryData(TempContainerHandle, m_BinStorage);
