@@ -302,7 +302,7 @@ namespace Vcl {
 				}
 			}
 			m_CollectionIndex = AIndex;
-			if (m_HasComponentCollection) {
+			if (m_ComponentCollection != null) {
 				IntPtr X = m_ComponentCollection.Get_Own_Handle();
 				IntPtr Y = Get_VCL_Handle();
 				if ((Y != IntPtr.Zero) && (X != IntPtr.Zero))
