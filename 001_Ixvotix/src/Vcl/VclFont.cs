@@ -164,7 +164,7 @@ namespace Vcl
 			return _default_value_;
 		}
 
-		[DefaultValue(KnownColor.Black)]
+		[DefaultValue(typeof(Color), "Black")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Description("The color of the text.")]
 		[Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
