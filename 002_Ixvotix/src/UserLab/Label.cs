@@ -59,13 +59,12 @@ namespace Ixvotix.UserLab
 			}
 			set
 			{
- 				// The old pin is fetched before the field is disposed and reset, and it is
+ 				// The old pin is fetched before the field is replaced, and it is
  				// disposed last, after the new pin is created from the value and registered.
  				OpenWire.Proxy.SinkPin OldValue = InputPin;
-				VclProperty.DisposeElement( ref __m_VCL_InputPin );
  				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
  				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
-				OldValue.Dispose();
+				VclProperty.DisposeElement( ref OldValue );
 			}
 		}
 
