@@ -53,11 +53,10 @@ namespace Ixvotix.PlotLab
                 // The old list is captured before the field is released and rebuilt, so that it
                 // can still be disposed after the new list has copied from value.
                 OpenWire.Proxy.PinList _vcl_old = __m_VCL_InputPins;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.PinList>(ref __m_VCL_InputPins);
                 this.__m_VCL_InputPins = new OpenWire.Proxy.PinList((Vcl.IPinContainer) this, "InputPins", value);
                 // The new list must be registered as pins, or OpenWire will not see it.
                 OpenWire.Proxy.Pin.OWPinRegister(this.__m_VCL_InputPins);
-                _vcl_old.Dispose();
+                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.PinList>(ref _vcl_old);
             }
         }
         
