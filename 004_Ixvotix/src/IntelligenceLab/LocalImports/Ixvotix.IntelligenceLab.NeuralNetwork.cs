@@ -69,7 +69,7 @@ namespace Ixvotix.IntelligenceLab
                 VclProperty.DisposeElement(ref __m_VCL_OutputPin);
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
                     OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
-                Temp.Dispose();
+                value.Dispose();
             }
         }
         private OpenWire.Proxy.SourcePin __m_VCL_OutputPin;
