@@ -32,6 +32,8 @@ namespace ILNeuralNetworkDemo
             RealMatrixBuffer AOutput = new RealMatrixBuffer(100, 1);
 
             Bitmap ABitmap = new Bitmap(500, 500);
+            if( m_Graphics != null )
+                m_Graphics.Dispose();
             m_Graphics = Graphics.FromImage(ABitmap);
 
             for( int i = 0; i < 50; ++ i )
@@ -79,6 +81,8 @@ namespace ILNeuralNetworkDemo
             RealMatrixBuffer AOutput = new RealMatrixBuffer(100, 1);
 
             Bitmap ABitmap = new Bitmap(500, 500);
+            if( m_Graphics != null )
+                m_Graphics.Dispose();
             m_Graphics = Graphics.FromImage(ABitmap);
 
             for( int i = 0; i < 50; ++ i )
