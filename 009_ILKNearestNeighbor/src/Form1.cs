@@ -37,6 +37,9 @@ namespace ILKNearestNeighbor
 
             m_i = 0;
             Bitmap TryBitmap = new Bitmap( 500, 500 );
+            if( m_Graphics != null )
+                m_Graphics.Dispose();
+
             m_Graphics = Graphics.FromImage( TryBitmap );
 
             // Three clusters of 50 points fill rows 0-49, 50-99 and 100-149, labelled 1, 2 and 3;
