@@ -54,7 +54,7 @@ namespace OBBEVIK
         {
             int determineGetDeviceList;
             // 解放
-            if (gGrpInfo.Filter != null)
+            if (gGrpInfo.Graph != null)
             {
                 DShowLib.DSUtility.ReleaseInstance<DShowLib.DSInterface.IGraphBuilder>(ref gGrpInfo.Graph);
             }
@@ -182,11 +182,11 @@ namespace OBBEVIK
         {
             // After the filter step ClearPin empties the format list and mPinList is emptied, so
             // GetPinList must run again before GetFormatList.
-            if (Grpinfo_Check1.Filter != null)
+            if (gGrpInfo.Filter != null)
             {           // Filterの削除
-                Grpinfo_Check1.Graph.RemoveFilter(gGrpInfo.Filter);
+                gGrpInfo.Graph.RemoveFilter(gGrpInfo.Filter);
             }
-            Grpinfo_Check1.Filter = null;
+            gGrpInfo.Filter = null;
             ClearPin();
             mPinList.Clear();
         }
@@ -195,7 +195,7 @@ namespace OBBEVIK
         public void ClearPin()
         {
             // mFmtList is emptied, so any index into it must wait for a new GetFormatList call.
-            Grpinfo_Check1.Pin = null;
+            gGrpInfo.Pin = null;
             mFmtList.Clear();
         }
     }
