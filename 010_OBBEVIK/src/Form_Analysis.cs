@@ -2622,7 +2622,8 @@ namespace OBBEVIK
                 {
                     checked
                     {
-                        g.DrawLine(new Pen(mR_Data_Color, 3), (11 - Module_Public.OBBEVIK_Data[L, 0].TestScore) * ScoreGap - (int)Math.Round(0.5d * ScoreGap), TimeGap * (L * 2 - 1), (11 - Module_Public.OBBEVIK_Data[L + 1, 0].TestScore) * ScoreGap - (int)Math.Round(0.5d * ScoreGap), TimeGap * (L * 2));
+                        using (var linePen = new Pen(mR_Data_Color, 3))
+                            g.DrawLine(linePen, (11 - Module_Public.OBBEVIK_Data[L, 0].TestScore) * ScoreGap - (int)Math.Round(0.5d * ScoreGap), TimeGap * (L * 2 - 1), (11 - Module_Public.OBBEVIK_Data[L + 1, 0].TestScore) * ScoreGap - (int)Math.Round(0.5d * ScoreGap), TimeGap * (L * 2));
                     }
                 }
 
@@ -2632,7 +2633,8 @@ namespace OBBEVIK
                 {
                     checked
                     {
-                        g.DrawLine(new Pen(mL_Data_Color, 3), (11 - Module_Public.OBBEVIK_Data[L, 1].TestScore) * ScoreGap - (int)Math.Round(0.5d * ScoreGap), TimeGap * (L * 2), (11 - Module_Public.OBBEVIK_Data[L + 1, 1].TestScore) * ScoreGap - (int)Math.Round(0.5d * ScoreGap), TimeGap * (L * 2 + 1));
+                        using (var linePen = new Pen(mL_Data_Color, 3))
+                            g.DrawLine(linePen, (11 - Module_Public.OBBEVIK_Data[L, 1].TestScore) * ScoreGap - (int)Math.Round(0.5d * ScoreGap), TimeGap * (L * 2), (11 - Module_Public.OBBEVIK_Data[L + 1, 1].TestScore) * ScoreGap - (int)Math.Round(0.5d * ScoreGap), TimeGap * (L * 2 + 1));
                     }
                 }
 
@@ -3741,7 +3743,7 @@ namespace OBBEVIK
         private void ExportData(string F)
         {
             string ErrMsg;
-            StreamWriter SW;
+            StreamWriter SW = null;
             try
             {
 
@@ -3792,6 +3794,7 @@ namespace OBBEVIK
             }
             catch (Exception)
             {
+                SW?.Dispose();
                 ErrMsg = F + "を開く事ができません!\rこのファイルを閉じてからもう一度操作を行てください";
                 Interaction.MsgBox(ErrMsg, MsgBoxStyle.Critical, "ファイルオープンエラー");
             }
