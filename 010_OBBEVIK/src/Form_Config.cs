@@ -1180,17 +1180,17 @@ namespace OBBEVIK
             bool functionReturnValue;
             string lBuf = "";
 
-            if (Operators.CompareString(FileSystem.Dir(TextBox_DBName.Text, FileAttribute.Normal), "", false) == 0)
+            if (Operators.CompareString(TextBox_DBName.Text, "", false) == 0 || Operators.CompareString(FileSystem.Dir(TextBox_DBName.Text, FileAttribute.Normal), "", false) == 0)
             {
                 lBuf = lBuf + Label_DBname.Text + "がありません" + "\r";
             }
 
-            if (Operators.CompareString(FileSystem.Dir(TextBox1.Text, FileAttribute.Directory), "", false) == 0)
+            if (Operators.CompareString(TextBox1.Text, "", false) == 0 || Operators.CompareString(FileSystem.Dir(TextBox1.Text, FileAttribute.Directory), "", false) == 0)
             {
                 lBuf = lBuf + "ビデオ保存先がありません" + "\r";
             }
 
-            if (Operators.CompareString(FileSystem.Dir(TextBox2.Text, FileAttribute.Directory), "", false) == 0)
+            if (Operators.CompareString(TextBox2.Text, "", false) == 0 || Operators.CompareString(FileSystem.Dir(TextBox2.Text, FileAttribute.Directory), "", false) == 0)
             {
                 lBuf = lBuf + "写真保存先がありません" + "\r";
             }
