@@ -266,7 +266,12 @@ namespace OBBEVIK
 					Module_Public.CurrentPatient.Picture = TextBox_Video.Text;
 					// Update commits the new row. Close releases the recordset so RsPatient2 can
 					// be opened again on a later save.
-					RsPatient2.Update();
+					try {
+						RsPatient2.Update();
+					} catch (Exception) {
+						RsPatient2.Close();
+						throw;
+					}
 					RsPatient2.Close();
 					Interaction.MsgBox("保存されました。", MsgBoxStyle.OkOnly);
 					// Tells the caller a new subject was added; edit mode sets this to false.
@@ -300,7 +305,7 @@ namespace OBBEVIK
 				}
 
 				//患側(D)
-				if (ComboBox_Dominant.SelectedIndex == -1) {
+				if (ComboBox_Involved.SelectedIndex == -1) {
 					RsPatient2.Fields["involved"].Value = Module_Public.SideSTR[3];
 				} else {
 					RsPatient2.Fields["involved"].Value = ComboBox_Involved.SelectedIndex;
