@@ -86,6 +86,8 @@ namespace OBBEVIK
                 {
                     Recordset withBlock = RsTest_Info;
                     withBlock.Open("[OBBEVIK_TEST_INFO] where [globalID]='" + SqlText(Module_Public.CurrentPatient.GlobalID) + "' and [TestID]='" + SqlText(Module_Public.CurrentData.TestID) + "'", Module_Public.DB_OBBEVIK, CursorTypeEnum.adOpenDynamic, LockTypeEnum.adLockOptimistic, -1);
+                    try
+                    {
                     reportParameters = new List<ReportParameter>();
                     reportParameters.Add(new ReportParameter("PatientName", Module_Public.CurrentPatient.PatientName));
                     if (Operators.CompareString(Conversions.ToString(withBlock.Fields["Age_at_Test"].Value), "", false) == 0)
@@ -187,7 +189,11 @@ namespace OBBEVIK
                     reportParameters.Add(new ReportParameter("ImageFile1", STRURL + "test.png"));
                     reportParameters.Add(new ReportParameter("ImageFile2", STRURL + "test2.png"));
 
-                    withBlock.Close();
+                    }
+                    finally
+                    {
+                        withBlock.Close();
+                    }
                 }
 
                 {
