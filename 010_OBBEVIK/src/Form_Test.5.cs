@@ -48,7 +48,7 @@ namespace OBBEVIK
                 this.m_Fail[row, 0] = 0;
                 this.m_Fail[row, 1] = 0;
                 this.mSamplingEnd[row, 0] = false;
-                this.mSamplingEnd[row, 0] = false;
+                this.mSamplingEnd[row, 1] = false;
                 checked { row++; }
             }
             while (row <= 10);
@@ -245,7 +245,7 @@ namespace OBBEVIK
                                 Vcl.Strings list = new Vcl.Strings();
                                 bool compressorList = this.DsVideoLogger1.VideoCompression.GetCompressorList(list);
                                 string[] items = new string[0x65];
-                                int lastIndex = list.Count;
+                                int lastIndex = list.Count - 1;
                                 int index = 0;
                                 while (index <= lastIndex)
                                 {
