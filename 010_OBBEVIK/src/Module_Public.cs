@@ -289,6 +289,8 @@ namespace OBBEVIK
 			ADODB.Recordset Rs = new ADODB.Recordset();
 			Rs.Open("[OBBEVIK_Norm]", DB_OBBEVIK, ADODB.CursorTypeEnum.adOpenStatic, ADODB.LockTypeEnum.adLockOptimistic);
 			int tside;
+			try
+			{
 			while ( ! (Rs.EOF))
 			{
 				if (Conversions.ToString(Rs.Fields["Side"].Value) == "R")
@@ -301,6 +303,11 @@ namespace OBBEVIK
 				}
 				OBBEVIK_Result[Conversions.ToInteger(Rs.Fields["TestNo"].Value), Conversions.ToInteger(Rs.Fields["Score"].Value), tside] = Conversions.ToDouble(Rs.Fields["TestTime"].Value);
 				Rs.MoveNext();
+			}
+			}
+			finally
+			{
+				Rs.Close();
 			}
 		}
 		
