@@ -146,11 +146,10 @@ namespace Ixvotix.AudioLab
 			{
 				// The new pin is built from the supplied value before the old one is disposed.
 				SourcePin OldValueVar = this.OutputPin;
-				VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new SourcePin( this, "OutputPin", value );
 				Pin.OWPinRegister( __m_VCL_OutputPin );
-				// Throws when no pin was set before.
-				OldValueVar.Dispose();
+				// Does nothing when no pin was set before.
+				VclProperty.DisposeElement( ref OldValueVar );
 			}
 		}
 
