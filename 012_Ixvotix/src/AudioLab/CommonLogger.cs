@@ -83,11 +83,10 @@ namespace Ixvotix.AudioLab
 			set
 			{
 				OpenWire.Proxy.SinkPin Old = InputPin;
-				VclProperty.DisposeElement<OpenWire.Proxy.SinkPin> ( ref __m_VCL_InputPin);
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
 				
-				Old.Dispose();
+				VclProperty.DisposeElement<OpenWire.Proxy.SinkPin> ( ref Old );
 				
 			}
 		}
