@@ -217,7 +217,6 @@ namespace Ixvotix.AudioLab
 				// It is disposed only after the new pin is built and registered, because the new
 				// pin is constructed from value, which may still reference state of the old one.
 				OpenWire.Proxy.SourcePin OldValue = OutputPin; ///* DEFVALUEPROPERTY8_3
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
 				OldValue.Dispose();
