@@ -151,7 +151,6 @@ public class ExternalLed : Ixvotix.InstrumentLab.ColorLed
 			// The old pin is kept so it is disposed only after the new pin is registered; the pin
 			// never goes unregistered in between.
 			OpenWire.Proxy.SinkPin LocalPin = InputPin;
-			Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPin );
 			// The new pin is built from the given value rather than being that object, so the
 			// caller's instance does not become the stored pin.
 			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
