@@ -50,12 +50,18 @@ public class CustomSegment : Vcl.VclProperty
 
 	public override void VCL_PopulateFromStorage()
 	{
-        // Once a native handle exists, the temporary storage is discarded before the base class
-        // runs.
+        // Once a native handle exists, assigned stored values are sent to native code and the
+        // temporary storage is discarded before the base class runs.
         var iApp = Get_Own_Handle();
         if( iApp != System.IntPtr.Zero )
 			if( __VCL_TMP_Storage__ != null )
+			{
+				if( __VCL_TMP_Storage__.Visible.IsAssigned() )
+					LocalImports.CustomSegment.ILSegmentIndicator_o_TILCustomSegment_o_SetProperty_o_Visible( iApp, __VCL_TMP_Storage__.Visible.Get() );
+				if( __VCL_TMP_Storage__.Value.IsAssigned() )
+					LocalImports.CustomSegment.ILSegmentIndicator_o_TILCustomSegment_o_SetProperty_o_Value( iApp, __VCL_TMP_Storage__.Value.Get() );
 				__VCL_TMP_Storage__ = null;
+			}
 		base.VCL_PopulateFromStorage();
 	}
 
