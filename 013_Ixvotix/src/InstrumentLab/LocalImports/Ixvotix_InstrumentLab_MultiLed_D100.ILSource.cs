@@ -193,7 +193,7 @@ public class ExternalMultiLed : BasicInactiveColorLed
 			// A replaced pin list has to be registered again, or OpenWire would not see the pins
 			// of the new list.
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPins );
-			OldValue.Dispose();
+			value.Dispose();
 		}
 	}
 
