@@ -80,7 +80,11 @@ namespace ILNaiveBayesDemo
                 m_Graphics.FillEllipse( Brushes.Blue, (float)Trainset[ i + 100 ][ 0 ], (float)Trainset[ i + 100 ][ 1 ], 5, 5 );
             }
 
+            m_Graphics.Dispose();
+            Image old = pictureBox1.Image;
             pictureBox1.Image = b;
+            if( old != null )
+                old.Dispose();
             pictureBox1.Invalidate();
         }
 
