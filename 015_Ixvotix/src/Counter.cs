@@ -76,12 +76,12 @@ namespace Ixvotix
                     // The old pin is kept so it can be disposed only after its replacement has
                     // been created and registered.
                     OpenWire.Proxy.SourcePin Empty = OutputPin;
-                    Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref m_VCL_OutputPin);
+                    m_VCL_OutputPin = null;
                     // The new pin is built from the assigned value and is not the assigned object
                     // itself.
                     m_VCL_OutputPin = new OpenWire.Proxy.SourcePin(this, "OutputPin", value);
                     OpenWire.Proxy.Pin.OWPinRegister(m_VCL_OutputPin);
-                    Empty.Dispose();
+                    Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref Empty);
                 }
             }
 
