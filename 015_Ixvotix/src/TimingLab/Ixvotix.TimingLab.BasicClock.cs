@@ -263,10 +263,9 @@ namespace Ixvotix.TimingLab
 			public virtual OpenWire.Proxy.SourcePin OutputPin { get { return __m_VCL_OutputPin; } set
 				{
 					OpenWire.Proxy.SourcePin fOldItem = OutputPin;
-					VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 					__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin((Vcl.IPinContainer)this, "OutputPin", value);
 					OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_OutputPin);
-					fOldItem.Dispose();
+					VclProperty.DisposeElement( ref fOldItem );
 				} }
 
 			/// <summary>
