@@ -95,12 +95,11 @@ namespace Ixvotix.TimingLab
 		public virtual OpenWire.Proxy.MultiSinkPin ClockInputPin { get { return __m_VCL_ClockInputPin; } set
 			{
 				// The new pin is built and registered before the old one is disposed, so the
-				// property always points at a live pin. A null old pin would throw here.
+				// property always points at a live pin. A null old pin is skipped.
 				OpenWire.Proxy.MultiSinkPin fOldItem = ClockInputPin;
-				VclProperty.DisposeElement( ref __m_VCL_ClockInputPin );
 				__m_VCL_ClockInputPin = new OpenWire.Proxy.MultiSinkPin((Vcl.IPinContainer)this, "ClockInputPin", value);
 				OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_ClockInputPin);
-				fOldItem.Dispose();
+				VclProperty.DisposeElement( ref fOldItem );
 			} }
 
 	}
