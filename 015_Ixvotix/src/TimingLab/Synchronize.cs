@@ -55,12 +55,11 @@ namespace Ixvotix.TimingLab
 				// The old pin is kept in a local so it can be disposed only after the replacement
 				// is built and registered.
 				OpenWire.Proxy.SinkPin Value = InputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPin );
 				// The new proxy is built from the assigned value, so assigning a pin here makes a
 				// fresh proxy rather than storing the given object.
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
-				Value.Dispose();
+				Vcl.VclProperty.DisposeElement( ref Value );
 			}
 		}
 
@@ -81,10 +80,9 @@ namespace Ixvotix.TimingLab
 			set
 			{
 				OpenWire.Proxy.SourcePin Value = OutputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
-				Value.Dispose();
+				Vcl.VclProperty.DisposeElement( ref Value );
 			}
 		}
 		/// <summary>
