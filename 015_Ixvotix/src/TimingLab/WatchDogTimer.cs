@@ -46,7 +46,6 @@ namespace Ixvotix.TimingLab
 			set
 			{
 				OpenWire.Proxy.SourcePin Value = ActiveOutputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_ActiveOutputPin );
 				__m_VCL_ActiveOutputPin = new OpenWire.Proxy.SourcePin( this, "ActiveOutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ActiveOutputPin );
 				Value.Dispose();
