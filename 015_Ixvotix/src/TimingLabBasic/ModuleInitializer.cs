@@ -16,13 +16,15 @@ namespace Ixvotix.TimingLabBasic
 
             try
 			{
-				Type[] fTypes = asm.GetTypes();
+				Type[] fTypes;
+				try { fTypes = asm.GetTypes(); }
+				catch( ReflectionTypeLoadException ex ) { fTypes = ex.Types; }
 
                 foreach(Type type in fTypes )
                 {
                     try
                     {
-                        if( type.IsGenericType )
+                        if( type == null || type.IsGenericType )
                             continue;
 
                         MethodInfo init = type.GetMethod("____ForceInit____");
