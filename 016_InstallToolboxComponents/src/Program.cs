@@ -149,6 +149,9 @@ namespace InstallToolboxComponents
                     return false;
 
                 bool ok = true;
+                EnvDTE80.Solution2 mySol = null;
+                bool solWasOpen = false;
+                string pathName = null;
 
                 Dte.ExecuteCommand("View.PropertiesWindow", "");
 
@@ -156,11 +159,14 @@ namespace InstallToolboxComponents
                 {
                     // GetTempFileName creates an empty file. Only its base name is used here, as
                     // the folder for the temporary project.
-                    string randomFileName = Path.GetFileNameWithoutExtension(Path.GetTempFileName());
-                    string pathName = String.Format("{0}{1}", Path.GetTempPath(), randomFileName);
+                    string tempFile = Path.GetTempFileName();
+                    string randomFileName = Path.GetFileNameWithoutExtension(tempFile);
+                    File.Delete(tempFile);
+                    pathName = String.Format("{0}{1}", Path.GetTempPath(), randomFileName);
 
 
-                    EnvDTE80.Solution2 mySol = Dte.Solution as EnvDTE80.Solution2;
+                    mySol = Dte.Solution as EnvDTE80.Solution2;
+                    solWasOpen = mySol != null && mySol.IsOpen;
 
 
                     System.Console.WriteLine("Try C#");
@@ -350,9 +356,9 @@ namespace InstallToolboxComponents
                         }
                     }
 
-                    // Closes the solution without saving, which discards the temporary project.
-                    if (mySol != null)
-                        mySol.Close(false);
+                    // Removes the temporary project. The solution is closed without saving only
+                    // when no solution was open before.
+                    RemoveTempProject(mySol, solWasOpen, pathName);
 
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(Dte);
                     return ok;
@@ -361,6 +367,7 @@ namespace InstallToolboxComponents
                 catch (System.Exception ex)
                 {
 
+                    RemoveTempProject(mySol, solWasOpen, pathName);
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(Dte);
                     System.Console.WriteLine(ex.Message.ToString());
                 }
@@ -371,6 +378,36 @@ namespace InstallToolboxComponents
             }
 
             return false;
+        }
+
+        private static void RemoveTempProject(EnvDTE80.Solution2 mySol, bool solWasOpen, string pathName)
+        {
+            if (mySol != null)
+            {
+                if (!solWasOpen)
+                {
+                    mySol.Close(false);
+                }
+                else
+                {
+                    foreach (EnvDTE.Project prj in mySol.Projects)
+                    {
+                        if (prj.Name == "__TMP_dummyproj_TMP_T_M_P__")
+                        {
+                            mySol.Remove(prj);
+                            break;
+                        }
+                    }
+                }
+            }
+            try
+            {
+                if (pathName != null && Directory.Exists(pathName))
+                    Directory.Delete(pathName, true);
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>
@@ -417,13 +454,20 @@ namespace InstallToolboxComponents
                 
                 Dte.ExecuteCommand("View.PropertiesWindow", "");
 
+                EnvDTE80.Solution2 mySol = null;
+                bool solWasOpen = false;
+                string pathName = null;
+
                 try
                 {
-                    string randomFileName = Path.GetFileNameWithoutExtension(Path.GetTempFileName());
-                    string pathName = String.Format("{0}{1}", Path.GetTempPath(), randomFileName);
+                    string tempFile = Path.GetTempFileName();
+                    string randomFileName = Path.GetFileNameWithoutExtension(tempFile);
+                    File.Delete(tempFile);
+                    pathName = String.Format("{0}{1}", Path.GetTempPath(), randomFileName);
 
                      
-                    EnvDTE80.Solution2 mySol = Dte.Solution as EnvDTE80.Solution2;
+                    mySol = Dte.Solution as EnvDTE80.Solution2;
+                    solWasOpen = mySol != null && mySol.IsOpen;
 
 
                     System.Console.WriteLine("Try C#");
@@ -501,8 +545,7 @@ namespace InstallToolboxComponents
                         ToolBoxTab.ToolBoxItems.Add(strComponentName, strComponentName, EnvDTE.vsToolBoxItemFormat.vsToolBoxItemFormatDotNETComponent);
                     }
 
-                    if (mySol != null)
-                        mySol.Close(false);
+                    RemoveTempProject(mySol, solWasOpen, pathName);
 
                     System.Console.WriteLine("Component(s) Installed.");
 
@@ -512,6 +555,7 @@ namespace InstallToolboxComponents
                 catch (System.Exception ex)
                 {
 
+                    RemoveTempProject(mySol, solWasOpen, pathName);
                     System.Runtime.InteropServices.Marshal.ReleaseComObject(Dte);
                     System.Console.WriteLine(ex.Message.ToString());
                 }
@@ -589,16 +633,15 @@ namespace InstallToolboxComponents
                         }
 
                         System.Console.WriteLine("Tab cleaned.");
-                        // This releases the IDE object after each tab. With several tabs, the tabs
-                        // after the first use the same released reference.
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(Dte);
                     }
                     catch (System.Exception ex)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(Dte);
                         System.Console.WriteLine(ex.Message.ToString());
                     }
                 }
+
+                // This releases the IDE object once every tab has been handled.
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(Dte);
                 
             }
             catch (System.Exception ex)
