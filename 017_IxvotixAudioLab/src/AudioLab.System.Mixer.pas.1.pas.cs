@@ -40,14 +40,15 @@ namespace Ixvotix.AudioLab
 		}
 		
 		/// <summary>
-		/// Unlike SystemMixerDevice, nothing is copied in from the native side here, so a buffered
-		/// MixerID is lost unless set again.
+		/// The current MixerID is copied in from the native side when a handle exists.
 		/// </summary>
 		public override void VCL_PopulateStorage(bool InvalidateHandle)
 		{
 			if( __VCL_TMP_Storage__ == null )
 			{
 				__T_VCL_TMP_STORAGE__ __VCL_TMP__ = new SystemMixer.__T_VCL_TMP_STORAGE__();
+				nint __VCL_Handle__ = Get_Own_Handle();
+				if( __VCL_Handle__ != System.IntPtr.Zero ) __VCL_TMP__.MixerID.Set( LocalImports.SystemMixer.ALSystemMixer_o_TALSystemMixer_o_GetProperty_o_MixerID( __VCL_Handle__ ) );
 				
 				__VCL_TMP_Storage__ = __VCL_TMP__;
 			}
@@ -70,9 +71,10 @@ namespace Ixvotix.AudioLab
 				__m_VCL_Lines = new SystemMixerLines(this, LocalImports.SystemMixer.ALSystemMixer_o_TALSystemMixer_o_GetProperty_o_Lines( __VCL_Handle__ ), __m_VCL_Lines);
 				
 				DisposeElement(ref __VCL_TMP__);
-				// Buffered MixerID is discarded, not applied to the native object.
+				// Buffered MixerID is applied to the native object, then the buffer is dropped.
 				if( __VCL_TMP_Storage__ != null )
 				{
+					if( __VCL_TMP_Storage__.MixerID.IsAssigned() ) LocalImports.SystemMixer.ALSystemMixer_o_TALSystemMixer_o_SetProperty_o_MixerID( __VCL_Handle__, __VCL_TMP_Storage__.MixerID.Get() );
 					__VCL_TMP_Storage__ = null;
 				}
 				
