@@ -206,11 +206,11 @@ namespace Ixvotix.AudioLab
       
         #region Fields
         /// <summary>
-        /// DefaultValue(1) matches the default passed by the getter, so the designer treats 1 as
+        /// DefaultValue(1.0) matches the default passed by the getter, so the designer treats 1 as
         /// unchanged and doesn't serialize it.
         /// </summary>
         [System.ComponentModel.Editor("Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-        [System.ComponentModel.Description("Coefficient for the audio amplifier"), System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible), System.ComponentModel.DefaultValue(1), System.ComponentModel.Browsable(true)]
+        [System.ComponentModel.Description("Coefficient for the audio amplifier"), System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible), System.ComponentModel.DefaultValue(1.0), System.ComponentModel.Browsable(true)]
 		public virtual double Coefficient
         {
             get { return  __VCL_Getter_Coefficient( 1 ); }
