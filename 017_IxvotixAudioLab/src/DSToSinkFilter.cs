@@ -41,12 +41,9 @@ static DSToSinkFilter()
 			{
 OpenWire.Proxy.SinkPin 
 kSourceValue = InputPin;
-// Releases whatever the field holds, so the new SinkPin below never shares the field with the
+// Clears the field, so the new SinkPin below never shares the field with the
 // previous one.
-Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin
->(
-ref
-__m_VCL_InputPin );
+__m_VCL_InputPin = null;
 __m_VCL_InputPin = 
 new
 OpenWire.Proxy.SinkPin( this, "InputPin", value );
