@@ -185,7 +185,7 @@ public class GaussGen : Ixvotix.AudioLab.CommonGen
 		return _default_value_;
 	}
 
-	[System.ComponentModel.Browsable(true), System.ComponentModel.DefaultValue( 31192 ), System.ComponentModel.Description( "Initial seed value for the pseudo-random number generation." ), System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible), System.ComponentModel.Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
+	[System.ComponentModel.Browsable(true), System.ComponentModel.DefaultValue( typeof( UInt32 ), "31192" ), System.ComponentModel.Description( "Initial seed value for the pseudo-random number generation." ), System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible), System.ComponentModel.Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
 	public virtual UInt32 Seed
 	{
 		get
