@@ -43,10 +43,9 @@ namespace Ixvotix.AudioLab
 			set
 			{
 				OpenWire.Proxy.SinkPin VCL_InputPin = InputPin;
-				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref m_VCL_InputPin );
 				m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( InputPin );
-				VCL_InputPin.Dispose();
+				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref VCL_InputPin );
 			}
 		}
 
