@@ -235,7 +235,6 @@ namespace Ixvotix.AudioLab
         // The current pin is kept so it can be disposed after the replacement is created and
         // registered.
         OpenWire.Proxy.SinkPin LDeleted = InputPin;
-        Vcl.VclProperty.DisposeElement( ref m_VCL_InputPin);
         m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin", value);;
         OpenWire.Proxy.Pin.OWPinRegister(m_VCL_InputPin);
         LDeleted.Dispose();
