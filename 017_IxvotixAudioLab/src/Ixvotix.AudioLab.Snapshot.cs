@@ -52,10 +52,9 @@ public class Snapshot : Ixvotix.AudioLab.CommonFilter
 			// The old pin is captured before the field is replaced so it can be disposed after the
 			// new pin has been built and registered.
 			var temp = SnapshotPin;
-			Vcl.VclProperty.DisposeElement(ref __m_VCL_SnapshotPin);
 			__m_VCL_SnapshotPin = new OpenWire.Proxy.MultiSinkPin(this as Vcl.IPinContainer, "SnapshotPin", value);
 			OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_SnapshotPin);
-			temp.Dispose();
+			Vcl.VclProperty.DisposeElement(ref temp);
 		}
 	}
 
