@@ -157,10 +157,9 @@ public class Spectrum : Ixvotix.AudioLab.CommonSplitter
         set
         {
             PinList TempValue = FrequencyOutputPins;
-            Vcl.VclProperty.DisposeElement< PinList >( ref __m_VCL_FrequencyOutputPins );
             __m_VCL_FrequencyOutputPins = new PinList( this, "FrequencyOutputPins", value );
             Pin.OWPinRegister( __m_VCL_FrequencyOutputPins );
-            TempValue.Dispose();
+            Vcl.VclProperty.DisposeElement< PinList >( ref TempValue );
         }
     }
 
