@@ -128,7 +128,7 @@ namespace LocalImports
 		{
 			// The cache comes before the native filter, so a value set but not yet passed on reads
 			// back as set.
-			if ( __VCL_TMP_Storage__ != null )
+			if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.WindowType.IsAssigned() )
 				return __VCL_TMP_Storage__.WindowType.Get();
 			else if ( Get_Own_Handle() != IntPtr.Zero )
 				return LocalImports.CommonFIRFilter.ALCommonFIRFilter_o_TALCommonFIRFilter_o_GetProperty_o_WindowType( Get_Own_Handle() );
@@ -165,7 +165,7 @@ namespace LocalImports
 
 		protected double __VCL_Getter_Alpha( double _default_value_)
 		{
-			if ( __VCL_TMP_Storage__ != null )
+			if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Alpha.IsAssigned() )
 				return __VCL_TMP_Storage__.Alpha.Get();
 			else if ( Get_Own_Handle() != IntPtr.Zero )
 				return LocalImports.CommonFIRFilter.ALCommonFIRFilter_o_TALCommonFIRFilter_o_GetProperty_o_Alpha( Get_Own_Handle() );
@@ -200,7 +200,7 @@ namespace LocalImports
 
 		protected int __VCL_Getter_NumTaps( int _default_value_)
 		{
-			if ( __VCL_TMP_Storage__ != null )
+			if ( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.NumTaps.IsAssigned() )
 				return __VCL_TMP_Storage__.NumTaps.Get();
 			else if ( Get_Own_Handle() != IntPtr.Zero )
 				return LocalImports.CommonFIRFilter.ALCommonFIRFilter_o_TALCommonFIRFilter_o_GetProperty_o_NumTaps( Get_Own_Handle() );
