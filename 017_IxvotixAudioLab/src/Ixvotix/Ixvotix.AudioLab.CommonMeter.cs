@@ -309,7 +309,7 @@ public class CommonMeter : Vcl.VclComponent
 	}
 
 	[System.ComponentModel.Description("Period in milliseconds between calculating values")]
-	[System.ComponentModel.DefaultValue(100)]
+	[System.ComponentModel.DefaultValue((uint)100)]
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.Editor("Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(global::System.Drawing.Design.UITypeEditor))]
 	[System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Visible)]
