@@ -105,7 +105,6 @@ namespace AudioLab
                 // The replacement pin is created and registered before the previous one is
                 // released, so the component is never left without a registered output pin.
                 var  ____OldValue____ = OutputPin;
-                Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
                 OpenWire.Proxy.Pin.OWPinRegister( ( OpenWire.Proxy.Pin )__m_VCL_OutputPin );
                 ____OldValue____.Dispose();
@@ -124,7 +123,6 @@ namespace AudioLab
                 // The replacement pin is created and registered before the previous one is
                 // released, so the component is never left without a registered clock pin.
                 var  ____OldValue____ = ClockPin;
-                Vcl.VclProperty.DisposeElement( ref __m_VCL_ClockPin );
                 __m_VCL_ClockPin = new OpenWire.Proxy.SinkPin( this, "ClockPin", value );
                 OpenWire.Proxy.Pin.OWPinRegister( ( OpenWire.Proxy.Pin )__m_VCL_ClockPin );
                 ____OldValue____.Dispose();
