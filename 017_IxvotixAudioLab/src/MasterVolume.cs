@@ -93,10 +93,9 @@ public class MasterVolume : Ixvotix.BasicLab.BasicEnableFilter
 			// list is registered, so the replacement is built from the incoming value while the
 			// old one is still alive.
 			System.IDisposable Old = VolumePins;
-			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.PinList>( ref __m_VCL_VolumePins );
 			__m_VCL_VolumePins = new OpenWire.Proxy.PinList( this, "VolumePins", value );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_VolumePins );
-			Old.Dispose();
+			Vcl.VclProperty.DisposeElement<IDisposable>( ref Old );
 		}
 	}
 
@@ -114,10 +113,9 @@ public class MasterVolume : Ixvotix.BasicLab.BasicEnableFilter
 		set
 		{
 			System.IDisposable Old = MeterPins;
-			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.PinList>( ref __m_VCL_MeterPins );
 			__m_VCL_MeterPins = new OpenWire.Proxy.PinList( this, "MeterPins", value );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_MeterPins );
-			Old.Dispose();
+			Vcl.VclProperty.DisposeElement<IDisposable>( ref Old );
 		}
 	}
 
