@@ -34,16 +34,14 @@ namespace Ixvotix.AudioLab
             get { return __m_VCL_OutputPin; }
             set
             {
-                // The field is disposed and reassigned before tmp.Dispose, so tmp refers to the
-                // pin already disposed above.
+                // The previous pin is kept in tmp and disposed once, after the field is reassigned.
                 var tmp = OutputPin;
                 
-                Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
                 
                 // Registration must follow creation, otherwise the pin cannot be wired.
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value ); OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin ); 
                 
-                tmp.Dispose(); 
+                Vcl.VclProperty.DisposeElement( ref tmp ); 
             }
         }
         [Description("Desired output audio format.")]
