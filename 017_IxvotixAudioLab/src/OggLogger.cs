@@ -86,11 +86,10 @@ public class OggLogger : Vcl.VclComponent
 		{
 			// The old pin is disposed only after the new one is built from the incoming value and
 			// registered.
-			System.IDisposable Old = InputPin;
-			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
+			OpenWire.Proxy.SinkPin Old = InputPin;
 			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
-			Old.Dispose();
+			Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref Old );
 		}
 	}
 
