@@ -26,7 +26,12 @@ namespace Ixvotix.AudioLab
 		public override void VCL_PopulateStorage( bool InvalidateHandle )
 		{
 			if( VCL_TMP_Storage == null )
+			{
+				IntPtr Handle = Get_Own_Handle();
 				VCL_TMP_Storage = new __T_VCL_TMP_STORAGE__();
+				if( Handle != IntPtr.Zero )
+					VCL_TMP_Storage.Value.Set( Ixvotix.AudioLab.LocalImports.SystemMixerFaderCollectionItem.ALSystemMixer_o_TALSystemMixerFaderCollectionItem_o_GetProperty_o_Value( Handle ) );
+			}
 
 			base.VCL_PopulateStorage ( InvalidateHandle );
 		}
@@ -39,7 +44,12 @@ namespace Ixvotix.AudioLab
 		{
 			IntPtr Handle = Get_Own_Handle();
 			if( ( Handle != IntPtr.Zero ) && ( VCL_TMP_Storage != null ))
+			{
+				if( VCL_TMP_Storage.Value.IsAssigned() )
+					Ixvotix.AudioLab.LocalImports.SystemMixerFaderCollectionItem.ALSystemMixer_o_TALSystemMixerFaderCollectionItem_o_SetProperty_o_Value( Handle, VCL_TMP_Storage.Value.Get() );
+
 				VCL_TMP_Storage = null;
+			}
 
 			base.VCL_PopulateFromStorage();
 		}
@@ -58,10 +68,9 @@ namespace Ixvotix.AudioLab
 			set
 			{
 				OpenWire.Proxy.StatePin LVPin = ValuePin;
-				Vcl.VclProperty.DisposeElement(ref __m_VCL_ValuePin);
 				__m_VCL_ValuePin = new OpenWire.Proxy.StatePin( this, "ValuePin", value);
 				OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_ValuePin);
-				LVPin.Dispose();
+				Vcl.VclProperty.DisposeElement(ref LVPin);
 			}
 		}
 
