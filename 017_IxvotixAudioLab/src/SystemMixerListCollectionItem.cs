@@ -35,7 +35,12 @@ namespace Ixvotix.AudioLab
 		{
 			IntPtr Handle = Get_Own_Handle();
 			if( ( Handle != IntPtr.Zero ) && ( VCL_TMP_Storage != null ))
+			{
+				if( VCL_TMP_Storage.Value.IsAssigned() )
+					Ixvotix.AudioLab.LocalImports.SystemMixerListCollectionItem.ALSystemMixer_o_TALSystemMixerListCollectionItem_o_SetProperty_o_Value( Handle, VCL_TMP_Storage.Value.Get() );
+
 				VCL_TMP_Storage = null;
+			}
 
 			base.VCL_PopulateFromStorage();
 		}
