@@ -53,6 +53,11 @@ public class SystemMixerSwitchCollectionItem : SystemMixerCollectionItem
         // Storage is dropped only once a handle exists, so values set before that are not lost.
         if( self_handle != IntPtr.Zero && __VCL_TMP_Storage__ != null )
         {
+            if( __VCL_TMP_Storage__.Value.IsAssigned() )
+            {
+                LocalImports.SystemMixerSwitchCollectionItem.ALSystemMixer_o_TALSystemMixerSwitchCollectionItem_o_SetProperty_o_Value( self_handle, __VCL_TMP_Storage__.Value.Get() );
+            }
+
             __VCL_TMP_Storage__ = null;
         }
 
