@@ -41,6 +41,9 @@ public class SystemMixerTimeCollectionItem : SystemMixerCollectionItem
         if( __VCL_TMP_Storage__ == null )
         {
             __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage___local_0 = new __T_VCL_TMP_STORAGE__();
+            if( Get_Own_Handle() != IntPtr.Zero )
+                __VCL_TMP_Storage___local_0.Value.Set( LocalImports.SystemMixerTimeCollectionItem.ALSystemMixer_o_TALSystemMixerTimeCollectionItem_o_GetProperty_o_Value( Get_Own_Handle() ) );
+
             __VCL_TMP_Storage__ = __VCL_TMP_Storage___local_0;
         }
 
@@ -53,6 +56,9 @@ public class SystemMixerTimeCollectionItem : SystemMixerCollectionItem
         // Storage is dropped only once a handle exists, so values set before that are not lost.
         if( self_handle != IntPtr.Zero && __VCL_TMP_Storage__ != null )
         {
+            if( __VCL_TMP_Storage__.Value.IsAssigned() )
+                LocalImports.SystemMixerTimeCollectionItem.ALSystemMixer_o_TALSystemMixerTimeCollectionItem_o_SetProperty_o_Value( self_handle, __VCL_TMP_Storage__.Value.Get() );
+
             __VCL_TMP_Storage__ = null;
         }
 
@@ -74,7 +80,6 @@ public class SystemMixerTimeCollectionItem : SystemMixerCollectionItem
 			// The old pin is read first so it can still be disposed after the field has been
 			// replaced.
 			var temp = ValuePin;
-			VclProperty.DisposeElement( ref __m_VCL_ValuePin );
 			__m_VCL_ValuePin = new StatePin( this, "ValuePin", value );
 			Pin.OWPinRegister( __m_VCL_ValuePin );
 			
