@@ -151,10 +151,14 @@ public class VSTProgram : VclProperty
 				// Storage is cleared before replaying. Otherwise the ProgramIndex setter would
 				// write back into storage instead of calling native code.
 				__VCL_TMP_Storage__ = null;
-				// Only ProgramIndex is replayed; a pending Selected or Name set before the handle
-				// existed is dropped here.
+				// Pending ProgramIndex, Selected and Name values set before the handle existed are
+				// replayed here.
 				if( storage.ProgramIndex.IsAssigned() )
 					ProgramIndex = storage.ProgramIndex.Get();
+				if( storage.Selected.IsAssigned() )
+					Selected = storage.Selected.Get();
+				if( storage.Name.IsAssigned() )
+					Name = storage.Name.Get();
 			}
 		}
 		base.VCL_PopulateFromStorage();
