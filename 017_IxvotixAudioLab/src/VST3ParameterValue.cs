@@ -53,13 +53,25 @@ namespace Ixvotix.AudioLab
 		}
 
 		/// <summary>
-		/// Once a handle exists the pending values are dropped here, before the base call.
+		/// Once a handle exists the pending values are written to the native object and dropped here, before the base call.
 		/// </summary>
 		public override void VCL_PopulateFromStorage()
 		{
 			IntPtr _Handled = Get_Own_Handle();
 			if( (_Handled != IntPtr.Zero) && (__VCL_TMP_Storage__ != null) )
+			{
+				__T_VCL_TMP_STORAGE__ _Storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
+
+				if( _Storage.AsString.IsAssigned() )
+					LocalImports.VST3ParameterValue.ALVST3Host_o_TALVST3ParameterValue_o_SetProperty_o_AsString( _Handled, _Storage.AsString.Get() );
+
+				if( _Storage.Normalized.IsAssigned() )
+					LocalImports.VST3ParameterValue.ALVST3Host_o_TALVST3ParameterValue_o_SetProperty_o_Normalized( _Handled, (double)_Storage.Normalized.Get() );
+
+				if( _Storage.Value.IsAssigned() )
+					LocalImports.VST3ParameterValue.ALVST3Host_o_TALVST3ParameterValue_o_SetProperty_o_Value( _Handled, (double)_Storage.Value.Get() );
+			}
 
 			base.VCL_PopulateFromStorage();
 		}
