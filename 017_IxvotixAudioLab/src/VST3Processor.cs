@@ -60,6 +60,10 @@ namespace Ixvotix.AudioLab
 			  // writes go through the handle.
 			  if( __VCL_TMP_Storage__ != null )
 			{
+			  if( __VCL_TMP_Storage__.Name.IsAssigned() )
+			    LocalImports.VST3Processor.ALVST3Host_o_TALVST3Processor_o_SetProperty_o_Name( HF_ResultHandle, __VCL_TMP_Storage__.Name.Get() );
+			  if( __VCL_TMP_Storage__.ID.IsAssigned() )
+			    LocalImports.VST3Processor.ALVST3Host_o_TALVST3Processor_o_SetProperty_o_ID( HF_ResultHandle, __VCL_TMP_Storage__.ID.Get() );
 			  __VCL_TMP_Storage__ = null;
 			}
 			}
