@@ -208,8 +208,8 @@ namespace Ixvotix.AudioLab
 			set
 			{
 					// Same buffering rule as AsString: a float set before the native object exists
-					// is held in storage and is only pushed to the host when the members are
-					// rebuilt from another instance.
+					// is held in storage and is pushed to the host when the members are rebuilt
+					// from another instance or populated from storage.
 					if( ( Get_Own_Handle() == IntPtr.Zero ) && ( __VCL_TMP_Storage__ == null ) )
 						this.__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 				if( __VCL_TMP_Storage__ != null )
@@ -482,7 +482,12 @@ namespace Ixvotix.AudioLab
         // native object from then on.
         if( this.__VCL_TMP_Storage__ != null )
         {
+          __T_VCL_TMP_STORAGE__ Stored = this.__VCL_TMP_Storage__;
           this.__VCL_TMP_Storage__ = null;
+          if( Stored.AsString.IsAssigned() )
+            this.AsString = Stored.AsString.Get();
+          if( Stored.Value.IsAssigned() )
+            this.Value = Stored.Value.Get();
         }
       }
       base.VCL_PopulateFromStorage();
