@@ -284,12 +284,18 @@ namespace Ixvotix.AudioLab
 		/// </summary>
 		public static bool operator == ( AudioBuffer lhs, AudioBuffer rhs )
 		{
+			if( ReferenceEquals( lhs, rhs ) )
+				return true;
+
+			if( ReferenceEquals( lhs, null ) || ReferenceEquals( rhs, null ) )
+				return false;
+
 			return lhs.IsEqual( rhs );
 		}
 
 		public static bool operator != ( AudioBuffer lhs, AudioBuffer rhs )
 		{
-			return ! lhs.IsEqual( rhs );
+			return ! ( lhs == rhs );
 		}
 
 		public static bool operator == (AudioBuffer lhs, int rhs)
