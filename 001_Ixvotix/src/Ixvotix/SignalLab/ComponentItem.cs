@@ -41,6 +41,7 @@ public class    ComponentItem : Vcl.VclComponent
     System.IntPtr l_m_C_Handle = Get_Own_Handle();
     if( l_m_C_Handle != System.IntPtr.Zero && __VCL_TMP_Storage__ != null )
      {
+      if( __VCL_TMP_Storage__ . Index . IsAssigned() ) Ixvotix.SignalLab.LocalImports.ComponentItem.SLComponentCollection_o_TSLComponentItem_o_SetProperty_o_Index( l_m_C_Handle , __VCL_TMP_Storage__ . Index . Get() );
       __VCL_TMP_Storage__ = null;
      }
     base . VCL_PopulateFromStorage();
