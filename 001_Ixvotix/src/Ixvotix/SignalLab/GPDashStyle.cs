@@ -144,7 +144,7 @@ public class GPDashStyle : Vcl.VclProperty
 	[Description("Specifies the offset of the dash.")]
 	[Browsable( true ), EditorAttribute( "Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof( UITypeEditor ))]
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
-	[DefaultValue( 0d )]
+	[DefaultValue( 0f )]
 	virtual public float Offset
 	{
 		get { return __VCL_Getter_Offset( 0f ); }
