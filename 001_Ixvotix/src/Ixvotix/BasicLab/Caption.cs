@@ -188,7 +188,7 @@ namespace Ixvotix.BasicLab
         [global::System.ComponentModel.Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
         [DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         [Description(@"Specifies the angle of rotation of the text.")]
-        [DefaultValue(0d)]
+        [DefaultValue(0f)]
         public virtual float Angle
         {
             get { return this.__VCL_Getter_Angle(0.0f); }
