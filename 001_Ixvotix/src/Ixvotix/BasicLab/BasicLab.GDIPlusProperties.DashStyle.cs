@@ -177,7 +177,7 @@ namespace Ixvotix.BasicLab
 		} // Style
 
 		[System.ComponentModel.Description(@"Specifies the offset of the dash.")]
-		[System.ComponentModel.DefaultValue( 0D )]
+		[System.ComponentModel.DefaultValue( 0F )]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Editor( "Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
