@@ -194,7 +194,7 @@ private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.Description("Specifies the scale of the blend.")]
 		[System.ComponentModel.Editor( "Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue(1.0)]
+		[System.ComponentModel.DefaultValue(1.0f)]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		public virtual System.Single Scale
 		{
