@@ -36,7 +36,7 @@ namespace Ixvotix.BasicLab
         {
         }
 
-		[DefaultValue(90.0)]
+		[DefaultValue(90.0f)]
 		[Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[Browsable(true)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
