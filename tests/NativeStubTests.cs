@@ -151,5 +151,18 @@ namespace Tests
 			Assert.False(average.InputPin.IsConnected());
 			average.Dispose();
 		}
+
+		// A color item's Range resets to its default 1 through the property grid's Reset.
+		[Fact]
+		public void ColorItemRangeResetsToItsDefault()
+		{
+			Ixvotix.BasicLab.ColorItem item = new Ixvotix.BasicLab.ColorItem();
+			System.ComponentModel.PropertyDescriptor range = System.ComponentModel.TypeDescriptor.GetProperties(item)["Range"];
+			item.Range = 3;
+			Assert.True(range.ShouldSerializeValue(item));
+			range.ResetValue(item);
+			Assert.Equal(1f, item.Range);
+			Assert.False(range.ShouldSerializeValue(item));
+		}
 	}
 }
