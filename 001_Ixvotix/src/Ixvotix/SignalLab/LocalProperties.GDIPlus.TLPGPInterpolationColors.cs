@@ -60,7 +60,7 @@ public void Clear()
 
 public void Add(System.Drawing.Color AColor, float APosition)
 {
-	LocalImports.GPInterpolationColors.LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_Add_o_TGPColor_o_Single(Get_Own_Handle(), AColor, APosition);
+	LocalImports.GPInterpolationColors.LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_Add_o_TGPColor_o_Single(Get_Own_Handle(), AColor.B + (((uint) (AColor.G)) << 0x08) + (((uint) (AColor.R)) << 0x10) + (((uint) (AColor.A)) << 0x18), APosition);
 }
 
 public void BeginUpdate()
@@ -142,7 +142,7 @@ namespace Ixvotix.SignalLab.LocalImports
 		extern public static void LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_Clear( System.IntPtr _Instance );
 
 		[System.Runtime.InteropServices.DllImport( "VSIxvotix.BasicLab.D16.bpl", SetLastError=true )]
-		extern public static void LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_Add_o_TGPColor_o_Single( System.IntPtr _Instance, System.Drawing.Color AColor, float APosition);
+		extern public static void LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_Add_o_TGPColor_o_Single( System.IntPtr _Instance, uint AColor, float APosition);
 
 		[System.Runtime.InteropServices.DllImport( "VSIxvotix.BasicLab.D16.bpl", SetLastError=true )]
 		extern public static void LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_BeginUpdate( System.IntPtr _Instance );
