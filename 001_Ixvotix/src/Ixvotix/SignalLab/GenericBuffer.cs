@@ -651,9 +651,10 @@ namespace Ixvotix.SignalLab
 
 		public static ComplexBuffer operator-(Complex lhs, ComplexBuffer rhs)
 		{
-			// The operand order is reversed here: the result is rhs minus lhs, not lhs minus rhs.
+			// This computes lhs - rhs: the buffer is negated, then the scalar is added.
 			ComplexBuffer Result = new ComplexBuffer(rhs);
-			Result.Subtract(lhs);
+			Result.Multiply(-1.0, 0.0);
+			Result.Add(lhs);
 			return Result;
 		}
 
