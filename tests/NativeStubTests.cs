@@ -122,6 +122,29 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ScalarMinusOrModuloBufferTakesTheScalarFirst()
+		{
+			Assert.Equal(new int[] { 8, 13 }, (10 - new IntegerBuffer(new int[] { 2, -3 })).ToArray());
+			Assert.Equal(new int[] { 1, 3 }, (7 % new IntegerBuffer(new int[] { 3, 4 })).ToArray());
+			Assert.Equal(new double[] { 0.5, 3 }, (1.0 - new RealBuffer(new double[] { 0.5, -2 })).ToArray());
+
+			ComplexBuffer complex = new ComplexBuffer(new RealBuffer(new double[] { 1 }), new RealBuffer(new double[] { 2 }));
+			Complex difference = (Complex.FromValues(5, 5) - complex).ToArray()[0];
+			Assert.Equal(4, difference.Real, 9);
+			Assert.Equal(3, difference.Imaginary, 9);
+		}
+
+		[Fact]
+		public void CustomCursorGetsItsOwnNumber()
+		{
+			System.Windows.Forms.Cursor custom = new System.Windows.Forms.Cursor(new System.Drawing.Bitmap(16, 16).GetHicon());
+			int number = Vcl.TCursorList.NetToVclCursor(custom, true);
+			Assert.True(number >= 50);
+			Assert.Equal(number, Vcl.TCursorList.NetToVclCursor(custom, false));
+			Vcl.TCursorList.ReleaseNetCursor(custom);
+		}
+
+		[Fact]
 		public void ItemRemovedFromAStructureLeavesTheOthers()
 		{
 			MakeStructure make = new MakeStructure();
