@@ -100,7 +100,7 @@ namespace Vcl
 
                                 [Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
         [Browsable(true)]
-        [DefaultValue( KnownColor.Black )]
+        [DefaultValue( typeof( Color ), "Black" )]
         [DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
         [Description( "The color of the pen." )]
         public virtual System.Drawing.Color Color
