@@ -100,7 +100,7 @@ namespace Vcl
 
                                 [Browsable(true)]
         [Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
-        [DefaultValue( KnownColor.White )]
+        [DefaultValue( typeof( Color ), "White" )]
         [DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
         [Description( "The color of the brush." )]
         public virtual System.Drawing.Color Color
