@@ -28,6 +28,16 @@ namespace Tests
 		}
 
 		[Fact]
+		public void VstProgramNameSetDuringInitReachesNativeProgram()
+		{
+			VSTHost vst = new VSTHost();
+			vst.BeginInit();
+			vst.CurrentProgram.Name = "Warm Pad";
+			vst.EndInit();
+			Assert.Equal("Warm Pad", vst.CurrentProgram.Name);
+		}
+
+		[Fact]
 		public void PlayAndRecordFiles()
 		{
 			WavePlayer wave = new WavePlayer { FileName = "a.wav" };
