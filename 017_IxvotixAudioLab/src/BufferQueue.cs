@@ -107,7 +107,7 @@ public class BufferQueue : CommonFilter
 
 	[Browsable( true )]
 	[Editor("Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( UITypeEditor ))]
-	[DefaultValue( 0 )]
+	[DefaultValue( (uint)0 )]
 	[Description("Specifies the minimal desired limit for the queue.")]
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
 	public virtual uint Min
@@ -151,7 +151,7 @@ public class BufferQueue : CommonFilter
 	}
 
 	[Browsable( true )]
-	[DefaultValue( 30 )]
+	[DefaultValue( (uint)30 )]
 	[Description("Specifies the maximal desired limit for the queue.")]
 	[Editor("Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( UITypeEditor ))]
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
