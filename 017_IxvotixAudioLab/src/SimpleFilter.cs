@@ -204,7 +204,7 @@ public class SimpleFilter : CommonFilter
 	}
 
     // Alpha
-    [DefaultValue(1)]
+    [DefaultValue(1.0)]
     [Browsable(true)]
     [Description("Adjustable parameter associated with some of the windowing equations.")]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
