@@ -109,7 +109,7 @@ static DynamicRangeCompressor()
 #region Properties
 		[System.ComponentModel.DesignerSerializationVisibility (System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( -20 )]
+		[System.ComponentModel.DefaultValue( (double)-20 )]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Description( 
 "Specifies the dynamic range threshold." )]
@@ -150,7 +150,7 @@ static DynamicRangeCompressor()
 		}
 		[System.ComponentModel.DesignerSerializationVisibility (System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( 0 )]
+		[System.ComponentModel.DefaultValue( (double)0 )]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Description( 
 "Specifies the gain of the compressor in dB." )]
@@ -184,7 +184,7 @@ static DynamicRangeCompressor()
 		}
 		[System.ComponentModel.DesignerSerializationVisibility (System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( 4 )]
+		[System.ComponentModel.DefaultValue( (double)4 )]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Description( 
 "Specifies the dynamic range compression factor." )]
@@ -218,7 +218,7 @@ static DynamicRangeCompressor()
 		}
 		[System.ComponentModel.DesignerSerializationVisibility (System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( 50 )]
+		[System.ComponentModel.DefaultValue( (double)50 )]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Description( 
 "Specifies the attack of the compressor." )]
@@ -252,7 +252,7 @@ static DynamicRangeCompressor()
 		}
 		[System.ComponentModel.DesignerSerializationVisibility (System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( 250 )]
+		[System.ComponentModel.DefaultValue( (double)250 )]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Description( 
 "Specifies how quickly to decay." )]
@@ -286,7 +286,7 @@ static DynamicRangeCompressor()
 		}
 		[System.ComponentModel.DesignerSerializationVisibility (System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( 1 )]
+		[System.ComponentModel.DefaultValue( (double)1 )]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Description( 
 "Specifies how much of the compression signal is mixed with the uncompressed signal." )]
