@@ -161,7 +161,7 @@ public class SignalGen : CommonGen
     }
 
     [Description("The initial Phase of the generated periodic signal.")]
-    [DefaultValue(0)]
+    [DefaultValue(0f)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     [Browsable( true )]
     [Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
@@ -233,7 +233,7 @@ public class SignalGen : CommonGen
     }
 
     [Description("The Frequency of the generated periodic signal.")]
-    [DefaultValue(500)]
+    [DefaultValue(500.0)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     [Browsable( true )]
     [Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
@@ -268,7 +268,7 @@ public class SignalGen : CommonGen
     }
 
     [Description("The Amplitude of generated triangle signal.")]
-    [DefaultValue(0)]
+    [DefaultValue(0.0)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     [Browsable( true )]
     [Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
