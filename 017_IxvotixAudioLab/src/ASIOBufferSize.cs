@@ -274,7 +274,7 @@ namespace LocalImports
 /// Specifies the desired buffer size in samples.
 /// </summary>
 		[ Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( UITypeEditor ) ) ]
-		[DefaultValue((uint)(0))]
+		[DefaultValue(typeof(uint), "0")]
 		[ Description("Specifies the desired buffer size in samples.") ]
 		[Browsable(true)]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
