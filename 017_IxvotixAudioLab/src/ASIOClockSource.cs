@@ -251,7 +251,7 @@ namespace LocalImports
 /// Specifies the index of the clock source to be used.
 /// </summary>
 		[ Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( UITypeEditor ) ) ]
-		[DefaultValue((uint)(0))]
+		[DefaultValue(typeof(uint), "0")]
 		[ Description("Specifies the index of the clock source to be used.") ]
 		[Browsable(true)]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
