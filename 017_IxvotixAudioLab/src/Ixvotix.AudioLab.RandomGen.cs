@@ -210,7 +210,7 @@ namespace Ixvotix.AudioLab
 		[Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(System.Drawing.Design.UITypeEditor) )]
 		[Description( "Initial seed value for the pseudo-random number generation.")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-		[DefaultValue( (uint)( 31192 ))]
+		[DefaultValue( typeof( uint ), "31192" )]
 		public virtual uint Seed
 		{
 			get
