@@ -218,7 +218,7 @@ public class Spectrum : Ixvotix.AudioLab.CommonSplitter
 
     [DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
     [global::System.ComponentModel.Description( "Step in samples when the next FFT will be applied." )]
-    [DefaultValue(0)]
+    [DefaultValue(typeof(UInt32), "0")]
     [Browsable(true)]
 /// /// Step in samples when the next FFT will be applied.
     public virtual UInt32 SamplingWindowStep
