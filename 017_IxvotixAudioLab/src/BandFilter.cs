@@ -68,7 +68,7 @@ public class BandFilter : SimpleFilter
     }
 
     // FreqLow
-    [DefaultValue(1500)]
+    [DefaultValue(1500.0)]
     [Description("Low cutoff frequency.")]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     [Editor("Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(UITypeEditor))]
@@ -111,7 +111,7 @@ public class BandFilter : SimpleFilter
     // FreqHigh
     [Browsable(true)]
     [Description("High cutoff frequency.")]
-	[DefaultValue(3500)]
+	[DefaultValue(3500.0)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     [Editor("Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(UITypeEditor))]
     public virtual double FreqHigh
