@@ -27,7 +27,7 @@ namespace Ixvotix.AudioLab
 
 
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-		[DefaultValue(3500)]
+		[DefaultValue(3500.0)]
 		[Description("Cutoff frequency.")]
 		[Editor("Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[Browsable(true)]
