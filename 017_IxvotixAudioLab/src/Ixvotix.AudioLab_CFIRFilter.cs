@@ -140,7 +140,7 @@ namespace LocalImports
     [Editor("Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(UITypeEditor))]
     [Browsable(true)]
     [Description("Adjustable parameter associated with some of the windowing equations.")]
-    [DefaultValue(1)]
+    [DefaultValue(1.0)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     public virtual double Alpha
     {
