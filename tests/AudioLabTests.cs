@@ -170,5 +170,27 @@ namespace Tests
 			Assert.Equal(4096u, format.BufferSize);
 			Assert.True(format.Get_Has_Storage());
 		}
+
+		[Fact]
+		public void SystemMixerKeepsMixerIdWhenRecreated()
+		{
+			SystemMixer mixer = new SystemMixer { MixerID = 3 };
+			mixer.BeginInit();
+			mixer.EndInit();
+			Assert.Equal(3, mixer.MixerID);
+		}
+
+		[Fact]
+		public void FirFilterKeepsDefaultsOfSettingsNotSetDuringInit()
+		{
+			CommonFIRFilter filter = new CommonFIRFilter((System.ComponentModel.IContainer)null);
+			filter.BeginInit();
+			filter.Alpha = 0.5;
+			Assert.Equal(Ixvotix.SignalLab.WindowType.Blackman, filter.WindowType);
+			Assert.Equal(41, filter.NumTaps);
+			filter.WindowType = Ixvotix.SignalLab.WindowType.Hamming;
+			Assert.Equal(0.5, filter.Alpha);
+			filter.EndInit();
+		}
 	}
 }
