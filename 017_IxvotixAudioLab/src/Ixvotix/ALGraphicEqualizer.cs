@@ -74,7 +74,7 @@ namespace Ixvotix
 				base.VCL_PopulateFromStorage();
 			}
 			
-			[ System.ComponentModel.DefaultValue( 1 ) ]
+			[ System.ComponentModel.DefaultValue( 1.0 ) ]
 			[ System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible) ]
 			[ System.ComponentModel.Browsable( true ) ]
 			[ System.ComponentModel.Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) ) ]
@@ -463,7 +463,7 @@ namespace Ixvotix
 			[ System.ComponentModel.Browsable( true ) ]
 			[ System.ComponentModel.Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) ) ]
 			[ System.ComponentModel.Description( "Adjustable parameter associated with some of the windowing equations." ) ]
-			[ System.ComponentModel.DefaultValue( 1 ) ]
+			[ System.ComponentModel.DefaultValue( 1.0 ) ]
 			[ System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible) ]
 			public virtual double Alpha
 			{
