@@ -241,7 +241,7 @@ namespace AudioLab
 
         [Editor("Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
         [Description("Specifies the priority of the component as a pump.")]
-        [System.ComponentModel.DefaultValue(0)]
+        [System.ComponentModel.DefaultValue((uint)0)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
         [Browsable(true)]
         public virtual uint PumpPriority
