@@ -144,7 +144,7 @@ public class MasterVolume : Ixvotix.BasicLab.BasicEnableFilter
 
 	[Browsable(true)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-	[DefaultValue( 1 )]
+	[DefaultValue( (uint)1 )]
 	[Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(System.Drawing.Design.UITypeEditor) )]
 	[Description( "Specifies the number of channels." )]
 	public virtual uint NumChannels
@@ -184,7 +184,7 @@ public class MasterVolume : Ixvotix.BasicLab.BasicEnableFilter
 
 	[Browsable(true)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-	[DefaultValue( 100 )]
+	[DefaultValue( (uint)100 )]
 	[Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(System.Drawing.Design.UITypeEditor) )]
 	[Description( "Specifies how often the component will read the meter values." )]
 	public virtual uint RefreshInterval
