@@ -375,7 +375,7 @@ public class OggPlayer
 
 
 	[System.ComponentModel.Editor("Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-	[System.ComponentModel.DefaultValue( 0 )]
+	[System.ComponentModel.DefaultValue( (uint)0 )]
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	[System.ComponentModel.Description("Specifies the priority of the component as a pump.")]
