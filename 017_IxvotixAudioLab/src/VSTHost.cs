@@ -424,7 +424,7 @@ public class VSTHost : VSTBasicHost
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
 	[Editor( "Ixvotix.Design.AudioLab.LocalPropertyEditor, Ixvotix.AudioLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
 	[Description( "Specifies the host tempo." )]
-	[DefaultValue( 120 )]
+	[DefaultValue( 120f )]
 	[Browsable( true )]
 	public virtual float HostTempo
 	{
