@@ -79,7 +79,7 @@ namespace Ixvotix.AudioLab
 		/// </summary>
 		public void Add( DMOParameter AItem )
 		{
-			LocalImports.DMOParameters.MLDMOSupport_o_TMLDMOParameters_o_Method_o_Add_o_TMLDMOParameter( Get_Own_Handle(), AItem.Get_VCL_FunctionHandle() );
+			LocalImports.DMOParameters.MLDMOSupport_o_TMLDMOParameters_o_Method_o_Add_o_TMLDMOParameter( Get_Own_Handle(), AItem.Get_Own_Handle() );
 		}
 
 
