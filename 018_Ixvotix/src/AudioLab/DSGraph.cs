@@ -202,7 +202,6 @@ namespace Ixvotix.AudioLab
 				// The old pin is captured before the field is cleared, because the new pin is
 				// built from value while the old pin stays alive until it is registered.
 				global::OpenWire.Proxy.SourcePin _old_pin = GraphPin;
-				global::Vcl.VclProperty.DisposeElement( ref __m_VCL_GraphPin );
 				__m_VCL_GraphPin = new global::OpenWire.Proxy.SourcePin( this, "GraphPin", value );
 				global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_GraphPin );
 				// Throws NullReferenceException if GraphPin was null before the assignment.
