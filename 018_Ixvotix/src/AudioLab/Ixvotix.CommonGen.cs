@@ -29,10 +29,9 @@ namespace Ixvotix.AudioLab
 			}
 			set
 			{
-				// The old value is captured before DisposeElement, which replaces the field by
-				// reference.
+				// The old value is captured before the field is replaced, and is released only
+				// after the new pin has been created and registered.
 				OpenWire.Proxy.SourcePin OldValue = OutputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				// The new pin has to be registered with OpenWire before it can take part in links.
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
