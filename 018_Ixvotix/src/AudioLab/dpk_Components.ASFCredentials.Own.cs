@@ -84,7 +84,7 @@ public static void ____ForceInit____()
 		}
 		protected System.String __VCL_Getter_UserName( System.String _default_value_ )
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.UserName.IsAssigned() )
 				return __VCL_TMP_Storage__.UserName.Get();
 
 			if( Get_Own_Handle() != System.IntPtr.Zero )
@@ -116,7 +116,7 @@ public static void ____ForceInit____()
 		}
 		protected System.String __VCL_Getter_Password( System.String _default_value_ )
 		{
-			if( __VCL_TMP_Storage__ != null )
+			if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Password.IsAssigned() )
 				return __VCL_TMP_Storage__.Password.Get();
 
 			if( Get_Own_Handle() != System.IntPtr.Zero )
