@@ -41,9 +41,9 @@ namespace Ixvotix
 			}
 
 			/// <summary>
-			/// This saves the state to be restored after the native handle is recreated. Only the
-			/// prefill interval is read back from a live handle. The snapshot is taken once, and a
-			/// storage object that already exists is kept as is.
+			/// This saves the state to be restored after the native handle is recreated. The prefill
+			/// interval, balance and volume are read back from a live handle. The snapshot is taken
+			/// once, and a storage object that already exists is kept as is.
 			/// </summary>
 			public override void	VCL_PopulateStorage( bool InvalidateHandle	)
 			{
@@ -54,6 +54,8 @@ namespace Ixvotix
 					{
 
 						AStorage.PrefillInterval.Set( this.PrefillInterval	);
+						AStorage.Balance.Set( this.Balance );
+						AStorage.Volume.Set( this.Volume );
 					}
 
 					__VCL_TMP_Storage__ = AStorage;
@@ -91,6 +93,12 @@ namespace Ixvotix
 						// unassigned keep what the native object already holds.
 						if( AStorage.PrefillInterval.IsAssigned() )
 							this.PrefillInterval = AStorage.PrefillInterval.Get();
+
+						if( AStorage.Balance.IsAssigned() )
+							this.Balance = AStorage.Balance.Get();
+
+						if( AStorage.Volume.IsAssigned() )
+							this.Volume = AStorage.Volume.Get();
 					}
 				}
 
@@ -223,8 +231,8 @@ namespace Ixvotix
 			{
 				set
 				{
-					// Balance is queued the same way as the prefill interval, but the restore step
-					// above only replays the prefill interval.
+					// Balance is queued the same way as the prefill interval, and the restore step
+					// above replays it too.
 					if( ( Get_Own_Handle() == (global::System.IntPtr)0 ) && ( __VCL_TMP_Storage__ == null ) )
 						__VCL_TMP_Storage__ = new DSAudioOut.__T_VCL_TMP_STORAGE__();
 
