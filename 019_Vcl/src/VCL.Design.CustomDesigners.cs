@@ -290,6 +290,7 @@ namespace Vcl
                     }
                 }
                 catch( System.IO.FileNotFoundException ) {}
+                catch( ReflectionTypeLoadException ) {}
 
                 try
 				{
@@ -316,6 +317,7 @@ namespace Vcl
 					}
 				}
 				catch( System.IO.FileNotFoundException ) {}
+				catch( ReflectionTypeLoadException ) {}
 			}
 
             // The collection's own ToString result is the key the global map uses to choose which
@@ -396,6 +398,7 @@ namespace Vcl
                     catch( System.IO.FileNotFoundException ) {}
                 }
 
+                key.Close();
             }
             catch(Exception)
             {
@@ -652,7 +655,8 @@ namespace Vcl
 
         private void IntDesignerNotify(int Action, IntPtr Component, string String)
         {
-            fNotify(this, new VclDesignerEventArgs( Action, Component, String ));
+            if( fNotify != null )
+                fNotify(this, new VclDesignerEventArgs( Action, Component, String ));
         }
 
         private static VclDesignerProxy fInstance;
@@ -807,10 +811,12 @@ namespace Vcl
                     System.Drawing.Drawing2D.HatchBrush AHatchBrush = new System.Drawing.Drawing2D.HatchBrush( System.Drawing.Drawing2D.HatchStyle.SolidDiamond, System.Drawing.Color.White, System.Drawing.Color.Black );
 
                     e.Graphics.FillRectangle( AHatchBrush, e.Bounds );
+                    AHatchBrush.Dispose();
 
                     SolidBrush ABrush = new SolidBrush( AColor );
 
                     e.Graphics.FillRectangle( ABrush, new Rectangle(  e.Bounds.X + Center, e.Bounds.Y, Center, e.Bounds.Height - 1));
+                    ABrush.Dispose();
 
                 }
             }
