@@ -124,7 +124,7 @@ public class AnalogGaugeScaleRanges : OptionalInstrumentElement
 	}
 
 
-	[DefaultValue(KnownColor.Gray)]
+	[DefaultValue(typeof(System.Drawing.Color), "Gray")]
 	[Browsable(true)]
 	[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 	[Description("Specifies the color of the scale ranges.")]
