@@ -33,13 +33,13 @@ public override void VCL_PopulateStorage(bool InvalidateHandle)
 		return;
 	
 	__T_VCL_TMP_STORAGE__ Local = new __T_VCL_TMP_STORAGE__();
-	// Only colours are captured from a live control; Selected is not copied, so it reads back as
-	// the default false until set again.
+	// Colours and Selected are captured from a live control so they survive the handle loss.
 	if( Get_Own_Handle() != global::System.IntPtr.Zero )
 	{
 		Local.SelectedColor.Set( this.SelectedColor );
 		Local.MouseOverColor.Set( this.MouseOverColor );
 		Local.SelectedMouseOverColor.Set( this.SelectedMouseOverColor );
+		Local.Selected.Set( this.Selected );
 	}
 	// Storage must be in place before the base call, because later property reads now come from it
 	// rather than the handle.
@@ -58,14 +58,15 @@ public override void VCL_PopulateFromStorage()
 		// Cleared before the setters run so that each setter takes the native path instead of
 		// writing back into this storage.
 		__VCL_TMP_Storage__ = null;
-		// Only values actually assigned are pushed, leaving the native defaults for the rest;
-		// Selected is not restored here.
+		// Only values actually assigned are pushed, leaving the native defaults for the rest.
 		if( Local.SelectedColor.IsAssigned() )
 			SelectedColor = Local.SelectedColor.Get();
 		if( Local.MouseOverColor.IsAssigned() )
 			MouseOverColor = Local.MouseOverColor.Get();
 		if( Local.SelectedMouseOverColor.IsAssigned() )
 			SelectedMouseOverColor = Local.SelectedMouseOverColor.Get();
+		if( Local.Selected.IsAssigned() )
+			Selected = Local.Selected.Get();
 	}
 	
 	base.VCL_PopulateFromStorage();
