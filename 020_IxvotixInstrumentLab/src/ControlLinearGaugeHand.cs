@@ -93,6 +93,9 @@ public class ControlLinearGaugeHand : Ixvotix.InstrumentLab.LinearGaugeHand
 
                         if( storage.SelectedMouseOverColor.IsAssigned() )
                             SelectedMouseOverColor = storage.SelectedMouseOverColor.Get();
+
+                        if( storage.Selected.IsAssigned() )
+                            Selected = storage.Selected.Get();
                     }
                 }
             }
