@@ -43,7 +43,6 @@ namespace Ixvotix.InstrumentLab
 				// The old pin is captured before the field is cleared so it can be disposed after
 				// the new pin is registered.
 				SinkPin tmp = this.InputPin;
-				VclProperty.DisposeElement<SinkPin>( ref __m_VCL_InputPin );
 				__m_VCL_InputPin = new SinkPin( this, "InputPin", value );
 				// The new pin must be registered, or it is not connected through OpenWire.
 				Pin.OWPinRegister( __m_VCL_InputPin );
