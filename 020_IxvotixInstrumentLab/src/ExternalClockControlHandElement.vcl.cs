@@ -32,13 +32,12 @@ namespace Ixvotix.InstrumentLab
 			}
 			set
 			{
-				// The old pin is read through the getter before the field is disposed and
-				// replaced.
+				// The old pin is read through the getter before the field is replaced, and
+				// disposed afterwards.
 				OpenWire.Proxy.StatePin OldValue = StatePin;
-				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref __m_VCL_StatePin );
 				__m_VCL_StatePin = new OpenWire.Proxy.StatePin( this, "StatePin", value );
 				OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_StatePin);
-				OldValue.Dispose();
+				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.StatePin>( ref OldValue );
 			}
 		}
 
