@@ -59,11 +59,12 @@ namespace Ixvotix.InstrumentLab
 				__T_VCL_TMP_STORAGE__ Storage = new __T_VCL_TMP_STORAGE__();
 				if( Get_Own_Handle() != IntPtr.Zero )
 				{
-					// Selected is not captured here, unlike the three colours, so only colour
-					// values carried in storage survive a handle change.
+					// Selected is captured here along with the three colours, so these values
+					// survive a handle change.
 					Storage.SelectedColor.Set( SelectedColor );
 					Storage.MouseOverColor.Set( MouseOverColor );
 					Storage.SelectedMouseOverColor.Set( SelectedMouseOverColor );
+					Storage.Selected.Set( Selected );
 				}
 
 				__VCL_TMP_Storage__ = Storage;
@@ -95,6 +96,11 @@ namespace Ixvotix.InstrumentLab
 				if( Storage.SelectedMouseOverColor.IsAssigned() )
 				{
 					SelectedMouseOverColor = Storage.SelectedMouseOverColor.Get();
+				}
+
+				if( Storage.Selected.IsAssigned() )
+				{
+					Selected = Storage.Selected.Get();
 				}
 
 			}
