@@ -111,10 +111,9 @@ namespace Ixvotix.InstrumentLab
 			set
 			{
 				OpenWire.Proxy.SinkPin LOldInstance = InputPin;
-				VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin);
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
-				LOldInstance.Dispose();
+				VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref LOldInstance );
 			}
 			get{ return( __m_VCL_InputPin ); }
 		}
