@@ -80,7 +80,6 @@ namespace Ixvotix.InstrumentLab
 			set
 			{
 				SinkPin VCLsourcePin = InputPin;
-                VclProperty.DisposeElement(ref __m_VCL_InputPin);
 				__m_VCL_InputPin = new SinkPin(this, "InputPin", value );
                 Pin.OWPinRegister(__m_VCL_InputPin);
 				VCLsourcePin.Dispose();
