@@ -96,11 +96,9 @@ namespace Ixvotix.InstrumentLab
                 return __m_VCL_InputPin;
             }
 			// Replaces the pin with a new one bound to the given value and registers it.
-			// PrevInputPin refers to the same object that DisposeElement has just released.
 			set
             {
         		OpenWire.Proxy.SinkPin PrevInputPin = InputPin;
-				VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
                 __m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
 				PrevInputPin.Dispose();
