@@ -158,7 +158,7 @@ namespace Ixvotix.InstrumentLab
         [Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof( UITypeEditor ) )]
         [DescriptionAttribute( "Specifies the color of the glass." )]
         [DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
-        [DefaultValue( KnownColor.Transparent )]
+        [DefaultValue( typeof( System.Drawing.Color ), "Transparent" )]
         public virtual Color Color
         {
             get
