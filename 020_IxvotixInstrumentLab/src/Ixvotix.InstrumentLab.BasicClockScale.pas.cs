@@ -210,7 +210,7 @@ namespace Ixvotix.InstrumentLab
 		/// </summary>
 		[System.ComponentModel.Description("Specifies the color of the clock.")]
 		[System.ComponentModel.Browsable(true)]
-		[System.ComponentModel.DefaultValue( KnownColor.LightGray)]
+		[System.ComponentModel.DefaultValue( typeof(Color), "LightGray")]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
 		public override Color Color
