@@ -75,12 +75,11 @@ namespace Ixvotix.InstrumentLab
 				// and registered.
 				SinkPin 	LOldValue = __m_VCL_InputPin;
 				
-				Vcl.VclProperty.DisposeElement<SinkPin>( ref __m_VCL_InputPin );
 				
 				__m_VCL_InputPin = new SinkPin( this, "InputPin", value );
 				Pin.OWPinRegister( __m_VCL_InputPin );
 
-				LOldValue.Dispose();
+				Vcl.VclProperty.DisposeElement<SinkPin>( ref LOldValue );
 			}
 
 		}
