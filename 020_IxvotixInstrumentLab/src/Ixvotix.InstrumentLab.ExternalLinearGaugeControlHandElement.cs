@@ -67,10 +67,8 @@ namespace Ixvotix.InstrumentLab
 			set
 			{
 				// The previous pin is held in tempValue until the new pin has been created from
-				// value and registered. After that, the incoming value is disposed, so callers
-				// must not reuse it.
+				// value and registered, and is disposed after that.
 				var tempValue = StatePin; 
-				Vcl.VclProperty.DisposeElement(ref __m_VCL_StatePin);
 				__m_VCL_StatePin = new OpenWire.Proxy.StatePin( this, "StatePin", value ); 
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_StatePin ); 
 				tempValue.Dispose();
