@@ -54,14 +54,13 @@ namespace Ixvotix.InstrumentLab
 					// Keeps the current pin so it can be disposed after the new pin has taken its
 					// place.
 					OpenWire.Proxy.SinkPin VCL_InVar_0 = InputPin;
-					Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPin );
 					// The new pin is built from the assigned value under the fixed name
 					// "InputPin".
 					__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 					// Registers the new pin; _VCL_UnRegisterPins and __INT_Disposed work on this
 					// same field.
 					OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
-					VCL_InVar_0.Dispose();
+					Vcl.VclProperty.DisposeElement( ref VCL_InVar_0 );
 				}
 			}
 		}
