@@ -43,7 +43,7 @@ namespace Ixvotix.InstrumentLab
 		/// Green is the fallback in the getter and the serialization default; the two must stay
 		/// equal or designers will write out redundant values.
 		/// </summary>
-		[ Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor)), DefaultValue(KnownColor.Green), Browsable( true ), DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
+		[ Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor)), DefaultValue(typeof(Color), "Green"), Browsable( true ), DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
 		public override Color Color
 		{
 			get
