@@ -93,7 +93,6 @@ namespace Ixvotix.InstrumentLab
 				// The old pin is kept until the new one is built and registered, and only then
 				// disposed.
 				OpenWire.Proxy.SinkPin AValue = InputPin;
-				Vcl.VclProperty.DisposeElement(ref __m_VCL_InputPin);
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin", value);
 				OpenWire.Proxy.SinkPin.OWPinRegister(__m_VCL_InputPin);
 				AValue.Dispose();
