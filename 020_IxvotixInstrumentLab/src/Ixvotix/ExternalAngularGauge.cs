@@ -131,10 +131,9 @@ public class ExternalAngularGauge : BasicAngularGauge
 			// The old pin is released only after the replacement is created and registered, so the
 			// pin is never unregistered while a new one is being built from value.
 			OpenWire.Proxy.SinkPin was = InputPin;
-			Vcl.VclProperty.DisposeElement(ref __m_VCL_InputPin);
 			__m_VCL_InputPin = new OpenWire.Proxy.SinkPin((Vcl.IPinContainer)this, "InputPin", value);
 			OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_InputPin);
-			was.Dispose();
+			Vcl.VclProperty.DisposeElement(ref was);
 		}
 	}
 	private OpenWire.Proxy.SinkPin __m_VCL_InputPin;
