@@ -111,7 +111,7 @@ namespace Ixvotix.InstrumentLab
 
 		[System.ComponentModel.Browsable( true )]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-		[DefaultValue( System.Drawing.KnownColor.Red )]
+		[DefaultValue( typeof( System.Drawing.Color ), "Red" )]
 		[Description("Specifies the color of the hand.")]
 		[Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor) )]
 		public virtual System.Drawing.Color Color { 
