@@ -93,7 +93,7 @@ namespace Ixvotix.InstrumentLab
         /// Must match the getter's fallback of 1000 used when there is neither storage nor a
         /// handle.
         /// </summary>
-        [DefaultValue(1000)]
+        [DefaultValue(1000.0)]
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
         [Browsable(true)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
