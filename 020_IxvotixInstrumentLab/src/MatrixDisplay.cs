@@ -140,11 +140,10 @@ public class MatrixDisplay : BasicRotatableControl
             // The previous pin is kept so it can be disposed only after its replacement has been
             // built from the assigned value and registered.
             var xInstance = RowInputPin;
-            Vcl.VclProperty.DisposeElement<SinkPin>( ref __m_VCL_RowInputPin ); 
 
             __m_VCL_RowInputPin = new SinkPin( this, "RowInputPin", value );
 			Pin.OWPinRegister( __m_VCL_RowInputPin );
-            xInstance.Dispose();
+            Vcl.VclProperty.DisposeElement<SinkPin>( ref xInstance ); 
 			}
 		}
 	SinkPin __m_VCL_RowInputPin; 
@@ -165,11 +164,10 @@ public class MatrixDisplay : BasicRotatableControl
             // The previous pin is kept so it can be disposed only after its replacement has been
             // built from the assigned value and registered.
             var xInstance = ColInputPin;
-            Vcl.VclProperty.DisposeElement<SinkPin>( ref __m_VCL_ColInputPin ); 
 
             __m_VCL_ColInputPin = new SinkPin( this, "ColInputPin", value );
 			Pin.OWPinRegister( __m_VCL_ColInputPin );
-            xInstance.Dispose();
+            Vcl.VclProperty.DisposeElement<SinkPin>( ref xInstance ); 
 			}
 		}
 	SinkPin __m_VCL_ColInputPin; 
@@ -190,11 +188,10 @@ public class MatrixDisplay : BasicRotatableControl
             // The previous pin list is kept so it can be disposed only after its replacement has
             // been built from the assigned value and registered.
             var xInstance = InputPins;
-            Vcl.VclProperty.DisposeElement<PinList>( ref __m_VCL_InputPins ); 
 
             __m_VCL_InputPins = new PinList( this, "InputPins", value );
 			Pin.OWPinRegister( __m_VCL_InputPins );
-            xInstance.Dispose();
+            Vcl.VclProperty.DisposeElement<PinList>( ref xInstance ); 
 			}
 		}
 	PinList __m_VCL_InputPins; 
