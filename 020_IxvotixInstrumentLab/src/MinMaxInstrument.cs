@@ -89,12 +89,10 @@ namespace Ixvotix.InstrumentLab
 				// registered.
 				OpenWire.Proxy.SinkPin __local_var_previous = InputPin;
 				
-				VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
-				
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
 				
-				__local_var_previous.Dispose();
+				VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __local_var_previous );
 			}
 		}
 
