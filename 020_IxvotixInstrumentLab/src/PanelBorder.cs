@@ -127,7 +127,7 @@ namespace Ixvotix.InstrumentLab
 			if( Get_Own_Handle() != (System.IntPtr)0 ) return Ixvotix.InstrumentLab.LocalImports.PanelBorder.ILGlassPanel_o_TILPanelBorder_o_GetProperty_o_Shape( Get_Own_Handle() );
 			return _default_value_;
 		}
-		[ System.ComponentModel.Description( "Specifies the color of the panel border." ), System.ComponentModel.Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof( System.Drawing.Design.UITypeEditor ) ), System.ComponentModel.Browsable( true ), System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible ), System.ComponentModel.DefaultValue ( System.Drawing.KnownColor.LightGray ) ]
+		[ System.ComponentModel.Description( "Specifies the color of the panel border." ), System.ComponentModel.Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof( System.Drawing.Design.UITypeEditor ) ), System.ComponentModel.Browsable( true ), System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible ), System.ComponentModel.DefaultValue ( typeof( System.Drawing.Color ), "LightGray" ) ]
 		public virtual System.Drawing.Color Color
 		{
 			get { return __VCL_Getter_Color( System.Drawing.Color.LightGray ); }
