@@ -115,12 +115,11 @@ namespace Ixvotix.InstrumentLab
 				// The old pin is kept until the new one is built and registered, and only then
 				// disposed.
 				OpenWire.Proxy.SinkPin FOld = InputPin;
-				VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 				#region OpenWire Pin Customization
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
 				#endregion				
-				((OpenWire.DisposableBase)FOld).Dispose();
+				VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref FOld );
 			} 
 		}
 		#endregion
