@@ -33,14 +33,11 @@ namespace Ixvotix.InstrumentLab
           set
           {
             OpenWire.Proxy.SinkPin LOldValue = __m_VCL_InputPin;
-            Vcl.VclProperty.DisposeElement(ref __m_VCL_InputPin );
             // The new pin is built from the assigned one, so the old pin stays alive until the
             // replacement is registered and is disposed only afterwards.
             this.__m_VCL_InputPin = new OpenWire.Proxy.SinkPin((Vcl.IPinContainer)( this ), "InputPin", value); 
             OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_InputPin);
-            // LOldValue is read before DisposeElement runs, so it still refers to the previous pin
-            // here.
-            LOldValue.Dispose();
+            Vcl.VclProperty.DisposeElement(ref LOldValue );
           }
         }
         static SegmentGauge()
