@@ -83,10 +83,9 @@ namespace Ixvotix.InstrumentLab
       }
       set
       {
-        // The old pin is captured before the field is cleared. The new pin is registered with
+        // The old pin is captured before the field is replaced. The new pin is registered with
         // OpenWire before the old one is disposed, so a registered pin exists throughout.
         OpenWire.Proxy.SinkPin VCL_DisposableVariableOld = InputPin;
-        Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
         __m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
         OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
         VCL_DisposableVariableOld.Dispose (  );
