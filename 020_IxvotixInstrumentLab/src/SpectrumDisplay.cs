@@ -115,12 +115,11 @@ public class SpectrumDisplay : BasicRotatableControl
         set
         {
             OpenWire.Proxy.SinkPin pin = InputPin;
-            Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
             __m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 
             OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin);
 
-            pin.Dispose();
+            Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref pin );
         }
     }
 
