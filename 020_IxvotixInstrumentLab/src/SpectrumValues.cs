@@ -46,8 +46,8 @@ public class SpectrumValues : Ixvotix.BasicLab.BasicControlProperty
     }
 
     /// <summary>
-    /// Once a native handle exists the buffered store is discarded, and any buffered Count is
-    /// dropped without being written to the native instance.
+    /// Once a native handle exists any buffered Count is written to the native instance and the
+    /// buffered store is discarded.
     /// </summary>
     public override void VCL_PopulateFromStorage()
     {
@@ -55,7 +55,12 @@ public class SpectrumValues : Ixvotix.BasicLab.BasicControlProperty
         if( own_handle != System.IntPtr.Zero )
         {
             if( __VCL_TMP_Storage__ != null )
+            {
+                if( __VCL_TMP_Storage__.Count.IsAssigned() )
+                    Ixvotix.InstrumentLab.LocalImports.SpectrumValues.ILSpectrumDisplay_o_TILSpectrumValues_o_SetProperty_o_Count( own_handle, __VCL_TMP_Storage__.Count.Get() );
+
                 __VCL_TMP_Storage__ = null;
+            }
 		};
 
         base.VCL_PopulateFromStorage();
@@ -85,7 +90,7 @@ public class SpectrumValues : Ixvotix.BasicLab.BasicControlProperty
         }
 
         // Without a handle the value is buffered; while a store exists, even with a handle, writes
-        // stay in the store and never reach the native side.
+        // stay in the store until it is applied to the native side.
         set
         {
             if( (Get_Own_Handle() == System.IntPtr.Zero) && ( __VCL_TMP_Storage__ == null ) )
