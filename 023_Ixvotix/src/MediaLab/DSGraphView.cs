@@ -322,11 +322,10 @@ public class DSGraphView : Ixvotix.BasicLab.CustomControl
       }
       set
       {
-		// The previous pin is captured before the field is disposed and replaced. Note that it is
-		// disposed again at the end through this reference.
+		// The previous pin is captured before the field is replaced. It is disposed once at the
+		// end through this reference.
 		var prev_value = GraphPin;
 		
-	  	Vcl.VclProperty.DisposeElement( ref __m_VCL_GraphPin );
 	    __m_VCL_GraphPin = new OpenWire.Proxy.SinkPin(this, "GraphPin", value);
 	    // The new pin must be registered with OpenWire before it is used; _VCL_UnRegisterPins and
 	    // __INT_Disposed later undo this registration.
@@ -391,11 +390,23 @@ public class DSGraphView : Ixvotix.BasicLab.CustomControl
     public void CopyToBitmap( System.Drawing.Bitmap ABitmap )
     {
 		// GetHbitmap creates a GDI bitmap that this method owns. The native side may replace it
-		// through the ref parameter, and whichever handle comes back is deleted afterwards, so no
-		// GDI object is leaked.
+		// through the ref parameter, and whichever handle comes back is drawn into ABitmap and then
+		// deleted, so no GDI object is leaked.
 		var AHBITMAP = ABitmap.GetHbitmap();
 		LocalImports.DSGraphView.MLDSGraphView_o_TMLDSGraphView_o_Method_o_CopyToBitmap_o_TBitmap(this.Get_Own_Handle(), ref AHBITMAP);
-		Vcl.Imports.DeleteObject(AHBITMAP);
+		try
+		{
+			using( var drawn = System.Drawing.Image.FromHbitmap( AHBITMAP ) )
+			using( var g = System.Drawing.Graphics.FromImage( ABitmap ) )
+			{
+				g.CompositingMode = System.Drawing.Drawing2D.CompositingMode.SourceCopy;
+				g.DrawImage( drawn, 0, 0, drawn.Width, drawn.Height );
+			}
+		}
+		finally
+		{
+			Vcl.Imports.DeleteObject(AHBITMAP);
+		}
 	}
 	public override void _VCL_RegisterPins()
 	{
