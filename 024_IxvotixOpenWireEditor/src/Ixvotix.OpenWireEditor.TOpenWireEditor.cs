@@ -787,19 +787,24 @@ namespace Ixvotix.OpenWireEditor
 		}
 
 		/// <summary>
-		/// Builds the buffer before the native handle goes away. Only ShareRoot is copied from the
-		/// live control. The other fields start unassigned here.
+		/// Builds the buffer before the native handle goes away. Every value is copied from the
+		/// live control.
 		/// </summary>
 		public override void VCL_PopulateStorage( bool InvalidateHandle )
 		{
 			if ( __VCL_TMP_Storage__ == null )
 			{
-				// Filled in a local variable first and published last. While ShareRoot is being
-				// read, the getter still sees no buffer and asks the native control.
+				// Filled in a local variable first and published last. While the values are being
+				// read, the getters still see no buffer and ask the native control.
 				__T_VCL_TMP_STORAGE__ vcl_storage_instance = new __T_VCL_TMP_STORAGE__();
 				// Without a handle there is nothing to copy, and the field stays unassigned.
 				if ( Get_Own_Handle() != System.IntPtr.Zero )
+				{
 					vcl_storage_instance.ShareRoot.Set( ShareRoot );
+					vcl_storage_instance.ZoomFactor.Set( ZoomFactor );
+					vcl_storage_instance.ShowGrid.Set( ShowGrid );
+					vcl_storage_instance.ShowRulers.Set( ShowRulers );
+				}
 				__VCL_TMP_Storage__ = vcl_storage_instance;
 			}
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -821,10 +826,16 @@ namespace Ixvotix.OpenWireEditor
 					// native control.
 					__T_VCL_TMP_STORAGE__ vcl_storage_instance = __VCL_TMP_Storage__;
 					__VCL_TMP_Storage__ = null;
-					// Only ShareRoot is handed over here. Unassigned values are skipped, so the
+					// Every buffered value is handed over here. Unassigned values are skipped, so the
 					// native default stays in place.
 					if ( vcl_storage_instance.ShareRoot.IsAssigned() )
 						ShareRoot = vcl_storage_instance.ShareRoot.Get();
+					if ( vcl_storage_instance.ZoomFactor.IsAssigned() )
+						ZoomFactor = vcl_storage_instance.ZoomFactor.Get();
+					if ( vcl_storage_instance.ShowGrid.IsAssigned() )
+						ShowGrid = vcl_storage_instance.ShowGrid.Get();
+					if ( vcl_storage_instance.ShowRulers.IsAssigned() )
+						ShowRulers = vcl_storage_instance.ShowRulers.Get();
 				}
 				// CheckReff with the current handle registers any handlers added before the handle
 				// existed.
