@@ -41,10 +41,9 @@ namespace Ixvotix.OpenWireStudio
             set
             {
                 OpenWire.Proxy.SourcePin __prev_value = this.OutputPin;
-                Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin(this, "OutputPin", value);
                 OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_OutputPin);
-                __prev_value.Dispose();
+                Vcl.VclProperty.DisposeElement( ref __prev_value );
             }
         }
         /// <summary>
