@@ -63,12 +63,11 @@ public class OpenWireStudioComplexValueOutputChannel : Ixvotix.OpenWireStudio.Op
 			// The previous pin is held locally so that disposing it waits until the replacement is
 			// created and registered.
 			var AOldValue = OutputPin;
-			Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 			// The replacement is always a new pin named "OutputPin" and owned by this channel,
 			// initialised from the assigned value.
 			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
-			AOldValue.Dispose();
+			Vcl.VclProperty.DisposeElement( ref AOldValue );
 		}
 	}
 
