@@ -63,7 +63,6 @@ public class OpenWireStudioDateTimeValueOutputChannel : Ixvotix.OpenWireStudio.O
 			// The old pin is kept aside and disposed only after the new pin has been created and
 			// registered.
 			var AOldValue = OutputPin;
-			Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 			// The new pin is always freshly built from the assigned value, with the name
 			// "OutputPin".
 			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
