@@ -67,7 +67,6 @@ public class OpenWireStudioUInt64ValueOutputChannel : Ixvotix.OpenWireStudio.Ope
 			// The old pin is kept in a local so it stays reachable after the field is replaced. It
 			// is disposed only after the new pin exists and is registered.
 			var AOldValue = OutputPin;
-			Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 			// The new pin is built from the assigned value under the fixed name "OutputPin", so it
 			// is always a fresh wrapper owned by this channel.
 			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
