@@ -88,12 +88,11 @@ using System.Runtime.InteropServices;
 				// The old pin is captured before the field is overwritten, so it can still be
 				// disposed after the replacement is registered.
 				var v = OutputPin;
-				Vcl.VclProperty.DisposeElement<SourcePin>( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new SourcePin( this, "OutputPin", value );
 				Pin.OWPinRegister( __m_VCL_OutputPin );
 				// The old pin is disposed last, so the channel always has a registered pin while
 				// the new one is being built.
-				v.Dispose();
+				Vcl.VclProperty.DisposeElement<SourcePin>( ref v );
 			}
 		}
 		/// <summary>
@@ -256,10 +255,9 @@ using System.Runtime.InteropServices;
 			set
 			{
 				var v = OutputPin;
-				Vcl.VclProperty.DisposeElement<SourcePin>( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new SourcePin( this, "OutputPin", value );
 				Pin.OWPinRegister( __m_VCL_OutputPin );
-				v.Dispose();
+				Vcl.VclProperty.DisposeElement<SourcePin>( ref v );
 			}
 		}
 		/// <summary>
@@ -409,10 +407,9 @@ using System.Runtime.InteropServices;
 			set
 			{
 				var v = OutputPin;
-				Vcl.VclProperty.DisposeElement<SourcePin>( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new SourcePin( this, "OutputPin", value );
 				Pin.OWPinRegister( __m_VCL_OutputPin );
-				v.Dispose();
+				Vcl.VclProperty.DisposeElement<SourcePin>( ref v );
 			}
 		}
 		/// <summary>
@@ -561,10 +558,9 @@ using System.Runtime.InteropServices;
 			set
 			{
 				var v = OutputPin;
-				Vcl.VclProperty.DisposeElement<SourcePin>( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new SourcePin( this, "OutputPin", value );
 				Pin.OWPinRegister( __m_VCL_OutputPin );
-				v.Dispose();
+				Vcl.VclProperty.DisposeElement<SourcePin>( ref v );
 			}
 		}
 		/// <summary>
@@ -713,10 +709,9 @@ using System.Runtime.InteropServices;
 			set
 			{
 				var v = OutputPin;
-				Vcl.VclProperty.DisposeElement<SourcePin>( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new SourcePin( this, "OutputPin", value );
 				Pin.OWPinRegister( __m_VCL_OutputPin );
-				v.Dispose();
+				Vcl.VclProperty.DisposeElement<SourcePin>( ref v );
 			}
 		}
 		/// <summary>
