@@ -38,7 +38,6 @@ namespace Ixvotix.OpenWireStudio
 				// The current pin is held here so it is disposed only after its replacement has
 				// been built from value and registered.
 				OpenWire.Proxy.SourcePin DestObj = OutputPin;
-				Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPin);
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin(this, "OutputPin", value);
 				OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_OutputPin);
 				DestObj.Dispose();
