@@ -401,7 +401,10 @@ namespace Ixvotix.PlotLab
 					// Passing Changed lets the cursor list know whether this is a new cursor to
 					// register or the one already held.
 					__VCL_TMP_Storage__.Cursor.Set( Vcl.TCursorList.NetToVclCursor( value, Changed ) );
+					return;
 				}
+
+				PlotLab.LocalImports.BasicDisplayToolBar.SLDataDisplay_o_TSLBasicDisplayToolBar_o_SetProperty_o_Cursor( Get_Own_Handle(), Vcl.TCursorList.NetToVclCursor( value, Changed ) );
 			}
 		}
 

@@ -84,14 +84,10 @@ class BasicDisplayToolBar
         [DllImport("VSSignalLabScopePkg260.bpl", CallingConvention = CallingConvention.Winapi, SetLastError = true)]
         public static extern void SLDataDisplay_o_TSLBasicDisplayToolBar_o_SetProperty_o_DisabledColor(System.IntPtr _Instance, int _Value);
 
-        /// <summary>
-        /// The getter returns an int but the setter takes a Cursor. A value read here cannot be
-        /// passed straight back to the setter.
-        /// </summary>
         [DllImport("VSSignalLabScopePkg260.bpl", CallingConvention = CallingConvention.Winapi, SetLastError = true)]
         public static extern int SLDataDisplay_o_TSLBasicDisplayToolBar_o_GetProperty_o_Cursor(System.IntPtr _Instance);
 
         [DllImport("VSSignalLabScopePkg260.bpl", CallingConvention = CallingConvention.Winapi, SetLastError = true)]
-        public static extern void SLDataDisplay_o_TSLBasicDisplayToolBar_o_SetProperty_o_Cursor(System.IntPtr _Instance, Cursor _Value);
+        public static extern void SLDataDisplay_o_TSLBasicDisplayToolBar_o_SetProperty_o_Cursor(System.IntPtr _Instance, int _Value);
     }
 }
