@@ -98,6 +98,12 @@ namespace Ixvotix.PlotLab
 
                     if( LTMP.Enabled.IsAssigned() )
                         this.Enabled = LTMP.Enabled.Get();
+
+                    if( LTMP.CodeEnabled.IsAssigned() )
+                        this.CodeEnabled = LTMP.CodeEnabled.Get();
+
+                    if( LTMP.CodeVisible.IsAssigned() )
+                        this.CodeVisible = LTMP.CodeVisible.Get();
                 }
 
                 // Handlers attached while there was no handle are re-registered against the handle
