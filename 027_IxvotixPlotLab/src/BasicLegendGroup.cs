@@ -148,12 +148,13 @@ namespace Ixvotix.PlotLab
 				// held as a VCL cursor number.
 				if((Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
 					__VCL_TMP_Storage__ = new global::Ixvotix.PlotLab.BasicLegendGroup.__T_VCL_TMP_STORAGE__();
-				// With a handle and no storage this setter writes nothing to the native object;
-				// only __Cursor__ is updated.
+				// With a handle and no storage this setter writes the cursor to the native object.
 				if(__VCL_TMP_Storage__ != null)
 				{
 					__VCL_TMP_Storage__.Cursor.Set( global::Vcl.TCursorList.NetToVclCursor( value, ReleaseValue ) );
+					return;
 				}
+				LocalImports.BasicLegendGroup.SLLegendView_o_TSLBasicLegendGroup_o_SetProperty_o_Cursor( Get_Own_Handle(), global::Vcl.TCursorList.NetToVclCursor( value, ReleaseValue ) );
 			}
 		}
 		protected System.Windows.Forms.Cursor __VCL_Getter_Cursor( System.Windows.Forms.Cursor _default_value_ )

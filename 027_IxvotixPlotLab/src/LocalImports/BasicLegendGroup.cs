@@ -28,15 +28,11 @@ namespace Ixvotix.PlotLab.LocalImports
 		[DllImport("VSSignalLabScopePkg260.bpl", EntryPoint = "SLLegendView_o_TSLBasicLegendGroup_o_SetProperty_o_Visible", SetLastError = true)]
 		public static extern void SLLegendView_o_TSLBasicLegendGroup_o_SetProperty_o_Visible( IntPtr _Instance, bool _Value );  
 
-		/// <summary>
-		/// The getter returns the cursor as an int while the setter takes a Cursor, so the caller
-		/// converts between them.
-		/// </summary>
 		[DllImport("VSSignalLabScopePkg260.bpl", EntryPoint = "SLLegendView_o_TSLBasicLegendGroup_o_GetProperty_o_Cursor", SetLastError = true)]
 		public static extern int SLLegendView_o_TSLBasicLegendGroup_o_GetProperty_o_Cursor( IntPtr _Instance );  
 
 		[DllImport("VSSignalLabScopePkg260.bpl", EntryPoint = "SLLegendView_o_TSLBasicLegendGroup_o_SetProperty_o_Cursor", SetLastError = true)]
-		public static extern void SLLegendView_o_TSLBasicLegendGroup_o_SetProperty_o_Cursor( IntPtr _Instance, Cursor _Value );  
+		public static extern void SLLegendView_o_TSLBasicLegendGroup_o_SetProperty_o_Cursor( IntPtr _Instance, int _Value );  
 
 		/// <summary>
 		/// Bridges the native OnItemClick event to a managed callback; the base handler decides
