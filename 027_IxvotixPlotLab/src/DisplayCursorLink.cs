@@ -230,7 +230,12 @@ DisplaySelectableCollectionItem
 				FStorage = new TCursorLinkStorage();
 
 			if( FStorage != null )
+			{
 				FStorage.MouseCursor.Set( Vcl.TCursorList.NetToVclCursor( value, changed ) );
+				return;
+			}
+
+			LocalImports.DisplayCursorLink.SLDataDisplay_o_TSLDisplayCursorLink_o_SetProperty_o_MouseCursor( Get_Own_Handle(), Vcl.TCursorList.NetToVclCursor( value, changed ) );
 		}
 	}
 

@@ -39,12 +39,8 @@ internal class DisplayCursorLink
     [DllImport("VSSignalLabScopePkg260.bpl", SetLastError = true)]
     public extern static Int32 SLDataDisplay_o_TSLDisplayCursorLink_o_GetProperty_o_MouseCursor( IntPtr _Instance );
 
-    /// <summary>
-    /// The managed Cursor object goes to native code through default marshaling, not as a handle
-    /// value.
-    /// </summary>
     [DllImport("VSSignalLabScopePkg260.bpl", SetLastError = true)]
-    public extern static void SLDataDisplay_o_TSLDisplayCursorLink_o_SetProperty_o_MouseCursor( IntPtr _Instance, System.Windows.Forms.Cursor _Value );
+    public extern static void SLDataDisplay_o_TSLDisplayCursorLink_o_SetProperty_o_MouseCursor( IntPtr _Instance, Int32 _Value );
 
     /// <summary>
     /// Read-only on this side, since no matching setter is declared.
