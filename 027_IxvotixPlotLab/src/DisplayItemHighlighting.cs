@@ -146,7 +146,7 @@ public override bool Get_Has_Storage() { return (__VCL_TMP_Storage__ != null); }
 		[Description( "Specifies the Highlight color to me used in the Data View." )]
 		[Browsable(true)]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
-		[DefaultValue( KnownColor.Lime )]
+		[DefaultValue( typeof( System.Drawing.Color ), "Lime" )]
 		public virtual __TCOLOR_VALUE_TYPE__ Color { get { return this.__VCL_Getter_Color( System.Drawing.Color.Lime ); } set { if( Get_Own_Handle() ==  IntPtr.Zero && __VCL_TMP_Storage__ == null ) __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__(); if( __VCL_TMP_Storage__ != null ) __VCL_TMP_Storage__.Color.Set( value ); else LocalImports.DisplayItemHighlighting.SLDataDisplay_o_TSLDisplayItemHighlighting_o_SetProperty_o_Color ( Get_Own_Handle(), Vcl.Imports.GetVCLColor( value ) ); } }
 		/// <summary>
 		/// The fallback is Lime, which keeps the getter in step with the DefaultValue attribute.
