@@ -393,10 +393,12 @@ public class DisplayMarkerGroup : Ixvotix.PlotLab.OptionalDisplayCollectionItem
                 __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
 
-            // With a live handle and no storage nothing further is written here, so a cursor
-            // change reaches the native element only through the storage path.
+            // With a live handle and no storage the cursor is written straight to the native
+            // element; otherwise it is buffered in the storage.
             if( __VCL_TMP_Storage__ != null )
                 __VCL_TMP_Storage__.MouseCursor.Set( TCursorList.NetToVclCursor( value, change ) );
+            else
+                LocalImports.DisplayMarkerGroup.SLDataDisplay_o_TSLDisplayMarkerGroup_o_SetProperty_o_MouseCursor( Get_Own_Handle(), TCursorList.NetToVclCursor( value, change ) );
         }
     }
 

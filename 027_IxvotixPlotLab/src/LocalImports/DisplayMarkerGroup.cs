@@ -58,12 +58,8 @@ internal class DisplayMarkerGroup
 	[DllImport("VSSignalLabScopePkg260.bpl", SetLastError=true)]
 	public static extern System.Int32 SLDataDisplay_o_TSLDisplayMarkerGroup_o_GetProperty_o_MouseCursor(System.IntPtr _Instance);
 
-	/// <summary>
-	/// The getter returns an Int32 while the setter takes a Cursor object. The two directions do
-	/// not share a type.
-	/// </summary>
 	[DllImport("VSSignalLabScopePkg260.bpl", SetLastError=true)]
-	public static extern void SLDataDisplay_o_TSLDisplayMarkerGroup_o_SetProperty_o_MouseCursor(System.IntPtr _Instance, System.Windows.Forms.Cursor _Value);
+	public static extern void SLDataDisplay_o_TSLDisplayMarkerGroup_o_SetProperty_o_MouseCursor(System.IntPtr _Instance, System.Int32 _Value);
 
 	/// <summary>
 	/// Each nested class binds one native event slot. The base handler supplies the callback
