@@ -176,7 +176,7 @@ namespace Ixvotix.PlotLab
 
 			return _default_value_;
 		}
-		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ), Description("Specifies the color of the mouse selection."), Browsable(true), DefaultValue(KnownColor.White), Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof(UITypeEditor))]	
+		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ), Description("Specifies the color of the mouse selection."), Browsable(true), DefaultValue(typeof(Color), "White"), Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof(UITypeEditor))]	
 		public virtual Color SelectionColor
 		{
 			get {
