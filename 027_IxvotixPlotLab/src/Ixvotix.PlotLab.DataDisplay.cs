@@ -447,12 +447,13 @@ namespace Ixvotix.PlotLab
 			global::System.Drawing.Bitmap result = new global::System.Drawing.Bitmap( 10, 10 );
 			global::System.IntPtr	hBitmap = result.GetHbitmap();
 			global::Ixvotix.PlotLab.LocalImports.DataDisplay.SLDataDisplay_o_TSLDataDisplay_o_Method_o_CopyToBitmap_o_TBitmap( this.Get_Own_Handle(), ref hBitmap );
+			result.Dispose();
 
 			// Image.FromHbitmap copies the pixels into a managed bitmap, so the GDI handle can be
 			// deleted right after; skipping DeleteObject leaks one GDI object per call.
 			result = global::System.Drawing.Image.FromHbitmap( hBitmap );
 			// Only the handle returned by the native call is deleted here; the 10x10 managed
-			// bitmap created first is replaced without being disposed.
+			// placeholder was disposed right after the native call.
 			global::Vcl.Imports.DeleteObject( hBitmap );
 			return result;
 		}
