@@ -119,7 +119,7 @@ namespace Ixvotix.PlotLab
 		    return( _default_value_ );
 		}
 
-        [ DefaultValue(KnownColor.Red)]
+        [ DefaultValue(typeof(System.Drawing.Color), "Red")]
         [ Browsable(true) ]
         [ Description("Specifies the Color of the Label box if the UseChannelColor is set to False.")]        
         [ DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
