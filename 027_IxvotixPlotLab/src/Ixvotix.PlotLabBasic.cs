@@ -96,6 +96,10 @@ public class BasicWaterfallData : Vcl.VclProperty
 		{
 			__T_VCL_TMP_STORAGE__ __VCL_STORAGE_LOCAL_VARIABLE__;
 			__VCL_STORAGE_LOCAL_VARIABLE__ = new __T_VCL_TMP_STORAGE__();
+			if ( Get_Own_Handle() != System.IntPtr.Zero )
+			{
+				__VCL_STORAGE_LOCAL_VARIABLE__.SampleRate.Set( SampleRate );
+			}
 			__VCL_TMP_Storage__ = __VCL_STORAGE_LOCAL_VARIABLE__;
 		}
 		// The base class is told to populate its own storage after this class has set up its local
@@ -110,6 +114,10 @@ public class BasicWaterfallData : Vcl.VclProperty
 		// survive, or the cached SampleRate would be lost.
 		if ( ( __VCL_ownHandle__ != System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ) )
 		{
+			if ( __VCL_TMP_Storage__.SampleRate.IsAssigned() )
+			{
+				Ixvotix.PlotLab.LocalImports.BasicWaterfallData.SLWaterfall_o_TSLBasicWaterfallData_o_SetProperty_o_SampleRate( __VCL_ownHandle__, __VCL_TMP_Storage__.SampleRate.Get() );
+			}
 			__VCL_TMP_Storage__ = null;
 		}
 		base.VCL_PopulateFromStorage();
@@ -201,24 +209,29 @@ public class BasicWaterfallData : Vcl.VclProperty
 		// The native side allocates a dim0 by dim1 block of doubles and reports both sizes. This
 		// method owns that block and must hand it back to the library below.
 		System.IntPtr __VCL_arr_Data = SLWaterfall_o_TSLBasicWaterfallData_o_Method_o_GetCreateIntDataArray_o_Integer_o_Integer( Get_Own_Handle(), out __VCL_arr_dim0__, out __VCL_arr_dim1__ );
-		double[,] __VCL_arr_ = new double[ __VCL_arr_dim0__, __VCL_arr_dim1__ ];
+		double[,] __VCL_arr_;
+		try
 		{
+			__VCL_arr_ = new double[ __VCL_arr_dim0__, __VCL_arr_dim1__ ];
 			double[] __VCL_MarchalBuf = new double[ __VCL_arr_dim1__ ];
 			for( int __I__ = 0; __I__ < __VCL_arr_dim0__; __I__++ )
 			{
 				// Copies one row per pass through a reusable row buffer of dim1 doubles. The
 				// source offset is in bytes: row i starts at i * dim1 * 8, so with dim1 = 4 row 2
 				// starts at byte 64 and spans 32 bytes.
-				System.Runtime.InteropServices.Marshal.Copy( __VCL_arr_Data, __VCL_MarchalBuf, (int) __I__ * __VCL_arr_dim1__* 8, __VCL_arr_dim1__* 8 );
+				System.Runtime.InteropServices.Marshal.Copy( System.IntPtr.Add( __VCL_arr_Data, (int) __I__ * __VCL_arr_dim1__* 8 ), __VCL_MarchalBuf, 0, __VCL_arr_dim1__ );
 				// BlockCopy treats the rectangular array as one row-major block, so the same byte
 				// offset lands the row in place. The offset and length are int, so a matrix over 2
 				// GB overflows them.
 				System.Buffer.BlockCopy( __VCL_MarchalBuf, 0, __VCL_arr_, (int) __I__ * __VCL_arr_dim1__* 8, __VCL_arr_dim1__* 8 );
 			}
 		}
-		// The native array is released only after every row has been copied. If anything above
-		// throws, this line is skipped and the native array is never released.
-		SLWaterfall_o_TSLBasicWaterfallData_o_Method_o_DeleteIntDataArray_o_PReal( Get_Own_Handle(), __VCL_arr_Data );
+		finally
+		{
+			// The native array is released after the rows are copied, and also when anything
+			// above throws.
+			SLWaterfall_o_TSLBasicWaterfallData_o_Method_o_DeleteIntDataArray_o_PReal( Get_Own_Handle(), __VCL_arr_Data );
+		}
 		return __VCL_arr_;
 	}
 
@@ -229,19 +242,24 @@ public class BasicWaterfallData : Vcl.VclProperty
 		// Same protocol as GetData: the library allocates the drawable block and reports its size,
 		// and the caller must release it once copied.
 		System.IntPtr __VCL_arr_Data = SLWaterfall_o_TSLBasicWaterfallData_o_Method_o_GetCreateIntDrawDataArray_o_Integer_o_Integer( Get_Own_Handle(), out __VCL_arr_dim0__, out __VCL_arr_dim1__ );
-		double[,] __VCL_arr_ = new double[ __VCL_arr_dim0__, __VCL_arr_dim1__ ];
+		double[,] __VCL_arr_;
+		try
 		{
+			__VCL_arr_ = new double[ __VCL_arr_dim0__, __VCL_arr_dim1__ ];
 			double[] __VCL_MarchalBuf = new double[ __VCL_arr_dim1__ ];
 			for( int __I__ = 0; __I__ < __VCL_arr_dim0__; __I__++ )
 			{
 				// The row byte offset is computed as in GetData: row i begins at i * dim1 * 8.
-				System.Runtime.InteropServices.Marshal.Copy( __VCL_arr_Data, __VCL_MarchalBuf, (int) __I__ * __VCL_arr_dim1__* 8, __VCL_arr_dim1__* 8 );
+				System.Runtime.InteropServices.Marshal.Copy( System.IntPtr.Add( __VCL_arr_Data, (int) __I__ * __VCL_arr_dim1__* 8 ), __VCL_MarchalBuf, 0, __VCL_arr_dim1__ );
 				System.Buffer.BlockCopy( __VCL_MarchalBuf, 0, __VCL_arr_, (int) __I__ * __VCL_arr_dim1__* 8, __VCL_arr_dim1__* 8 );
 			}
 		}
-		// The drawable block is released through the same delete entry point used for the stored
-		// data.
-		SLWaterfall_o_TSLBasicWaterfallData_o_Method_o_DeleteIntDataArray_o_PReal( Get_Own_Handle(), __VCL_arr_Data );
+		finally
+		{
+			// The drawable block is released through the same delete entry point used for the stored
+			// data.
+			SLWaterfall_o_TSLBasicWaterfallData_o_Method_o_DeleteIntDataArray_o_PReal( Get_Own_Handle(), __VCL_arr_Data );
+		}
 		return __VCL_arr_;
 	}
 
