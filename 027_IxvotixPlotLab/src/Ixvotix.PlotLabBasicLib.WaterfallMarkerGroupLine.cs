@@ -164,14 +164,14 @@ namespace Ixvotix.PlotLab
 
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof(System.Drawing.Design.UITypeEditor))]
-        [System.ComponentModel.DefaultValue(System.Drawing.KnownColor.Red)]
+        [System.ComponentModel.DefaultValue(typeof(System.Drawing.Color), "Red")]
         [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         [System.ComponentModel.Description("Specifies the custom color of the lines.")]
         public virtual System.Drawing.Color Color
         {
             get
             {
-                // Default Red matches the KnownColor.Red DefaultValue attribute.
+                // Default Red matches the Red DefaultValue attribute.
                 return __VCL_Getter_Color(System.Drawing.Color.Red);
             }
             set
