@@ -49,8 +49,8 @@ namespace Ixvotix.PlotLab
 		
 		
 		/// <summary>
-		/// Snapshots state before the handle goes away. Only Position is read back from the native
-		/// side, and it is read only when a handle exists. An existing storage is kept as is, so
+		/// Snapshots state before the handle goes away. Position and MarkerGroupIndex are read back from the native
+		/// side, and they are read only when a handle exists. An existing storage is kept as is, so
 		/// values already pending are not overwritten.
 		/// </summary>
 		public override void VCL_PopulateStorage(bool InvalidateHandle)
@@ -62,6 +62,7 @@ namespace Ixvotix.PlotLab
 				if(tmp != IntPtr.Zero)
 				{
 					tmp__.Position.Set(Position);
+					tmp__.MarkerGroupIndex.Set(MarkerGroupIndex);
 				}
 				__VCL_TMP_Storage__ = tmp__;
 			}
@@ -85,6 +86,10 @@ namespace Ixvotix.PlotLab
 					if(tmpValue.Position.IsAssigned())
 					{
 						Position = tmpValue.Position.Get();
+					}
+					if(tmpValue.MarkerGroupIndex.IsAssigned())
+					{
+						MarkerGroupIndex = tmpValue.MarkerGroupIndex.Get();
 					}
 				}
 				// Re-registers any handlers attached while no handle existed, so events start
