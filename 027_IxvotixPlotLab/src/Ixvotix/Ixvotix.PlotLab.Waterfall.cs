@@ -112,7 +112,6 @@ namespace Ixvotix
                     // The previous pin is disposed only after the replacement is registered, so
                     // the component never has a moment with no registered input pin.
                     global::System.IDisposable __LocalDisposable = InputPin;
-                    global::Vcl.VclProperty.DisposeElement<global::OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
                     __m_VCL_InputPin = new global::OpenWire.Proxy.SinkPin( this, "InputPin", value);
                     global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
                     __LocalDisposable.Dispose();
