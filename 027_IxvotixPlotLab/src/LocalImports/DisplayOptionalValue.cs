@@ -19,6 +19,7 @@ namespace Ixvotix.PlotLab.LocalImports
 		public static extern void SLDataDisplay_o_TSLDisplayOptionalValue_o_SetProperty_o_Value(IntPtr _Instance, double _Value);
 
 		[DllImport("VSSignalLabScopePkg260.bpl", EntryPoint = "SLDataDisplay_o_TSLDisplayOptionalValue_o_GetProperty_o_Enabled", SetLastError = true)]
+		[return: MarshalAs(UnmanagedType.U1)]
 		public static extern bool SLDataDisplay_o_TSLDisplayOptionalValue_o_GetProperty_o_Enabled(IntPtr _Instance);
 
 		[DllImport("VSSignalLabScopePkg260.bpl", EntryPoint = "SLDataDisplay_o_TSLDisplayOptionalValue_o_SetProperty_o_Enabled", SetLastError = true)]
