@@ -553,7 +553,6 @@ public class WaterfallCursor : BasicWaterfallCursor
 			// The previous pin is captured before the field is replaced, and the new pin is built
 			// from value and registered.
 			OpenWire.Proxy.SourcePin old = XOutputPin;
-            VclProperty.DisposeElement< OpenWire.Proxy.SourcePin >( ref __m_VCL_XOutputPin );
             __m_VCL_XOutputPin = new OpenWire.Proxy.SourcePin( this, "XOutputPin", value );
             OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_XOutputPin );
 			old.Dispose();
@@ -571,7 +570,6 @@ public class WaterfallCursor : BasicWaterfallCursor
 		set
 		{
 			OpenWire.Proxy.SourcePin old = YOutputPin;
-            VclProperty.DisposeElement< OpenWire.Proxy.SourcePin >( ref __m_VCL_YOutputPin );
             __m_VCL_YOutputPin = new OpenWire.Proxy.SourcePin( this, "YOutputPin", value );
             OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_YOutputPin );
 			old.Dispose();
