@@ -56,6 +56,11 @@ namespace Ixvotix.PlotLab
       if( __VCL_TMP_Storage__ == null )
       {
         __T_VCL_TMP_STORAGE__ TMP_Storage = new __T_VCL_TMP_STORAGE__();
+        if( Get_Own_Handle() != global::System.IntPtr.Zero )
+        {
+          TMP_Storage.SampleRate.Set( global::Ixvotix.PlotLab.LocalImports.ChannelData.SLScope_o_TSLChannelData_o_GetProperty_o_SampleRate( Get_Own_Handle() ) );
+        }
+
         __VCL_TMP_Storage__ = TMP_Storage;
       }
 
@@ -73,6 +78,11 @@ namespace Ixvotix.PlotLab
       // storage there is nothing to drop.
       if( ( handle != global::System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ) )
       {
+        if( __VCL_TMP_Storage__.SampleRate.IsAssigned() )
+        {
+          global::Ixvotix.PlotLab.LocalImports.ChannelData.SLScope_o_TSLChannelData_o_SetProperty_o_SampleRate( handle, __VCL_TMP_Storage__.SampleRate.Get() );
+        }
+
         __VCL_TMP_Storage__ = null;
       }
       // The base call runs after the storage field is cleared, so later SampleRate access goes to
