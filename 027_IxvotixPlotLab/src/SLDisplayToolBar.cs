@@ -223,6 +223,8 @@ public static void ____ForceInit____()
 
 			if( __VCL_TMP_Storage__ != null )
 				__VCL_TMP_Storage__.Horizontal.Set( TCursorList.NetToVclCursor( value, NewValue ) );
+			else
+				LocalImports.DisplayCursorMouseCursor.SLDisplayToolBar_o_TSLDisplayCursorMouseCursor_o_SetProperty_o_Horizontal( Get_Own_Handle(), TCursorList.NetToVclCursor( value, NewValue ) );
 		}
 
 	}
@@ -275,6 +277,8 @@ public static void ____ForceInit____()
 
 			if( __VCL_TMP_Storage__ != null )
 				__VCL_TMP_Storage__.Vertical.Set( TCursorList.NetToVclCursor( value, NewValue ) );
+			else
+				LocalImports.DisplayCursorMouseCursor.SLDisplayToolBar_o_TSLDisplayCursorMouseCursor_o_SetProperty_o_Vertical( Get_Own_Handle(), TCursorList.NetToVclCursor( value, NewValue ) );
 		}
 
 	}
@@ -324,6 +328,8 @@ public static void ____ForceInit____()
 
 			if( __VCL_TMP_Storage__ != null )
 				__VCL_TMP_Storage__.Both.Set( TCursorList.NetToVclCursor( value, NewValue ) );
+			else
+				LocalImports.DisplayCursorMouseCursor.SLDisplayToolBar_o_TSLDisplayCursorMouseCursor_o_SetProperty_o_Both( Get_Own_Handle(), TCursorList.NetToVclCursor( value, NewValue ) );
 		}
 
 	}
@@ -481,7 +487,7 @@ namespace Ixvotix.PlotLab.LocalImports
 		// SetProperty
 
 		[DllImport("VSSignalLabScopePkg260.bpl", SetLastError = true)]
-		public extern static void SLDisplayToolBar_o_TSLDisplayCursorMouseCursor_o_SetProperty_o_Horizontal(IntPtr _Instance, System.Windows.Forms.Cursor _Value);
+		public extern static void SLDisplayToolBar_o_TSLDisplayCursorMouseCursor_o_SetProperty_o_Horizontal(IntPtr _Instance, int _Value);
 
 		// GetProperty
 
@@ -491,7 +497,7 @@ namespace Ixvotix.PlotLab.LocalImports
 		// SetProperty
 
 		[DllImport("VSSignalLabScopePkg260.bpl", SetLastError = true)]
-		public extern static void SLDisplayToolBar_o_TSLDisplayCursorMouseCursor_o_SetProperty_o_Vertical(IntPtr _Instance, System.Windows.Forms.Cursor _Value);
+		public extern static void SLDisplayToolBar_o_TSLDisplayCursorMouseCursor_o_SetProperty_o_Vertical(IntPtr _Instance, int _Value);
 
 		// GetProperty
 
@@ -501,7 +507,7 @@ namespace Ixvotix.PlotLab.LocalImports
 		// SetProperty
 
 		[DllImport("VSSignalLabScopePkg260.bpl", SetLastError = true)]
-		public extern static void SLDisplayToolBar_o_TSLDisplayCursorMouseCursor_o_SetProperty_o_Both(IntPtr _Instance, System.Windows.Forms.Cursor _Value);
+		public extern static void SLDisplayToolBar_o_TSLDisplayCursorMouseCursor_o_SetProperty_o_Both(IntPtr _Instance, int _Value);
 	}
 }// Ixvotix.PlotLab.LocalImports
 
