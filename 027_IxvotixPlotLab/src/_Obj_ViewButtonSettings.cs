@@ -335,10 +335,13 @@ using Imports = Vcl.Imports;
 				if( Get_Own_Handle() == System.IntPtr.Zero && __VCL_TMP_Storage__ == null )
 					__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 
-				// When a handle exists and no storage is active, this setter sends nothing to the
-				// native object. The new cursor reaches native code only through storage.
 				if( __VCL_TMP_Storage__ != null )
+				{
 					__VCL_TMP_Storage__.Cursor.Set( Vcl.TCursorList.NetToVclCursor( value, LReleaseOlbData ) );
+					return;
+				}
+
+				LocalImports.BasicViewButtonSettings.SLDisplayToolBar_o_TSLBasicViewButtonSettings_o_SetProperty_o_Cursor( Get_Own_Handle(), Vcl.TCursorList.NetToVclCursor( value, LReleaseOlbData ) );
 			}
 		} //properties
 
@@ -573,7 +576,7 @@ namespace Ixvotix.PlotLab.LocalImports
 
 		#region --- SLDisplayToolBar_o_TSLBasicViewButtonSettings_o_SetProperty_o_Cursor  ---
 		[System.Runtime.InteropServices.DllImport( "VSSignalLabScopePkg260.bpl", SetLastError=true )]
-		public extern static void SLDisplayToolBar_o_TSLBasicViewButtonSettings_o_SetProperty_o_Cursor( IntPtr _Instance, System.Windows.Forms.Cursor _Value );
+		public extern static void SLDisplayToolBar_o_TSLBasicViewButtonSettings_o_SetProperty_o_Cursor( IntPtr _Instance, Int32 _Value );
 		#endregion
 
 		#region --- SLDisplayToolBar_o_TSLBasicViewButtonSettings_o_GetProperty_o_Enabled  ---
