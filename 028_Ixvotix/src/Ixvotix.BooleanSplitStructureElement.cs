@@ -48,10 +48,9 @@ namespace Ixvotix
 				set
 				{
 					global::OpenWire.Proxy.SourcePin oldPin = OutputPin;
-					VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 					__m_VCL_OutputPin = new global::OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 					__m_VCL_OutputPin.OWPinRegister();
-					oldPin.Dispose();
+					VclProperty.DisposeElement( ref oldPin );
 				}
 			}
 
