@@ -64,10 +64,9 @@ namespace Ixvotix
 				{
 					// The old pin is disposed last, after the new one is registered.
 					OpenWire.Proxy.SourcePin Temp = OutputPin;
-					Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPin);
 					__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin(this, "OutputPin", value);
 					OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_OutputPin);
-					Temp.Dispose();
+					Vcl.VclProperty.DisposeElement(ref Temp);
 				}
 			}
 			public override void _VCL_RegisterPins()
