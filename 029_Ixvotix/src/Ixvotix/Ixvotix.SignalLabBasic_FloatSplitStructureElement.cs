@@ -152,7 +152,6 @@ namespace SignalLab
 				// The previous pin stays alive until the new pin is registered, then it is
 				// disposed.
 				OpenWire.Proxy.SourcePin Temp = OutputPin;
-				global::Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin((global::Vcl.IPinContainer)this, "OutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)(__m_VCL_OutputPin));
 				Temp.Dispose();
