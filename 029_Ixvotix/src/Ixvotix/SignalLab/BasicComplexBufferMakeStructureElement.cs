@@ -44,7 +44,6 @@ namespace Ixvotix.SignalLab
                 // The old pin is captured before the field is replaced, so it can still be
                 // disposed after the new pin is registered.
                 OpenWire.Proxy.SinkPin OldValue = InputPin;
-				Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
 				// The new pin takes its state from the assigned value under the same name,
 				// "InputPin".
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
