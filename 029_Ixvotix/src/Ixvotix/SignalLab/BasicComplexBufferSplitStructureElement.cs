@@ -92,7 +92,6 @@ namespace Ixvotix.SignalLab
 				// The old pin is kept until the replacement is created and registered, and only
 				// disposed at the end, so the pin is never missing from the registry in between.
 				OpenWire.Proxy.SourcePin prev = OutputPin;
-				VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				Pin.OWPinRegister( __m_VCL_OutputPin );
