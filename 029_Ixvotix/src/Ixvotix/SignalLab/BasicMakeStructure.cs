@@ -60,11 +60,10 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				OpenWire.Proxy.SourcePin prev = OutputPin;
-				VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				Pin.OWPinRegister( __m_VCL_OutputPin );
-				prev.Dispose();
+				VclProperty.DisposeElement( ref prev );
 			}
 		}
 
@@ -79,11 +78,10 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				OpenWire.Proxy.MultiSinkPin prev = ClockInputPin;
-				VclProperty.DisposeElement( ref __m_VCL_ClockInputPin );
 
 				__m_VCL_ClockInputPin = new OpenWire.Proxy.MultiSinkPin( this, "ClockInputPin", value );
 				Pin.OWPinRegister( __m_VCL_ClockInputPin );
-				prev.Dispose();
+				VclProperty.DisposeElement( ref prev );
 			}
 		}
 
