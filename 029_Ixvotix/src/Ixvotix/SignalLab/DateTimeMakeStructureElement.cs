@@ -43,12 +43,11 @@ namespace Ixvotix.SignalLab
                 // before the old pin is released.
                 OpenWire.Proxy.SinkPin VCL_NewValue = (OpenWire.Proxy.SinkPin)value;
                 OpenWire.Proxy.SinkPin VCL_OldValue = this.InputPin;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
                 // The replacement copies the assigned pin's settings and is registered before the
                 // old pin is released.
                 __m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin", VCL_NewValue);
                 OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_InputPin);
-                VCL_OldValue.Dispose();
+                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref VCL_OldValue);
             }
         }
 		/// <summary>
