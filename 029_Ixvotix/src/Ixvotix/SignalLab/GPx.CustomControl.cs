@@ -174,7 +174,7 @@ __m_VCL_OnMouseLeave.Dispatch.CheckReff( AHandle, __m_VCL_OnMouseLeave.Value );
         /// </summary>
         protected bool __VCL_Getter_Visible( bool _default_value_ )
         {
-            if( __VCL_TMP_Storage__ != null )
+            if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Visible.IsAssigned() )
                 return __VCL_TMP_Storage__.Visible.Get();
 
             if( Get_Own_Handle() != System.IntPtr.Zero )
