@@ -116,7 +116,7 @@ namespace Ixvotix.SignalLab
         /// </summary>
         protected int __VCL_Getter_BufferSize( int _default_value_ )
         {
-            if( __VCL_TMP_Storage__ != null )
+            if( __VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.BufferSize.IsAssigned() )
                 return __VCL_TMP_Storage__.BufferSize.Get();
 
             if( Get_Own_Handle() != System.IntPtr.Zero )
