@@ -36,11 +36,10 @@ namespace Ixvotix.SignalLab
 			{
 				// The old pin is kept alive until the new one is registered, then disposed.
 				OpenWire.Proxy.SinkPin temp = this.InputPin;
-				Vcl.VclProperty.DisposeElement ( ref __m_VCL_InputPin );
 				// The replacement pin is owned by this element and takes its settings from value.
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin ( this, "InputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister ( __m_VCL_InputPin );
-				temp.Dispose();
+				Vcl.VclProperty.DisposeElement ( ref temp );
 			}
 		}
 
