@@ -371,6 +371,8 @@ namespace Ixvotix.SignalLab
                 {
                     __T_VCL_TMP_STORAGE__ tmp_storage = this.__VCL_TMP_Storage__;
                     this.__VCL_TMP_Storage__ = null;
+                    if (tmp_storage.Index.IsAssigned())
+                        this.Index = tmp_storage.Index.Get();
                 }
             }
             base.VCL_PopulateFromStorage();
