@@ -105,12 +105,11 @@ namespace Ixvotix.SignalLab
             {
                 // Kept so the previous pin can be disposed after its replacement is registered.
                 OpenWire.Proxy.SourcePin aOldPin = OutputPin;
-                Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 
                 // The replacement pin is created from the assigned value and registered before the
                 // old pin is released.
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value ); OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin ); ;
-                aOldPin.Dispose();
+                Vcl.VclProperty.DisposeElement( ref aOldPin );
             }
             get
             {
