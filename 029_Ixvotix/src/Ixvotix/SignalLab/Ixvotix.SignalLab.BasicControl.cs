@@ -270,6 +270,7 @@ namespace Ixvotix.SignalLab
 			System.Drawing.Bitmap _bitmap_ = new System.Drawing.Bitmap( 10, 10 );
 			System.IntPtr _hbitmap_ = _bitmap_.GetHbitmap();
 			Ixvotix.SignalLab.LocalImports.BasicControl.ULBasicControl_o_TULBasicControl_o_Method_o_CopyToBitmap_o_TBitmap( Get_Own_Handle(), ref _hbitmap_ );
+			_bitmap_.Dispose();
 			_bitmap_ = System.Drawing.Image.FromHbitmap( _hbitmap_ );
 			Vcl.Imports.DeleteObject( _hbitmap_ );
 			return _bitmap_;
