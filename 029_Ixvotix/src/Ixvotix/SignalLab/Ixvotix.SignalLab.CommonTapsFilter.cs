@@ -26,7 +26,10 @@ namespace Ixvotix.SignalLab
         {
             if(__VCL_TMP_Storage__ == null)
             {
+                var TempSampleRate = __VCL_Getter_SampleRate(0);
                 __VCL_TMP_Storage__ = new T_VCL_TMP_STORAGE();
+                if (this.Get_Own_Handle() != IntPtr.Zero)
+                    __VCL_TMP_Storage__.SampleRate.Set(TempSampleRate);
             }
             base.VCL_PopulateStorage(InvalidateHandle);
         }
@@ -42,6 +45,8 @@ namespace Ixvotix.SignalLab
                 VclProperty.DisposeElement(ref OldInstance);
                 if(__VCL_TMP_Storage__ != null)
                 {
+                    if (__VCL_TMP_Storage__.SampleRate.IsAssigned())
+                        Ixvotix.SignalLab.LocalImports.CommonTapsFilter.SLCommonFilter_o_TSLCommonTapsFilter_o_SetProperty_o_SampleRate(TempHandle, __VCL_TMP_Storage__.SampleRate.Get());
                     __VCL_TMP_Storage__ = null;
                 }
             }
