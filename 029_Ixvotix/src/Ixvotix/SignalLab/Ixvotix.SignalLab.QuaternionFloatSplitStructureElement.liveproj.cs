@@ -105,11 +105,10 @@ namespace Ixvotix.SignalLab
             {
                 // Held so it can be disposed once the new pin is registered.
                 OpenWire.Proxy.SourcePin aOldPin = OutputPin;
-                Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 
                 // The new pin is registered before the old one is disposed.
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value ); OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin ); ;
-                aOldPin.Dispose();
+                Vcl.VclProperty.DisposeElement( ref aOldPin );
             }
             get
             {
