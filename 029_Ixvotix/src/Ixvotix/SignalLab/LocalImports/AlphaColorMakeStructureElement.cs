@@ -23,8 +23,13 @@ namespace Ixvotix.SignalLab.LocalImports
 		/// <summary>
 		/// Takes a System.Drawing.Color by value, the same managed type the colour element uses.
 		/// </summary>
+		public static void 	 		SLStructure_o_TSLAlphaColorMakeStructureElement_o_Method_o_SetValue_o_TAlphaColor		( IntPtr _Instance, Color 	 AValue)
+		{
+			SetValue_TAlphaColor_Native( _Instance, (uint)AValue.ToArgb());
+		}
+
 		[DllImport("VSSignalLabBasicPkg260.bpl", EntryPoint="SLStructure_o_TSLAlphaColorMakeStructureElement_o_Method_o_SetValue_o_TAlphaColor", SetLastError = true)]
-		public static extern void 	 		SLStructure_o_TSLAlphaColorMakeStructureElement_o_Method_o_SetValue_o_TAlphaColor		( IntPtr _Instance, Color 	 AValue);
+		private static extern void SetValue_TAlphaColor_Native( IntPtr _Instance, uint AValue);
 
 
 	}
