@@ -21,11 +21,15 @@ namespace Ixvotix.SignalLab.LocalImports
 
 
 		/// <summary>
-		/// The colour is passed by value as a System.Drawing.Color structure, in the layout the
-		/// marshaller gives it.
+		/// The colour is passed to the native side as a 32-bit VCL TColor value.
 		/// </summary>
+		public static void 	 		SLStructure_o_TSLColorMakeStructureElement_o_Method_o_SetValue_o_TColor		( IntPtr _Instance, Color 	 AValue)
+		{
+			SLStructure_o_TSLColorMakeStructureElement_o_Method_o_SetValue_o_TColor_Native( _Instance, Vcl.Imports.GetVCLColor( AValue ));
+		}
+
 		[DllImport("VSSignalLabBasicPkg260.bpl", EntryPoint="SLStructure_o_TSLColorMakeStructureElement_o_Method_o_SetValue_o_TColor", SetLastError = true)]
-		public static extern void 	 		SLStructure_o_TSLColorMakeStructureElement_o_Method_o_SetValue_o_TColor		( IntPtr _Instance, Color 	 AValue);
+		private static extern void 	 		SLStructure_o_TSLColorMakeStructureElement_o_Method_o_SetValue_o_TColor_Native		( IntPtr _Instance, int 	 AValue);
 
 
 	}
