@@ -45,10 +45,9 @@ namespace Ixvotix.SignalLab
             set
             {
                 OpenWire.Proxy.SinkPin oldvalue = this.InputPin;
-                VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref __m_VCL_InputPin );
                 __m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
                 OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
-                oldvalue.Dispose();
+                VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>( ref oldvalue );
             }
         }
 
