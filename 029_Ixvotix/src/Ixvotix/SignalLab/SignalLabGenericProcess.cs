@@ -113,7 +113,7 @@ public abstract class _TSLProcessRealNotify_EventHandler_ : _VCLBasicEventHandle
 	/// P3 and PR3 carry the output buffer in and out, and P4 carries the send flag by reference;
 	/// the signature has to match the native setter's callback parameter.
 	/// </summary>
-	protected delegate void CallbackDelegateType( nint __Handler__Instance__, nint __Instance__, nint P1, Ixvotix.Imports.ISLRealBuffer P2, Ixvotix.Imports.ISLRealBuffer P3, out nint PR3, out bool P_IsUsed_3, ref bool P4 );
+	protected delegate void CallbackDelegateType( nint __Handler__Instance__, nint __Instance__, nint P1, Ixvotix.Imports.ISLRealBuffer P2, Ixvotix.Imports.ISLRealBuffer P3, out nint PR3, [MarshalAs(UnmanagedType.U1)] out bool P_IsUsed_3, [MarshalAs( UnmanagedType.U1 )] ref bool P4 );
 }
 
 	[Description("Base class for generic real filters.")]
