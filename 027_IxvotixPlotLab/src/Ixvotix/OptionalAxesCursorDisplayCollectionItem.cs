@@ -99,9 +99,7 @@ public class OptionalAxesCursorDisplayCollectionItem : OptionalAxesDisplayCollec
 		}
 
 		// When the cursor changes, any earlier registered cursor is released first and Populated
-		// is reset; the value is converted with a new registration only when it differs. Once a
-		// handle exists and storage is gone, this setter updates only the managed field and sends
-		// nothing to the native side.
+		// is reset; the value is converted with a new registration only when it differs.
 		set
 		{
 			bool bNeedUpdate = value != __MouseCursor__.Value;
@@ -119,6 +117,8 @@ public class OptionalAxesCursorDisplayCollectionItem : OptionalAxesDisplayCollec
 				__VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
 			if(__VCL_TMP_Storage__ != null)
 				__VCL_TMP_Storage__.MouseCursor.Set(TCursorList.NetToVclCursor(value, bNeedUpdate));
+			else
+				LocalImports.OptionalAxesCursorDisplayCollectionItem.SLDataDisplay_o_TSLOptionalAxesCursorDisplayCollectionItem_o_SetProperty_o_MouseCursor(Handle, TCursorList.NetToVclCursor(value, bNeedUpdate));
 		}
 #pragma warning restore 108
 	}
