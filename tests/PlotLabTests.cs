@@ -69,6 +69,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void MouseCursorsSetBeforeShowReachTheDisplay()
+		{
+			Scope scope = new Scope();
+			scope.ToolBar.Cursor = Cursors.Cross;
+			ScopeCursor cursor = scope.Cursors.Add();
+			cursor.MouseCursors.Horizontal = Cursors.HSplit;
+			using (Show(scope))
+			{
+				Assert.Same(Cursors.Cross, scope.ToolBar.Cursor);
+				Assert.Same(Cursors.HSplit, scope.Cursors[0].MouseCursors.Horizontal);
+			}
+		}
+
+		[Fact]
 		public void ScopeChannelEnumsAreOmittedOnlyWhenShadeModeIsZero()
 		{
 			ScopeChannel channel = new ScopeChannel();
