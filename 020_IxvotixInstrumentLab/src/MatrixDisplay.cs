@@ -409,7 +409,7 @@ public class MatrixDisplay : BasicRotatableControl
 	[ System.ComponentModel.Description( "Specifies the color of the matrix display." ) ]
     [ System.ComponentModel.DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
 	[ System.ComponentModel.Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor) ) ]
-	[ System.ComponentModel.DefaultValue(KnownColor.Black)]
+	[ System.ComponentModel.DefaultValue(typeof(Color), "Black")]
 	public override Color Color
 		{
 		get
