@@ -121,7 +121,7 @@ namespace Ixvotix.InstrumentLab
 	    [System.ComponentModel.Browsable(true)]
 	    [System.ComponentModel.Description("Specifies the value of the component.")]
 	    [System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-	    [System.ComponentModel.DefaultValue(0)]
+	    [System.ComponentModel.DefaultValue(0.0)]
 	    [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	    public virtual double Value
 		{
@@ -153,7 +153,7 @@ namespace Ixvotix.InstrumentLab
 
 	    [System.ComponentModel.Description("Specifies the minimal value the component can hold.")]
 	    [System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-	    [System.ComponentModel.DefaultValue(0)]
+	    [System.ComponentModel.DefaultValue(0.0)]
 	    [System.ComponentModel.Browsable(true)]
 	    [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	    public virtual double Min
@@ -185,7 +185,7 @@ namespace Ixvotix.InstrumentLab
 	    [System.ComponentModel.Browsable(true)]
 	    [System.ComponentModel.Description("Specifies the maximal value the component can hold.")]
 	    [System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-	    [System.ComponentModel.DefaultValue(100)]
+	    [System.ComponentModel.DefaultValue(100.0)]
 	    [System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	    public virtual double Max
 		{
