@@ -140,7 +140,7 @@ public class ExternalAngularGauge : BasicAngularGauge
 	[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 	[System.ComponentModel.Browsable(true)]
-	[System.ComponentModel.DefaultValue(0)]
+	[System.ComponentModel.DefaultValue(0.0)]
 	[System.ComponentModel.Description("Specifies the value of the component.")]
 	public virtual double Value
 	{
@@ -181,7 +181,7 @@ public class ExternalAngularGauge : BasicAngularGauge
 	[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-	[System.ComponentModel.DefaultValue(0)]
+	[System.ComponentModel.DefaultValue(0.0)]
 	[System.ComponentModel.Description("Specifies the minimal value the component can hold.")]
 	public virtual double Min
 	{
@@ -215,7 +215,7 @@ public class ExternalAngularGauge : BasicAngularGauge
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	[System.ComponentModel.Description("Specifies the maximal value the component can hold.")]
-	[System.ComponentModel.DefaultValue(100)]
+	[System.ComponentModel.DefaultValue(100.0)]
 	[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 	public virtual double Max
 	{
