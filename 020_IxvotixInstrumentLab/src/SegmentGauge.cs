@@ -56,7 +56,7 @@ namespace Ixvotix.InstrumentLab
         }
 
         [Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
-        [DefaultValue(0)]
+        [DefaultValue(0.0)]
         [Browsable(true)]
         [Description( "Specifies the value of the component." )]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
@@ -105,7 +105,7 @@ namespace Ixvotix.InstrumentLab
 
         
         [Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
-        [DefaultValue(100)]
+        [DefaultValue(100.0)]
         [Browsable(true)]
         [Description( "Specifies the maximal value the component can hold." )]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
@@ -150,7 +150,7 @@ namespace Ixvotix.InstrumentLab
 
         
         [Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
-        [DefaultValue(0)]
+        [DefaultValue(0.0)]
         [Browsable(true)]
         [Description( "Specifies the minimal value the component can hold." )]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
