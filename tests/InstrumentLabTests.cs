@@ -130,5 +130,15 @@ namespace Tests
 				Assert.Equal(Color.Silver.ToArgb(), panel.Glass.Color.ToArgb());
 			}
 		}
+
+		[Fact]
+		public void SpectrumKeepsValueCountSetDuringInit()
+		{
+			var spectrum = new SpectrumDisplay();
+			((System.ComponentModel.ISupportInitialize)spectrum).BeginInit();
+			spectrum.Values.Count = 6;
+			((System.ComponentModel.ISupportInitialize)spectrum).EndInit();
+			Assert.Equal(6u, spectrum.Values.Count);
+		}
 	}
 }
