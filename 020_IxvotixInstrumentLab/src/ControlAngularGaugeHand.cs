@@ -73,7 +73,7 @@ public override void VCL_PopulateFromStorage()
 }
 
 [global::System.ComponentModel.Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof( global::System.Drawing.Design.UITypeEditor ) )]
-[global::System.ComponentModel.DefaultValue( global::System.Drawing.KnownColor.Blue )]
+[global::System.ComponentModel.DefaultValue( typeof( global::System.Drawing.Color ), "Blue" )]
 [global::System.ComponentModel.Browsable( true )]
 [global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
 [global::System.ComponentModel.Description("Specifies the color of the hand when it is selected and the mouse is not over it.")]
@@ -120,7 +120,7 @@ protected global::System.Drawing.Color __VCL_Getter_SelectedColor( global::Syste
 [global::System.ComponentModel.Browsable( true )]
 [global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
 [global::System.ComponentModel.Description("Specifies the color of the hand when it is not selected and the mouse is over it.")]
-[global::System.ComponentModel.DefaultValue( global::System.Drawing.KnownColor.Orange )]
+[global::System.ComponentModel.DefaultValue( typeof( global::System.Drawing.Color ), "Orange" )]
 public virtual global::System.Drawing.Color MouseOverColor
 {
 	get
@@ -155,7 +155,7 @@ protected global::System.Drawing.Color __VCL_Getter_MouseOverColor( global::Syst
 }
 
 [global::System.ComponentModel.Description("Specifies the color of the hand when it is selected and the mouse is over it.")]
-[global::System.ComponentModel.DefaultValue( global::System.Drawing.KnownColor.CornflowerBlue )]
+[global::System.ComponentModel.DefaultValue( typeof( global::System.Drawing.Color ), "CornflowerBlue" )]
 [global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
 [global::System.ComponentModel.Browsable( true )]
 [global::System.ComponentModel.Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof( global::System.Drawing.Design.UITypeEditor ) )]
