@@ -107,7 +107,7 @@ public class ControlLinearGaugeHand : Ixvotix.InstrumentLab.LinearGaugeHand
         [global::System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(global::System.Drawing.Design.UITypeEditor))]
         [global::System.ComponentModel.Browsable( true )]
         [global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
-        [global::System.ComponentModel.DefaultValue( global::System.Drawing.KnownColor.Blue )]
+        [global::System.ComponentModel.DefaultValue( typeof( global::System.Drawing.Color ), "Blue" )]
         [global::System.ComponentModel.Description( "Specifies the color of the hand when it is selected and the mouse is not over it." )]
         public virtual global::System.Drawing.Color SelectedColor
         {
@@ -153,7 +153,7 @@ public class ControlLinearGaugeHand : Ixvotix.InstrumentLab.LinearGaugeHand
     
         [global::System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(global::System.Drawing.Design.UITypeEditor))]
         [global::System.ComponentModel.Browsable( true )]
-        [global::System.ComponentModel.DefaultValue( global::System.Drawing.KnownColor.Orange )]
+        [global::System.ComponentModel.DefaultValue( typeof( global::System.Drawing.Color ), "Orange" )]
         [global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
         [global::System.ComponentModel.Description( "Specifies the color of the hand when it is not selected and the mouse is over it." )]
         public virtual global::System.Drawing.Color MouseOverColor
@@ -192,7 +192,7 @@ public class ControlLinearGaugeHand : Ixvotix.InstrumentLab.LinearGaugeHand
     
         [global::System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(global::System.Drawing.Design.UITypeEditor))]
         [global::System.ComponentModel.Browsable( true )]
-        [global::System.ComponentModel.DefaultValue( global::System.Drawing.KnownColor.CornflowerBlue )]
+        [global::System.ComponentModel.DefaultValue( typeof( global::System.Drawing.Color ), "CornflowerBlue" )]
         [global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
         [global::System.ComponentModel.Description( "Specifies the color of the hand when it is selected and the mouse is over it." )]
         public virtual global::System.Drawing.Color SelectedMouseOverColor
