@@ -111,7 +111,7 @@ namespace Ixvotix.InstrumentLab
 		[Description("Specifies the color of the hand when it is selected and the mouse is not over it.")]
 		[Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[Browsable(true)]
-		[DefaultValue(KnownColor.Blue)]
+		[DefaultValue(typeof( Color ), "Blue")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public virtual System.Drawing.Color SelectedColor
 		{
@@ -158,7 +158,7 @@ namespace Ixvotix.InstrumentLab
 		[Description("Specifies the color of the hand when it is not selected and the mouse is over it.")]
 		[Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[Browsable(true)]
-		[DefaultValue(KnownColor.Orange)]
+		[DefaultValue(typeof( Color ), "Orange")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public virtual System.Drawing.Color MouseOverColor
 		{
@@ -201,7 +201,7 @@ namespace Ixvotix.InstrumentLab
 		[Description("Specifies the color of the hand when it is selected and the mouse is over it.")]
 		[Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[Browsable(true)]
-		[DefaultValue(KnownColor.CornflowerBlue)]
+		[DefaultValue(typeof( Color ), "CornflowerBlue")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		public virtual System.Drawing.Color SelectedMouseOverColor
 		{
