@@ -296,7 +296,7 @@ namespace Ixvotix.InstrumentLab
 		[Browsable(true)]
 		[Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof( UITypeEditor ))]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-		[DefaultValue(System.Drawing.KnownColor.LightGray)]
+		[DefaultValue(typeof( System.Drawing.Color ), "LightGray")]
 		[Description("Specifies the color of the gauge.")]
 		public virtual Color Color
 		{
