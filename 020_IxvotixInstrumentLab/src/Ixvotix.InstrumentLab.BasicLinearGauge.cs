@@ -271,7 +271,7 @@ namespace Ixvotix.InstrumentLab
 	   /// <summary>Specifies the color of the gauge.</summary>
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Visible)]
-		[System.ComponentModel.DefaultValue((object)System.Drawing.KnownColor.LightGray)]
+		[System.ComponentModel.DefaultValue(typeof( System.Drawing.Color ), "LightGray")]
 		[System.ComponentModel.Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.Description("Specifies the color of the gauge.")]
 		public virtual System.Drawing.Color Color
