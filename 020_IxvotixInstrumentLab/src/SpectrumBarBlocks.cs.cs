@@ -302,7 +302,7 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
 		[Browsable(true)]
-		[DefaultValue( KnownColor.White )]
+		[DefaultValue( typeof( Color ), "White" )]
 		public virtual Color Color
 		{
 			get
@@ -337,7 +337,7 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
 		[Browsable(true)]
-		[DefaultValue( KnownColor.Yellow )]
+		[DefaultValue( typeof( Color ), "Yellow" )]
 		public virtual Color DroppingColor
 		{
 			get
