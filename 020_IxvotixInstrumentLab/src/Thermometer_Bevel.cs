@@ -96,7 +96,7 @@ namespace Ixvotix.InstrumentLab
 			return _default_value_;
 		}
 		[System.ComponentModel.Browsable(true)]
-		[System.ComponentModel.DefaultValue((object)System.Drawing.KnownColor.LightGray)]
+		[System.ComponentModel.DefaultValue(typeof( System.Drawing.Color ), "LightGray")]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.Description("Specifies the Color of the bevel.")]
