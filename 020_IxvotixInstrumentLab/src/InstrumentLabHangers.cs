@@ -351,7 +351,7 @@ public class AngularHand : Ixvotix.BasicLab.BasicControlProperty
 	[Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design",typeof(UITypeEditor) )]
 	[DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 	[Description("Specifies the color of the hand.")]
-	[DefaultValue(System.Drawing.KnownColor.Red)]
+	[DefaultValue(typeof( System.Drawing.Color ), "Red")]
 	public virtual System.Drawing.Color Color
 	{
 		get
@@ -765,7 +765,7 @@ public class ExternalClockHand : ClockHand
 	[Browsable( true )]
 	[Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design",typeof(UITypeEditor) )]
 	[DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
-	[DefaultValue(System.Drawing.KnownColor.Blue)]
+	[DefaultValue(typeof( System.Drawing.Color ), "Blue")]
 	public override System.Drawing.Color Color
 	{
 		get
