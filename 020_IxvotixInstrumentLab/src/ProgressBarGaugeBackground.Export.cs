@@ -67,7 +67,7 @@ namespace Ixvotix.InstrumentLab
 			base.VCL_PopulateFromStorage();
 		}
 
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Transparent )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Transparent" )]
 		[System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.Description( "Specifies the color of the background." )]
@@ -115,7 +115,7 @@ namespace Ixvotix.InstrumentLab
 			
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute( System.ComponentModel.DesignerSerializationVisibility.Visible )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Transparent )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Transparent" )]
 		[System.ComponentModel.Description( "Specifies the background color of the blocks." )]
 		[System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		virtual public System.Drawing.Color BlockColor
