@@ -130,7 +130,7 @@ namespace Ixvotix.InstrumentLab
         [System.ComponentModel.Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Description( "Specifies the color of the spectrum bars." )]
-        [System.ComponentModel.DefaultValue(System.Drawing.KnownColor.Lime)]
+        [System.ComponentModel.DefaultValue(typeof( System.Drawing.Color ), "Lime")]
         public virtual System.Drawing.Color Color {
             get {
                 return __VCL_Getter_Color( System.Drawing.Color.Lime );
@@ -174,7 +174,7 @@ namespace Ixvotix.InstrumentLab
                 return _default_value_;
         }
 
-        [System.ComponentModel.DefaultValue(System.Drawing.KnownColor.DimGray)]
+        [System.ComponentModel.DefaultValue(typeof( System.Drawing.Color ), "DimGray")]
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Description( "Specifies the back color of the spectrum bars." )]
         [System.ComponentModel.Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
