@@ -181,7 +181,7 @@ namespace Ixvotix.InstrumentLab
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Description("Specifies the color of the indicator.")]
-		[System.ComponentModel.DefaultValue((object)System.Drawing.KnownColor.Red)]
+		[System.ComponentModel.DefaultValue(typeof( System.Drawing.Color ), "Red")]
 		public virtual System.Drawing.Color Color
 		{
 			get
@@ -231,7 +231,7 @@ namespace Ixvotix.InstrumentLab
 			return _default_value_;
 		}
 		[System.ComponentModel.Browsable(true)]
-		[System.ComponentModel.DefaultValue((object)System.Drawing.KnownColor.Maroon)]
+		[System.ComponentModel.DefaultValue(typeof( System.Drawing.Color ), "Maroon")]
 		[System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.Description("Specifies the back color of the indicator.")]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
