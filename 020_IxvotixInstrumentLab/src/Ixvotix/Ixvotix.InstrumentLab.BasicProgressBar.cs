@@ -160,7 +160,7 @@ namespace Ixvotix
 			}
 			/// Specifies the color of the progress bar.
 			[global::System.ComponentModel.DesignerSerializationVisibility(global::System.ComponentModel.DesignerSerializationVisibility.Visible)]
-			[global::System.ComponentModel.DefaultValue( typeof( global::System.Drawing.KnownColor ), "White" )]
+			[global::System.ComponentModel.DefaultValue( typeof( global::System.Drawing.Color ), "White" )]
 			[global::System.ComponentModel.Browsable( true )]
 			[global::System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(global::System.Drawing.Design.UITypeEditor))]
 			[global::System.ComponentModel.Description("Specifies the color of the progress bar.")]
