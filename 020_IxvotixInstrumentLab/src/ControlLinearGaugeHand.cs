@@ -36,9 +36,7 @@ public class ControlLinearGaugeHand : Ixvotix.InstrumentLab.LinearGaugeHand
     
     /// <summary>
     /// Makes a snapshot of the current native values, but only when a handle exists. Without a
-    /// handle the storage starts empty, so the getters fall back to their defaults. Selected is not
-    /// captured here, so after a round trip through storage it comes back from the native control
-    /// rather than from this snapshot.
+    /// handle the storage starts empty, so the getters fall back to their defaults.
     /// </summary>
     public override void VCL_PopulateStorage( bool InvalidateHandle )
     {
@@ -54,6 +52,7 @@ public class ControlLinearGaugeHand : Ixvotix.InstrumentLab.LinearGaugeHand
                     storage.SelectedColor.Set( SelectedColor );
                     storage.MouseOverColor.Set( MouseOverColor );
                     storage.SelectedMouseOverColor.Set( SelectedMouseOverColor );
+                    storage.Selected.Set( Selected );
                 }
             }
             
