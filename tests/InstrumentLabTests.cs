@@ -140,5 +140,17 @@ namespace Tests
 			((System.ComponentModel.ISupportInitialize)spectrum).EndInit();
 			Assert.Equal(6u, spectrum.Values.Count);
 		}
+
+		// A glass panel's Glass.Color resets to its default Transparent through the property grid's Reset.
+		[Fact]
+		public void GlassColorResetsToItsDefault()
+		{
+			var panel = new GlassPanel();
+			panel.Glass.Color = Color.Silver;
+			System.ComponentModel.PropertyDescriptor color = System.ComponentModel.TypeDescriptor.GetProperties(panel.Glass)["Color"];
+			Assert.True(color.ShouldSerializeValue(panel.Glass));
+			color.ResetValue(panel.Glass);
+			Assert.Equal(Color.Transparent.ToArgb(), panel.Glass.Color.ToArgb());
+		}
 	}
 }
