@@ -199,7 +199,7 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
 		[Browsable(true)]
-		[DefaultValue(500)]
+		[DefaultValue((uint)500)]
 		public virtual uint LiveInterval
 		{
 			get
@@ -231,7 +231,7 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
 		[Browsable(true)]
-		[DefaultValue(20)]
+		[DefaultValue((uint)20)]
 		public virtual uint DroppingInterval
 		{
 			get
@@ -266,7 +266,7 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
 		[Browsable(true)]
-		[DefaultValue(1)]
+		[DefaultValue(1.0)]
 		public virtual double DroppingStep
 		{
 			get
