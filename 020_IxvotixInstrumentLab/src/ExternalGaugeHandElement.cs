@@ -67,7 +67,7 @@ namespace Ixvotix.InstrumentLab
 			}
 		}
 
-    [DefaultValue(0)]
+    [DefaultValue(0.0)]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
     [Browsable(true)]
