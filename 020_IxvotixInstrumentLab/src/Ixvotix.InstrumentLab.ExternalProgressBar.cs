@@ -68,7 +68,7 @@ namespace Ixvotix.InstrumentLab
 		/// <summary>
 		/// Specifies the value of the component.
 		/// </summary>
-		[System.ComponentModel.DefaultValue( 0 )]
+		[System.ComponentModel.DefaultValue( 0.0 )]
 		[System.ComponentModel.Description( "Specifies the value of the component." )]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
@@ -119,7 +119,7 @@ namespace Ixvotix.InstrumentLab
 		/// <summary>
 		/// Specifies the minimal value the component can hold.
 		/// </summary>
-		[System.ComponentModel.DefaultValue( 0 )]
+		[System.ComponentModel.DefaultValue( 0.0 )]
 		[System.ComponentModel.Description( "Specifies the minimal value the component can hold." )]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
@@ -166,7 +166,7 @@ namespace Ixvotix.InstrumentLab
 		/// <summary>
 		/// Specifies the maximal value the component can hold.
 		/// </summary>
-		[System.ComponentModel.DefaultValue( 100 )]
+		[System.ComponentModel.DefaultValue( 100.0 )]
 		[System.ComponentModel.Description( "Specifies the maximal value the component can hold." )]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
