@@ -96,7 +96,7 @@ namespace Ixvotix.InstrumentLab
         }
 
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
-        [System.ComponentModel.DefaultValue(0)]
+        [System.ComponentModel.DefaultValue(0.0)]
         [System.ComponentModel.Description("Specifies the value of the component.")]
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor) )]
