@@ -123,7 +123,7 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Description("Specifies the value of the component.")]
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
-		[DefaultValue(0)]
+		[DefaultValue(0.0)]
 		public virtual double Value
 		{
 			// With no handle, the setter creates storage and records the value there. While
@@ -156,7 +156,7 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Description("Specifies the minimal value the component can hold.")]
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
-		[DefaultValue(0)]
+		[DefaultValue(0.0)]
 		public virtual double Min
 		{
 			set
@@ -184,7 +184,7 @@ namespace Ixvotix.InstrumentLab
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Description("Specifies the maximal value the component can hold.")]
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
-		[DefaultValue(100)]
+		[DefaultValue(100.0)]
 		public virtual double Max
 		{
 			set
