@@ -116,7 +116,7 @@ namespace Ixvotix.InstrumentLab
 			base.VCL_PopulateFromStorage();
 		}
 		
-		[System.ComponentModel.DefaultValue(0)]
+		[System.ComponentModel.DefaultValue(0.0)]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
@@ -164,7 +164,7 @@ namespace Ixvotix.InstrumentLab
 			return _default_value_;
 		}
 		
-		[System.ComponentModel.DefaultValue(0)]
+		[System.ComponentModel.DefaultValue(0.0)]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.Browsable(true)]
@@ -205,7 +205,7 @@ namespace Ixvotix.InstrumentLab
 			return _default_value_;
 		}
 		
-		[System.ComponentModel.DefaultValue(100)]
+		[System.ComponentModel.DefaultValue(100.0)]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.Browsable(true)]
