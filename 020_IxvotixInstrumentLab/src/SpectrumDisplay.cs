@@ -276,7 +276,7 @@ public class SpectrumDisplay : BasicRotatableControl
     [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
     [System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor) )]
     [System.ComponentModel.Description("Specifies how often the view area will be updated.")]
-    [System.ComponentModel.DefaultValue(100)]
+    [System.ComponentModel.DefaultValue((uint)100)]
     [System.ComponentModel.Browsable(true)]
     public virtual uint RefreshInterval
     {
