@@ -123,7 +123,7 @@ namespace Ixvotix.InstrumentLab
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
 		[Browsable(true)]
-		[DefaultValue(0)]
+		[DefaultValue(0.0)]
 		[Description("Specifies the value of the component.")]
 		public virtual double Value
 		{
@@ -163,7 +163,7 @@ namespace Ixvotix.InstrumentLab
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
 		[Browsable(true)]
-		[DefaultValue(0)]
+		[DefaultValue(0.0)]
 		[Description("Specifies the minimal value the component can hold.")]
 		public virtual double Min
 		{
@@ -197,7 +197,7 @@ namespace Ixvotix.InstrumentLab
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
 		[Browsable(true)]
-		[DefaultValue(100)]
+		[DefaultValue(100.0)]
 		[Description("Specifies the maximal value the component can hold.")]
 		public virtual double Max
 		{
