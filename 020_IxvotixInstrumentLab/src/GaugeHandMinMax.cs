@@ -61,7 +61,7 @@ namespace Ixvotix.InstrumentLab
 
 		[global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[global::System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof( global::System.Drawing.Design.UITypeEditor ) )]
-		[global::System.ComponentModel.DefaultValue( 0 )]
+		[global::System.ComponentModel.DefaultValue( 0.0 )]
 		[global::System.ComponentModel.Browsable( true )]
 		[global::System.ComponentModel.Description( "Specifies the minimal value the component can hold." )]
 		public virtual System.Double Min
@@ -91,7 +91,7 @@ namespace Ixvotix.InstrumentLab
 		}
 		[global::System.ComponentModel.DesignerSerializationVisibility( global::System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[global::System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof( global::System.Drawing.Design.UITypeEditor ) )]
-		[global::System.ComponentModel.DefaultValue( 100 )]
+		[global::System.ComponentModel.DefaultValue( 100.0 )]
 		[global::System.ComponentModel.Browsable( true )]
 		[global::System.ComponentModel.Description( "Specifies the maximal value the component can hold." )]
 		public virtual System.Double Max
