@@ -80,7 +80,7 @@ namespace Ixvotix.InstrumentLab
 		}
 
     [Description("Specifies the value of the component.")]
-    [DefaultValue(0)]
+    [DefaultValue(0.0)]
 		[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor))]
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
     [Browsable(true)]
