@@ -89,7 +89,7 @@ namespace Ixvotix.InstrumentLab
 		[System.ComponentModel.Description("Specifies if the desired number of digits.")]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-		[System.ComponentModel.DefaultValue(4)]
+		[System.ComponentModel.DefaultValue((uint)4)]
 		public virtual uint NumberDigits { get {
 			// Returns 4 when the value is neither buffered nor readable from a native object.
 			return __VCL_Getter_NumberDigits( /*default*/(uint)4 );
@@ -145,7 +145,7 @@ namespace Ixvotix.InstrumentLab
 			return _default_value_;
 		}
 		[System.ComponentModel.Browsable( true )]
-		[System.ComponentModel.DefaultValue(10)]
+		[System.ComponentModel.DefaultValue((uint)10)]
 		[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[System.ComponentModel.DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Description("Specifies the base for the digits of the indicator (2, 10, 16 etc.)")]
