@@ -147,7 +147,7 @@ namespace Ixvotix.InstrumentLab
 
     private  __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
     [System.ComponentModel.Browsable( true )]
-    [System.ComponentModel.DefaultValue( 2 )]
+    [System.ComponentModel.DefaultValue( (uint)2 )]
     [System.ComponentModel.Description( "Specifies the number of rows in the display." )]
     [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
     [System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
@@ -192,7 +192,7 @@ namespace Ixvotix.InstrumentLab
     }
 
     [System.ComponentModel.Browsable( true )]
-    [System.ComponentModel.DefaultValue( 10 )]
+    [System.ComponentModel.DefaultValue( (uint)10 )]
     [System.ComponentModel.Description( "Specifies the number of columns in the display." )]
     [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
     [System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
