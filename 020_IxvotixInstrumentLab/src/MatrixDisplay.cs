@@ -249,7 +249,7 @@ public class MatrixDisplay : BasicRotatableControl
 	[ System.ComponentModel.Description( "Specifies the number of rows in the matrix." ) ]
 	[ System.ComponentModel.Browsable( true ) ]
 	[ System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor) ) ]
-	[ System.ComponentModel.DefaultValue( 50 ) ]
+	[ System.ComponentModel.DefaultValue( (uint)50 ) ]
     [ System.ComponentModel.DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
     public virtual UInt32 Rows
         {
@@ -294,7 +294,7 @@ public class MatrixDisplay : BasicRotatableControl
     [ System.ComponentModel.Description( "Specifies the number of columns in the matrix." ) ]
 	[ System.ComponentModel.Browsable( true ) ]
 	[ System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor) ) ]
-	[ System.ComponentModel.DefaultValue( 80 ) ]
+	[ System.ComponentModel.DefaultValue( (uint)80 ) ]
     [ System.ComponentModel.DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
     public virtual UInt32 Cols
         {
@@ -332,7 +332,7 @@ public class MatrixDisplay : BasicRotatableControl
     [ System.ComponentModel.Description( "Specifies the currently selected row of the matrix." ) ]
 	[ System.ComponentModel.Browsable( true ) ]
 	[ System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor) ) ]
-	[ System.ComponentModel.DefaultValue( 0 ) ]
+	[ System.ComponentModel.DefaultValue( (uint)0 ) ]
     [ System.ComponentModel.DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
     public virtual UInt32 Row
         {
@@ -370,7 +370,7 @@ public class MatrixDisplay : BasicRotatableControl
     [ System.ComponentModel.Description( "Specifies the currently selected column of the matrix." ) ]
 	[ System.ComponentModel.Browsable( true ) ]
 	[ System.ComponentModel.Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(UITypeEditor) ) ]
-	[ System.ComponentModel.DefaultValue( 0 ) ]
+	[ System.ComponentModel.DefaultValue( (uint)0 ) ]
     [ System.ComponentModel.DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
     public virtual UInt32 Col
         {
