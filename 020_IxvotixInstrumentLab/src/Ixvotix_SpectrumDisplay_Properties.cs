@@ -98,7 +98,7 @@ public class SpectrumBarCount : Ixvotix.BasicLab.BasicControlProperty
 	[Browsable( true )]
 	[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible)]
 	[Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-	[DefaultValue( 63 )]
+	[DefaultValue( (uint)63 )]
 	public virtual uint Count
 	{
 		get	{ return __VCL_Getter_Count( 63 ); }
