@@ -109,7 +109,7 @@ namespace Ixvotix.InstrumentLab
 		[Browsable(true)]
 		[Description("Specifies the value of the component.")]
 		[Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-		[DefaultValue( 0 )]
+		[DefaultValue( 0.0 )]
 		public virtual  double Value
 		{
 			get
@@ -155,7 +155,7 @@ namespace Ixvotix.InstrumentLab
 		[Browsable(true)]
 		[Description("Specifies the minimal value the component can hold.")]
 		[Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-		[DefaultValue( 0 )]
+		[DefaultValue( 0.0 )]
 		public virtual  double Min
 		{
 			get
@@ -191,7 +191,7 @@ namespace Ixvotix.InstrumentLab
 			return _default_value_;
 		}
 
-		[DefaultValue( 100 )]
+		[DefaultValue( 100.0 )]
 		[Description("Specifies the maximal value the component can hold.")]
 		[Browsable(true)]
 		[Editor( "Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
