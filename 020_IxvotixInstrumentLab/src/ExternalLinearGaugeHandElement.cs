@@ -113,7 +113,7 @@ namespace Ixvotix.InstrumentLab
         [Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Browsable(true)]
-        [DefaultValue(0)]
+        [DefaultValue(0.0)]
 		public override double Value { get { return __VCL_Getter_Value( default(double) ); } set { base.Value = value; } }
 		public override void _VCL_RegisterPins()
 		{
