@@ -183,7 +183,7 @@ public	ExternalLevelLed( System.ComponentModel.IComponent root, bool FormInitSec
 		}
 	}
 
-	[System.ComponentModel.DefaultValue(0)]
+	[System.ComponentModel.DefaultValue(0.0)]
 	[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible )]
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
@@ -226,7 +226,7 @@ public	ExternalLevelLed( System.ComponentModel.IComponent root, bool FormInitSec
 		return _default_value_;
 	}
 
-	[System.ComponentModel.DefaultValue(100)]
+	[System.ComponentModel.DefaultValue(100.0)]
 	[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible )]
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
@@ -269,7 +269,7 @@ public	ExternalLevelLed( System.ComponentModel.IComponent root, bool FormInitSec
 		return _default_value_;
 	}
 
-	[System.ComponentModel.DefaultValue(0)]
+	[System.ComponentModel.DefaultValue(0.0)]
 	[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible )]
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
