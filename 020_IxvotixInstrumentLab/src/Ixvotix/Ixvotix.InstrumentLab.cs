@@ -48,7 +48,7 @@ Vcl.TGlobalMap.RegisterVclName("TILMillisecondsClockSection", "Ixvotix.Instrumen
 	[System.ComponentModel.Editor("Ixvotix.Design.InstrumentLab.LocalPropertyEditor, Ixvotix.InstrumentLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
-	[System.ComponentModel.DefaultValue(3)]
+	[System.ComponentModel.DefaultValue((uint)3)]
 	[System.ComponentModel.Description("Specifies the desired number of digits.")]
 	public virtual uint NumberDigits
 	{
