@@ -28,7 +28,7 @@ public class DisplayAxis : Ixvotix.PlotLab.TrackingOptionalAxis
 
     #region VCL Properties
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-    [DefaultValue(KnownColor.White)]
+    [DefaultValue(typeof( Color ), "White")]
     [Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof(UITypeEditor))]
 	[Browsable(true)]
 	[Description("Specifies the color for the axis ticks.")]
