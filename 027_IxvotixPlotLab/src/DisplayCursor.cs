@@ -311,7 +311,7 @@ using Imports = Vcl.Imports;
 		[Description("Specifies the color of the cursor.")]
 		[Browsable(true)]
 		[Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof(System.Drawing.Design.UITypeEditor))]
-		[DefaultValue( KnownColor.Black )]
+		[DefaultValue( typeof( Color ), "Black" )]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		virtual public Color Color
 		{
