@@ -102,7 +102,7 @@ namespace Ixvotix.PlotLab
         /// getter.
         /// </summary>
         [ Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ))]
-        [ DefaultValue( System.Drawing.KnownColor.White )]
+        [ DefaultValue( typeof( System.Drawing.Color ), "White" )]
         [ Browsable( true )]
         [ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
         [ Description( "Specifies the color of the trails." )]
