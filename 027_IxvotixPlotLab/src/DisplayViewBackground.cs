@@ -65,7 +65,7 @@ public class DisplayViewBackground : Vcl.VclProperty
 	[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-	[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Black)]
+	[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Black")]
 	public virtual System.Drawing.Color Color
 	{
 		get
