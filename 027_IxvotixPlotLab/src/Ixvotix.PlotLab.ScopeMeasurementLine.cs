@@ -305,7 +305,7 @@ namespace Ixvotix.PlotLab
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
 		[System.ComponentModel.Description( "Specifies the color of the measurement line." )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Yellow )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Yellow" )]
 		[System.ComponentModel.Browsable( true )]
 		public virtual System.Drawing.Color Color
 		{
