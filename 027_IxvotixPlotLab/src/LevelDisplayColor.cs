@@ -78,7 +78,7 @@ public class LevelDisplayColor : VclCollectionItem
     [ Description( "Specifies the color of the collection item." ) ]
     [ DesignerSerializationVisibility( DesignerSerializationVisibility.Visible ) ]
     [ Browsable( true ) ]
-    [ DefaultValue( System.Drawing.KnownColor.Black ) ]
+    [ DefaultValue( typeof( System.Drawing.Color ), "Black" ) ]
     [ Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ))]
     public virtual System.Drawing.Color Color 
     { 
