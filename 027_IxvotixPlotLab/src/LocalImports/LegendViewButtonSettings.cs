@@ -94,7 +94,7 @@ namespace Ixvotix.PlotLab
 		[Browsable( true )]
 		[Description( "Specifies the glyph color of the button." )]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
-		[DefaultValue( KnownColor.Yellow )]
+		[DefaultValue( typeof( Color ), "Yellow" )]
 		public virtual System.Drawing.Color GlyphColor
 		{
 			get { return __VCL_Getter_GlyphColor(System.Drawing.Color.Yellow); }
@@ -133,7 +133,7 @@ namespace Ixvotix.PlotLab
 		[Browsable( true )]
 		[Description( "Specifies the border color of the button." )]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
-		[DefaultValue( KnownColor.Green )]
+		[DefaultValue( typeof( Color ), "Green" )]
 		public virtual System.Drawing.Color BorderColor
 		{
 			get { return __VCL_Getter_BorderColor(System.Drawing.Color.Green); }
@@ -161,7 +161,7 @@ namespace Ixvotix.PlotLab
 		[Browsable( true )]
 		[Description( "Specifies the button color." )]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
-		[DefaultValue( KnownColor.Black )]
+		[DefaultValue( typeof( Color ), "Black" )]
 		public virtual System.Drawing.Color ButtonColor
 		{
 			get { return __VCL_Getter_ButtonColor(System.Drawing.Color.Black); }
@@ -189,7 +189,7 @@ namespace Ixvotix.PlotLab
 		[Browsable( true )]
 		[Description( "Specifies the disabled color of the button." )]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
-		[DefaultValue( KnownColor.Green )]
+		[DefaultValue( typeof( Color ), "Green" )]
 		public virtual System.Drawing.Color DisabledColor
 		{
 			get { return __VCL_Getter_DisabledColor(System.Drawing.Color.Green); }
