@@ -183,13 +183,13 @@ public override void VCL_PopulateFromStorage()
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof(UITypeEditor ) )]
 		[Browsable(true)]
-		[DefaultValue( KnownColor.Red )]
+		[DefaultValue( typeof( Color ), "Red" )]
 		[Description("Specifies the color of the track hair in the axis.")]
 		public virtual System.Drawing.Color TrackColor
 		{
 			get
 			{
-				// This must match DefaultValue(KnownColor.Red) so the designer judges
+				// This must match the Red DefaultValue so the designer judges
 				// serialization correctly.
 				return __VCL_Getter_TrackColor( Color.FromKnownColor( KnownColor.Red ) );
 			}
