@@ -94,5 +94,25 @@ namespace Tests
 			channel.SetEnumsData(new[] { (int)ChannelShadeMode.Top }, 1);
 			Assert.Equal(ChannelShadeMode.Zero, channel.ShadeMode);
 		}
+
+		[Fact]
+		public void SampleRatesAndMarkerGroupSurviveBeginEndInit()
+		{
+			// The designer's BeginInit/EndInit recreates the native objects from the stored values.
+			Scope scope = new Scope();
+			Waterfall waterfall = new Waterfall();
+			ScopeChannel channel = scope.Channels.Add();
+			channel.Data.SampleRate = 1234;
+			channel.Markers.Add().MarkerGroupIndex = 3;
+			waterfall.Data.SampleRate = 777;
+			scope.BeginInit();
+			scope.EndInit();
+			waterfall.BeginInit();
+			waterfall.Data.SampleRate = 55;
+			waterfall.EndInit();
+			Assert.Equal(1234, scope.Channels[0].Data.SampleRate);
+			Assert.Equal(3, scope.Channels[0].Markers[0].MarkerGroupIndex);
+			Assert.Equal(55, waterfall.Data.SampleRate);
+		}
 	}
 }
