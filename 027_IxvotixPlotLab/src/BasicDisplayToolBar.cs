@@ -89,7 +89,7 @@ namespace Ixvotix.PlotLab
 		}
 
 		[System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Yellow )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Yellow" )]
 		[System.ComponentModel.Description( "Specifies the glyph color of the buttons." )]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable( true )]
@@ -125,7 +125,7 @@ namespace Ixvotix.PlotLab
 		}
 
 		[System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Green )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Green" )]
 		[System.ComponentModel.Description( "Specifies the border color of the buttons." )]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable( true )]
@@ -159,7 +159,7 @@ namespace Ixvotix.PlotLab
 		}
 
 		[System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Black )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Black" )]
 		[System.ComponentModel.Description( "Specifies the background color of the buttons." )]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable( true )]
@@ -193,7 +193,7 @@ namespace Ixvotix.PlotLab
 		}
 
 		[System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Lime )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Lime" )]
 		[System.ComponentModel.Description( "Specifies the border color of a button when the mouse button is over it." )]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable( true )]
@@ -227,7 +227,7 @@ namespace Ixvotix.PlotLab
 		}
 
 		[System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Green )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Green" )]
 		[System.ComponentModel.Description( "Specifies the background color of a button when the mouse button is over it." )]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable( true )]
@@ -261,7 +261,7 @@ namespace Ixvotix.PlotLab
 		}
 
 		[System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Yellow )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Yellow" )]
 		[System.ComponentModel.Description( "Specifies the border color of a button when the mouse button is down over it." )]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable( true )]
@@ -295,7 +295,7 @@ namespace Ixvotix.PlotLab
 		}
 
 		[System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Olive )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Olive" )]
 		[System.ComponentModel.Description( "Specifies the background color of a button when the mouse button is down over it." )]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable( true )]
@@ -329,7 +329,7 @@ namespace Ixvotix.PlotLab
 		}
 
 		[System.ComponentModel.Editor("Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Green )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Green" )]
 		[System.ComponentModel.Description( "Specifies the disabled glyph color of the buttons." )]
 		[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable( true )]
