@@ -144,7 +144,7 @@ using Imports = Vcl.Imports;
 
 
 		[System.ComponentModel.Description( "Specifies the border color of a button when the mouse button is over it." )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Lime )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Lime" )]
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ))]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
@@ -190,7 +190,7 @@ using Imports = Vcl.Imports;
 		}
 
 		[System.ComponentModel.Description( "Specifies the background color of a button when the mouse button is over it." )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Green )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Green" )]
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ))]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
@@ -228,7 +228,7 @@ using Imports = Vcl.Imports;
 		}
 
 		[System.ComponentModel.Description( "Specifies the border color of a button when the mouse button is down over it." )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Yellow )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Yellow" )]
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ))]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
@@ -266,7 +266,7 @@ using Imports = Vcl.Imports;
 		}
 
 		[System.ComponentModel.Description( "Specifies the background color of a button when the mouse button is down over it." )]
-		[System.ComponentModel.DefaultValue( System.Drawing.KnownColor.Olive )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Olive" )]
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.Editor( "Ixvotix.Design.PlotLabBasic.LocalPropertyEditor, Ixvotix.PlotLabBasic.Design", typeof( System.Drawing.Design.UITypeEditor ))]
 		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
