@@ -192,5 +192,16 @@ namespace Tests
 			Assert.Equal(0.5, filter.Alpha);
 			filter.EndInit();
 		}
+
+		[Fact]
+		public void DSAudioOutKeepsVolumeAndBalanceAcrossInit()
+		{
+			DSAudioOut audioOut = new DSAudioOut { Volume = -1000 };
+			audioOut.BeginInit();
+			audioOut.Balance = 500;
+			audioOut.EndInit();
+			Assert.Equal(-1000, audioOut.Volume);
+			Assert.Equal(500, audioOut.Balance);
+		}
 	}
 }
