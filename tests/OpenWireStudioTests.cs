@@ -49,6 +49,17 @@ namespace Tests
 			Assert.NotEqual( from.Get_Own_Handle(), to.Get_Own_Handle() );
 		}
 
+		[Fact]
+		public void EditorKeepsZoomAndGridAcrossInit()
+		{
+			var editor = new TOpenWireEditor { ZoomFactor = 2f };
+			editor.BeginInit();
+			editor.ShowGrid = true;
+			editor.EndInit();
+			Assert.Equal( 2f, editor.ZoomFactor );
+			Assert.True( editor.ShowGrid );
+		}
+
 		[DllImport( "libixstub.so" )]
 		static extern int ix_get_cb( IntPtr h, string key, out IntPtr fn, out IntPtr inst );
 		delegate void StringNotify( IntPtr handler, IntPtr instance, IntPtr pin, [MarshalAs( UnmanagedType.LPWStr )] string value );
