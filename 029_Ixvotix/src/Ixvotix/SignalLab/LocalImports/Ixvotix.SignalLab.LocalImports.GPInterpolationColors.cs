@@ -14,8 +14,13 @@ namespace Ixvotix.SignalLab.LocalImports
 		[System.Runtime.InteropServices.DllImport( "VSSignalLabBasicPkgD16.bpl", SetLastError = true )]
 		public static extern void LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_Clear( System.IntPtr _Instance );
 
-		[System.Runtime.InteropServices.DllImport( "VSSignalLabBasicPkgD16.bpl", SetLastError = true )]
-		public static extern void LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_Add_o_TGPColor_o_Single( System.IntPtr _Instance, System.Drawing.Color AColor, float APosition );
+		[System.Runtime.InteropServices.DllImport( "VSSignalLabBasicPkgD16.bpl", EntryPoint = "LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_Add_o_TGPColor_o_Single", SetLastError = true )]
+		private static extern void AddColorNative( System.IntPtr _Instance, uint AColor, float APosition );
+
+		public static void LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_Add_o_TGPColor_o_Single( System.IntPtr _Instance, System.Drawing.Color AColor, float APosition )
+		{
+			AddColorNative( _Instance, unchecked( (uint)AColor.ToArgb() ), APosition );
+		}
 
 		[System.Runtime.InteropServices.DllImport( "VSSignalLabBasicPkgD16.bpl", SetLastError = true )]
 		public static extern void LPGDIPlusProperties_o_TLPGPInterpolationColors_o_Method_o_BeginUpdate( System.IntPtr _Instance );
