@@ -68,7 +68,6 @@ namespace Ixvotix.SignalLab
 			set
 			{
 				var OldValue = OutputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
 				OldValue.Dispose( );
