@@ -115,8 +115,8 @@ namespace OpenWire
             if (Action != Proxy.NET_EVCL_PIN_ACTION.paRemoved)
                 return;
 
-            if (g_PinMap.Remove(handle))
-                if (g_PinMap.Count == 0)
+            if (g_DispatcherMap.Remove(handle))
+                if (g_DispatcherMap.Count == 0)
                     VCL_ReleaseNatDispatchSynchronizer();
         }
 
@@ -130,7 +130,11 @@ namespace OpenWire
                 PinName,
                 PinIndex);
 
-            return g_PinMap[Handle];
+            Proxy.IPinProxy value;
+            if (g_PinMap.TryGetValue(Handle, out value))
+                return value;
+
+            return null;
         }
 
         public static object VCL_GetConnectedAfterPin(
