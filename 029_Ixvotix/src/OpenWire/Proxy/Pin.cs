@@ -985,7 +985,7 @@ public class Pin : BasePin, IPinProxy
     public override bool IsConnectedAfter(IPin other, IPin after_pin)
     {
         if (after_pin == null)
-            return CanConnectTo(other);
+            return IsConnectedTo(other);
 
         if (other == null)
             return true;
@@ -1006,7 +1006,7 @@ public class Pin : BasePin, IPinProxy
     public override bool IsConnectedByStateAfter(IPin other, IPin after_pin)
     {
         if (after_pin == null)
-            return CanConnectTo(other);
+            return IsConnectedByStateTo(other);
 
         if (other == null)
             return true;
