@@ -181,7 +181,8 @@ namespace Vcl
                                                                                                                                     ++gMaxCursorIndex;
 
                                                                                                                                 g_CursorList.Add( new TCursorItem( AValue, NewIndex ) );
-                                                                                                                                return 0;
+                                                                                                                                VCL_SetCustomCursor( NewIndex, AValue );
+                                                                                                                                return NewIndex;
                                                                                                                             }
                                                                                                                         }
         }
@@ -279,7 +280,8 @@ namespace Vcl
                 case -11:
                 	return Cursors.WaitCursor;
       		default:
-      			return Cursors.Default;
+      			TCursorItem AItem = g_CursorList.Find( ( Item => Item.CursorIndex == AValue ) );
+      			return ( AItem != null ) ? AItem.Cursor : Cursors.Default;
             }
         }
 
@@ -294,11 +296,10 @@ namespace Vcl
                 do 
                 {
                     Found = false;
-                    TCursorItem AItem2 = g_CursorList.Find( ( Item => Item.CursorIndex == ( gMaxCursorIndex - 1 ) ) );
-                    if( AItem2 != null )
+                    if( g_AvailableCursorIndexes.Contains( gMaxCursorIndex - 1 ) )
                     {
                         Found = true;
-                        g_CursorList.Remove( AItem2 );
+                        g_AvailableCursorIndexes.Remove( gMaxCursorIndex - 1 );
                         -- gMaxCursorIndex;
                     }
                 } while( Found );
