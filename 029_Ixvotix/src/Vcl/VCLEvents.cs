@@ -81,7 +81,10 @@ namespace Vcl
 
         private void Dispatch(ref ushort P2,byte P3)
         {
-            mCallBack(mOwner, new System.Windows.Forms.KeyEventArgs( (System.Windows.Forms.Keys)P2 ) );
+            System.Windows.Forms.KeyEventArgs aArgs = new System.Windows.Forms.KeyEventArgs( (System.Windows.Forms.Keys)P2 );
+            mCallBack(mOwner, aArgs );
+            if( aArgs.Handled || aArgs.SuppressKeyPress )
+                P2 = 0;
         }
 
 
@@ -118,7 +121,12 @@ namespace Vcl
 
         private void Dispatch(ref byte P2)
         {
-            mCallBack( mOwner, new System.Windows.Forms.KeyPressEventArgs((char)P2) );
+            System.Windows.Forms.KeyPressEventArgs aArgs = new System.Windows.Forms.KeyPressEventArgs((char)P2);
+            mCallBack( mOwner, aArgs );
+            if( aArgs.Handled )
+                P2 = 0;
+            else
+                P2 = (byte)aArgs.KeyChar;
         }
 
 
