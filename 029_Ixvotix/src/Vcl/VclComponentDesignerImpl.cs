@@ -192,7 +192,7 @@ namespace Vcl
             Access.VCL_ComponetEditorExecuteVerb(m_EditorHandle, index);
 
             if (AUIService != null)
-                Access.VCL_SetApplicationHandle((Int32)AUIService.GetDialogOwnerWindow().Handle);
+                Access.VCL_SetApplicationHandle(AAHandle);
 
   
         }
@@ -213,7 +213,7 @@ namespace Vcl
                 bool Result = Access.VCL_ComponetEditorEdit(m_EditorHandle);
 
                 if (AUIService != null)
-                    Access.VCL_SetApplicationHandle((Int32)AUIService.GetDialogOwnerWindow().Handle);
+                    Access.VCL_SetApplicationHandle(AAHandle);
 
                 if (Result)
                     return true;
