@@ -99,7 +99,7 @@ namespace Vcl
 		[Browsable( true )]
 		[Editor("Ixvotix.Design.SignalLabBasic.LocalPropertyEditor, Ixvotix.SignalLabBasic.Design", typeof(UITypeEditor))]
 		[Description( "The color of the text." )]
-		[DefaultValue( KnownColor.Black )]
+		[DefaultValue( typeof( Color ), "Black" )]
 		[DesignerSerializationVisibility( DesignerSerializationVisibility.Visible )]
 		public virtual Color Color
 		{
