@@ -94,6 +94,7 @@ namespace Vcl
         public VclCollectionBase( IntPtr handle )
         {
             m_CreatedFromHandle = true;
+            m_Handle = handle;
             Init();
         }
 
