@@ -53,7 +53,6 @@ namespace Ixvotix
 				set
 				{
 					global::OpenWire.Proxy.PinList Temp = OutputPins;
-					Vcl.VclProperty.DisposeElement(ref __m_VCL_OutputPins);
 					__m_VCL_OutputPins = new global::OpenWire.Proxy.PinList( this, "OutputPins", value );
 					global::OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPins );
                     Temp.Dispose();
