@@ -80,7 +80,6 @@ namespace Ixvotix.VideoLab
             set
             {
                 PinList old = OutputPins;
-                VclProperty.DisposeElement< PinList >( ref m_OutputPins );
                 m_OutputPins = new PinList( this, "OutputPins", value );
                 Pin.OWPinRegister( m_OutputPins );
                 old.Dispose();
