@@ -60,7 +60,6 @@ namespace Ixvotix.VideoLab {
             }
             set {
                 OpenWire.Proxy.PinList OldPins = InputPins;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.PinList>( ref __m_VCL_InputPins );
                 __m_VCL_InputPins = new OpenWire.Proxy.PinList( (Vcl.IPinContainer)this, "InputPins", value );
                 OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPins );
                 ((OpenWire.DisposableBase)OldPins).Dispose();
@@ -248,6 +247,7 @@ namespace Ixvotix.VideoLab {
             System.IntPtr hBitmap2 = ABitmap2.GetHbitmap();
             System.IntPtr hResultBitmap = ResultBitmap.GetHbitmap();
             Ixvotix.VideoLab.LocalImports.Combine.VLCombine_o_TVLCombine_o_Method_o_ProcessBitmap_o_TBitmap_o_TBitmap_o_TBitmap( Get_Own_Handle(), ref hBitmap1, ref hBitmap2, ref hResultBitmap );
+            ResultBitmap.Dispose();
             ResultBitmap = System.Drawing.Image.FromHbitmap( hResultBitmap );
             Vcl.Imports.DeleteObject( hResultBitmap );
             Vcl.Imports.DeleteObject( hBitmap2 );
