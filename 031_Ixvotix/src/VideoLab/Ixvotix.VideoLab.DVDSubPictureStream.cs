@@ -77,6 +77,7 @@ public class DVDSubPictureStream : Ixvotix.VideoLab.DVDBasicListItem
             }
             if( __VCL_TMP_Storage__ != null )
             {
+                if( __VCL_TMP_Storage__.Enabled.IsAssigned() ) Ixvotix.VideoLab.LocalImports.DVDSubPictureStream.VLDVDPlayer_o_TVLDVDSubPictureStream_o_SetProperty_o_Enabled( handle, __VCL_TMP_Storage__.Enabled.Get() );
                 __VCL_TMP_Storage__ = null;
             }
         }
