@@ -68,6 +68,7 @@ public class DVDSubPictureStreams : Vcl.VclGenericReadOnlyObjectListProperty<Ixv
         {
             if( __VCL_TMP_Storage__ != null )
             {
+                if( __VCL_TMP_Storage__.SelectedIndex.IsAssigned() ) Ixvotix.VideoLab.LocalImports.DVDSubPictureStreams.VLDVDPlayer_o_TVLDVDSubPictureStreams_o_SetProperty_o_SelectedIndex( handle, __VCL_TMP_Storage__.SelectedIndex.Get() );
                 __VCL_TMP_Storage__ = null;
 			}
         }
