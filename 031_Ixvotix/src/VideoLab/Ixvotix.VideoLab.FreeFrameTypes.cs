@@ -41,6 +41,12 @@ namespace Ixvotix.VideoLab
 			IntPtr Instance = Get_Own_Handle();
 			if( ( Instance != IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ) )
 			{
+				if( __VCL_TMP_Storage__.AsBoolean.IsAssigned() )
+					LocalImports.FreeFrameParameter.VLFreeFrame_o_TVLFreeFrameParameter_o_SetProperty_o_AsBoolean(Instance, __VCL_TMP_Storage__.AsBoolean.Get());
+				if( __VCL_TMP_Storage__.AsSingle.IsAssigned() )
+					LocalImports.FreeFrameParameter.VLFreeFrame_o_TVLFreeFrameParameter_o_SetProperty_o_AsSingle(Instance, __VCL_TMP_Storage__.AsSingle.Get());
+				if( __VCL_TMP_Storage__.AsString.IsAssigned() )
+					LocalImports.FreeFrameParameter.VLFreeFrame_o_TVLFreeFrameParameter_o_SetProperty_o_AsString(Instance, __VCL_TMP_Storage__.AsString.Get());
 				__VCL_TMP_Storage__ = null;
 			}
 			base.VCL_PopulateFromStorage();
@@ -395,7 +401,7 @@ namespace Ixvotix.VideoLab.LocalImports
 	internal class FreeFrameParameters
 	{
 		[System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", SetLastError=true)]
-		public static extern IntPtr VLFreeFrame_o_TVLFreeFrameParameters_o_GetProperty_o_ByName( IntPtr _Instance,  String AName);
+		public static extern IntPtr VLFreeFrame_o_TVLFreeFrameParameters_o_GetProperty_o_ByName( IntPtr _Instance,  [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.LPWStr)] String AName);
 		[System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", SetLastError=true)]
 		public static extern IntPtr VLFreeFrame_o_TVLFreeFrameParameters_o_GetProperty_o_Items( IntPtr _Instance,  System.Int32 AIndex);
 		[System.Runtime.InteropServices.DllImport("VSVideoLabPkgDXE8.bpl", SetLastError=true)]
