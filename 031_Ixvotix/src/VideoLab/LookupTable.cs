@@ -38,6 +38,8 @@ namespace Ixvotix.VideoLab
 			if (__VCL_TMP_Storage__ == null)
 			{
 				__T_VCL_TMP_STORAGE__ storage = new __T_VCL_TMP_STORAGE__();
+				if( Get_Own_Handle() != IntPtr.Zero )
+					storage.Count.Set( Count );
 				__VCL_TMP_Storage__ = storage;
 			}
 			base.VCL_PopulateStorage( InvalidateHandle );
@@ -48,6 +50,8 @@ namespace Ixvotix.VideoLab
 			IntPtr this_handle = Get_Own_Handle();
 			if(( this_handle != IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ))
 			{
+				if( __VCL_TMP_Storage__.Count.IsAssigned())
+					LocalImports.LookupTable.VLColorLookup_o_TVLLookupTable_o_SetProperty_o_Count( this_handle, __VCL_TMP_Storage__.Count.Get() );//SetProperty
 				__VCL_TMP_Storage__ = null;
 			}
 			base.VCL_PopulateFromStorage();
