@@ -67,6 +67,9 @@ namespace Ixvotix.VideoLab
 
 					if(  tmp.EnableMouse.IsAssigned() )
 						EnableMouse = tmp.EnableMouse.Get();
+
+					if(  tmp.SelectedIndex.IsAssigned() )
+						SelectedIndex = tmp.SelectedIndex.Get();
 				}
 
 				__m_VCL_OnChange.Dispatch.CheckReff(hOwner, __m_VCL_OnChange.Value);
