@@ -31,7 +31,6 @@ namespace Ixvotix.VideoLab
 			set
 			{
 				OpenWire.Proxy.PinList OldPins = InputPins;
-				Vcl.VclProperty.DisposeElement( ref m_VCL_InputPins );
 				m_VCL_InputPins = new OpenWire.Proxy.PinList( this, "InputPins", value );
 				OpenWire.Proxy.Pin.OWPinRegister( m_VCL_InputPins );
 				OldPins.Dispose();
