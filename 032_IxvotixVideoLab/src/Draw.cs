@@ -40,7 +40,6 @@ public class Draw : CommonFilter
 		set
 		{
 			OpenWire.Proxy.MultiSinkPin oldValue = UserControlInputPin;
-			VclProperty.DisposeElement( ref __m_VCL_UserControlInputPin );
 			__m_VCL_UserControlInputPin = new OpenWire.Proxy.MultiSinkPin( this, @"UserControlInputPin", value );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_UserControlInputPin );
 			oldValue.Dispose();
