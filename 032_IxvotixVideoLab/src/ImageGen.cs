@@ -31,7 +31,6 @@ public class ImageGen : CommonGen
 		set
 		{
 			OpenWire.Proxy.SinkPin oldValue = ImageInputPin;
-			VclProperty.DisposeElement( ref __m_VCL_ImageInputPin );
 			__m_VCL_ImageInputPin = new OpenWire.Proxy.SinkPin( this, @"ImageInputPin", value );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ImageInputPin );
 			oldValue.Dispose();
