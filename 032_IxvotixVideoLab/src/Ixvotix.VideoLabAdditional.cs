@@ -202,7 +202,6 @@ namespace Ixvotix.VideoLab
 			set
 			{
 				OpenWire.Proxy.SourcePin prevValue = OutputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
 				prevValue.Dispose();
