@@ -97,6 +97,10 @@ namespace Ixvotix
               			__VCL_TMP_Storage__ = null;
               			if( tmp.ExtractRawVideo.IsAssigned() )
               			  ExtractRawVideo = tmp.ExtractRawVideo.Get();
+              			if( tmp.CurrentTime.IsAssigned() )
+              			  CurrentTime = tmp.CurrentTime.Get();
+              			if( tmp.CurrentFrame.IsAssigned() )
+              			  CurrentFrame = tmp.CurrentFrame.Get();
                   	}
 
                   	__m_VCL_OnReset.Dispatch.CheckReff( Instance, __m_VCL_OnReset.Value );
