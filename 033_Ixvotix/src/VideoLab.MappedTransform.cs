@@ -84,6 +84,7 @@ namespace Ixvotix
 
 				Ixvotix.VideoLab.LocalImports.CommonFilter.VLCommonFilter_o_TVLCommonFilter_o_Method_o_ProcessBitmap_o_TBitmap_o_TBitmap( this.Get_Own_Handle(), ref InHandle, ref OutHandle );
 
+				OutBitmap.Dispose();
 				OutBitmap = Image.FromHbitmap( OutHandle );
 				Vcl.Imports.DeleteObject( OutHandle );
 				Vcl.Imports.DeleteObject( InHandle );
