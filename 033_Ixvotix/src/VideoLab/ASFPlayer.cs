@@ -49,6 +49,9 @@ public class ASFPlayer : AudioLab.ASFBasicPlayer
 		IntPtr Own = Get_Own_Handle();
 		if(( Own != IntPtr.Zero ) && ( __VCL_TMP_Storage__  != null ))
 		{
+			if( __VCL_TMP_Storage__ .CurrentFrame.IsAssigned() )
+				LocalImports.ASFPlayer.VLASFPlayer_o_TVLASFPlayer_o_SetProperty_o_CurrentFrame( Own, __VCL_TMP_Storage__ .CurrentFrame.Get() );
+
 			__VCL_TMP_Storage__  = null;
 		}
 
