@@ -108,7 +108,6 @@ public class Capture : /* parent component */ Ixvotix.VideoLab.BasicVideoIn
         set
         {
 			var OldValue = AudioOutputPin;
-            Vcl.VclProperty.DisposeElement( ref __m_VCL_AudioOutputPin );
             
 			__m_VCL_AudioOutputPin = new OpenWire.Proxy.SourcePin( this, "AudioOutputPin", value );
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_AudioOutputPin );
