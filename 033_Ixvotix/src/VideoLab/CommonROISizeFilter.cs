@@ -40,7 +40,7 @@ public partial class CommonROISizeFilter
 		return _default_value_;
 	}
 	[System.ComponentModel.Description("Specifies the background color for the resulting image.")]
-	[System.ComponentModel.DefaultValue(typeof(System.Drawing.KnownColor), "Black")]
+	[System.ComponentModel.DefaultValue(typeof(System.Drawing.Color), "Black")]
 	[System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 	[System.ComponentModel.Browsable(true)]
 	[System.ComponentModel.Editor("Ixvotix.Design.VideoLabBasic.LocalPropertyEditor, Ixvotix.VideoLabBasic.Design", typeof(System.Drawing.Design.UITypeEditor))]
