@@ -11,6 +11,7 @@ namespace Ixvotix.VideoLab
   public class DSDigitalVideo : VclProperty
   {
 	[DllImport( "VSVideoLabBasicPkgDXE8.bpl", SetLastError = true )]
+	[return: MarshalAs(UnmanagedType.I1)]
 	private static extern bool VLDSDigitalVideo_o_TVLDSDigitalVideo_o_Method_o_VC_SendCommand_o_PByte_o_Integer( IntPtr _Instance, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=2)]byte[] ACommand, int ALength );
 
     private class __T_VCL_TMP_STORAGE__
@@ -155,6 +156,8 @@ namespace Ixvotix.VideoLab
       if( __VCL_TMP_Storage__ == null )
       {
         __T_VCL_TMP_STORAGE__ lStorage = new __T_VCL_TMP_STORAGE__();
+        if( Get_Own_Handle() != IntPtr.Zero )
+          lStorage.Mode.Set( Mode );
         __VCL_TMP_Storage__ = lStorage;
       }
 
@@ -166,6 +169,8 @@ namespace Ixvotix.VideoLab
       IntPtr lHandle = Get_Own_Handle();
       if( ( lHandle != IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ) )
       {
+        if( __VCL_TMP_Storage__.Mode.IsAssigned() )
+          LocalImports.DSDigitalVideo.VLDSDigitalVideo_o_TVLDSDigitalVideo_o_SetProperty_o_Mode( lHandle, __VCL_TMP_Storage__.Mode.Get() );
 
         __VCL_TMP_Storage__ = null;
       }
