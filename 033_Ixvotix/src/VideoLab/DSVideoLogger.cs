@@ -40,7 +40,6 @@ namespace Ixvotix.VideoLab
 			set
 			{
 				var oldValue = TextInputPin;
-				VclProperty.DisposeElement<SinkPin>( ref __m_VCL_TextInputPin );
 				__m_VCL_TextInputPin = new SinkPin( this, "TextInputPin", value );
 				Pin.OWPinRegister( __m_VCL_TextInputPin );
 				oldValue.Dispose();
