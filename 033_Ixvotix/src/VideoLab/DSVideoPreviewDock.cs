@@ -40,7 +40,6 @@ return __m_VCL_PreviewPin;
 set
 {
 SinkPin copyFrom = PreviewPin;
-VclProperty.DisposeElement(ref __m_VCL_PreviewPin);
 __m_VCL_PreviewPin = new SinkPin(this, "PreviewPin", value);
 Pin.OWPinRegister(__m_VCL_PreviewPin);
 copyFrom.Dispose();
