@@ -28,7 +28,6 @@ namespace Ixvotix.VideoLab
 			set
 			{
 				var OldValue = ClockPin;
-				DisposeElement( ref __m_VCL_ClockPin );
 				__m_VCL_ClockPin = new OpenWire.Proxy.MultiSinkPin( this, "ClockPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ClockPin );
 				((OpenWire.DisposableBase)OldValue).Dispose();
