@@ -3,12 +3,14 @@ namespace Ixvotix.VideoLab.LocalImports
     internal class ClosedCaptions
     {
         [System.Runtime.InteropServices.DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint = "VLDSCapture_o_TVLClosedCaptions_o_GetProperty_o_Enabled", SetLastError = true)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I1)]
         public static extern bool VLDSCapture_o_TVLClosedCaptions_o_GetProperty_o_Enabled(System.IntPtr _Instance);
 
         [System.Runtime.InteropServices.DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint = "VLDSCapture_o_TVLClosedCaptions_o_SetProperty_o_Enabled", SetLastError = true)]
         public static extern void VLDSCapture_o_TVLClosedCaptions_o_SetProperty_o_Enabled(System.IntPtr _Instance, bool _Value);
 
         [System.Runtime.InteropServices.DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint = "VLDSCapture_o_TVLClosedCaptions_o_GetProperty_o_Apply", SetLastError = true)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I1)]
         public static extern bool VLDSCapture_o_TVLClosedCaptions_o_GetProperty_o_Apply(System.IntPtr _Instance);
 
         [System.Runtime.InteropServices.DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint = "VLDSCapture_o_TVLClosedCaptions_o_SetProperty_o_Apply", SetLastError = true)]
