@@ -18,6 +18,7 @@ namespace Ixvotix.VideoLab.LocalImports
         public static extern int VLDSCapture_o_TVLDSCameraControlProperty_o_GetProperty_o_Modes(System.IntPtr _Instance);
 
         [System.Runtime.InteropServices.DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint = "VLDSCapture_o_TVLDSCameraControlProperty_o_GetProperty_o_RangesSupported", SetLastError = true)]
+        [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public static extern bool VLDSCapture_o_TVLDSCameraControlProperty_o_GetProperty_o_RangesSupported(System.IntPtr _Instance);
 
         [System.Runtime.InteropServices.DllImport("VSVideoLabBasicPkgDXE8.bpl", EntryPoint = "VLDSCapture_o_TVLDSCameraControlProperty_o_GetProperty_o_DefaultValue", SetLastError = true)]
