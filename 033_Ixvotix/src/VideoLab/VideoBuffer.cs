@@ -98,7 +98,7 @@ namespace Ixvotix.VideoLab
             var l = data.Length;
             VLImageBuffer_CreateSize((int)width, (int)height, (VideoFormat)AFormat, out pPasBuffer);
             Marshal.Copy(data, 0, this.Write(), l);
-            PopulateCahces();
+            IntInit();
         }
 
         ~VideoBuffer() {
@@ -615,7 +615,7 @@ namespace Ixvotix.VideoLab
 
 			SetImageSize( ABitmap.Width, ABitmap.Height ) ;
 			Rectangle AReactangle = new Rectangle( 0,  0,  ABitmap.Width, ABitmap.Height ) ;
-			BitmapData mpd = ABitmap.LockBits( AReactangle, ImageLockMode.WriteOnly, ABitmap.PixelFormat );
+			BitmapData mpd = ABitmap.LockBits( AReactangle, ImageLockMode.ReadOnly, ABitmap.PixelFormat );
 			IntPtr ptr1 = mpd.Scan0;
             VLImageBuffer_FromBitmapPtr(pPasBuffer, ptr1, mpd.Stride);
 			ABitmap.UnlockBits( mpd );
