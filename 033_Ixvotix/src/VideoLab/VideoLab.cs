@@ -294,7 +294,14 @@ public class DSAudioPreview : Vcl.DisabledPersistent
 		HWND own = Get_Own_Handle();
 		if( own != IntPtr.Zero )
 			if( __VCL_TMP_Storage__ != null )
+			{
+				__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
 				__VCL_TMP_Storage__ = null;
+				if( storage.Balance.IsAssigned() )
+					LocalImports.DSAudioPreview.DSPreviewProps_o_TALDSAudioPreview_o_SetProperty_o_Balance( own, storage.Balance.Get() );
+				if( storage.Volume.IsAssigned() )
+					LocalImports.DSAudioPreview.DSPreviewProps_o_TALDSAudioPreview_o_SetProperty_o_Volume( own, storage.Volume.Get() );
+			}
 				
 		base.VCL_PopulateFromStorage();
 	}
