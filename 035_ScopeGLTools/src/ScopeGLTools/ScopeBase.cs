@@ -265,7 +265,7 @@ namespace ScopeGLTools
 
         ~ScopeBase()
         {
-            if (HT_External_event == false)
+            if (HT_External_event == false && DataPrep_Pub != null)
             {
                 DataPrep_Pub.PrepResult_Event -= DataPrep_Pub_PrepResult_Event;
             }
@@ -382,6 +382,7 @@ namespace ScopeGLTools
             GL.DeleteLists(GridListIRE, 1);
             GL.DeleteLists(GridListRGB, 1);
             GL.DeleteLists(GridListTargets, 1);
+            font.Dispose();
             return true;
         }
 
@@ -605,6 +606,7 @@ namespace ScopeGLTools
             double ang = start_ang * PI / 180;
             double endang = sweep_angle * PI / 180;
             double angIncrement = (double)(endang) / (double)(slices);
+            ang -= angIncrement;
                                                  
             GL.Begin(BeginMode.LineLoop);
                 for (double i = 0; i <= slices; i++)
@@ -1015,6 +1017,7 @@ namespace ScopeGLTools
                 OpenTK.Graphics.OpenGL.PixelFormat.Bgra, PixelType.UnsignedByte, bmp_data.Scan0);
 
             bmp.UnlockBits(bmp_data);
+            bmp.Dispose();
 
             GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMinFilter, (int)TextureMinFilter.Linear);
             GL.TexParameter(TextureTarget.Texture2D, TextureParameterName.TextureMagFilter, (int)TextureMagFilter.Linear);
