@@ -324,7 +324,7 @@ namespace ScopeGLTools
             bool is32bit = (bmpHeader.BitsPerPixel == 32);
             bool isValid = !bmpHeader.IsBitmapValid(true);
 
-            if ((!System.IO.File.Exists(filename)) || ((is32bit == true) && (is24bit != false) || (isValid == true)))
+            if ((!System.IO.File.Exists(filename)) || ((is32bit == false) && (is24bit == false) || (isValid == true)))
             {
                 return rVal;
             }
@@ -335,6 +335,8 @@ namespace ScopeGLTools
                 System.IO.BinaryReader binReader = new System.IO.BinaryReader(filestream);
                 uint i, j, k, m, n, p, q, r, s, t, u, v, w;
                 #region Bitmaps
+                try
+                {
                 if (uiMode == GL_DRM_BMP)
                 {
                     if (is24bit)
@@ -343,7 +345,7 @@ namespace ScopeGLTools
                         //We have a max size of 1028*1028 for this, so have to skip pixels for larger images
                         for (i = 0; i <= m_ImgY - 1; i = (uint)(i + m_ScaleFactor))
                         {
-                            startpixel = (54 + 3 * (i * m_ImgX));
+                            startpixel = (54 + ((3 * m_ImgX + 3) / 4 * 4) * i);
                             binReader.BaseStream.Position = startpixel;
                             for (j = 0; j <= m_ImgX - 1; j++)
                             {
@@ -391,6 +393,12 @@ namespace ScopeGLTools
                 else
                 {
                     MessageBox.Show("Wrong Method selected", "Wrong Method selected");
+                }
+                }
+                finally
+                {
+                    binReader.Close();
+                    filestream.Close();
                 }
                 #endregion
                 //Grab max values for possible plots
@@ -652,6 +660,7 @@ namespace ScopeGLTools
             G_Bin_Min = u;
             B_Bin_Max = v;
             B_Bin_Min = w;
+            rVal = (m_LumA[L_Bin_Max] > 0);
             return rVal;
         }
 
@@ -849,6 +858,7 @@ namespace ScopeGLTools
             G_Bin_Min = u;
             B_Bin_Max = v;
             B_Bin_Min = w;
+            rVal = (m_LumA[L_Bin_Max] > 0);
             return rVal;
         }
 
@@ -862,6 +872,8 @@ namespace ScopeGLTools
             if (HT_Byte != null)
             {
                 PrepareData(ref HT_Byte);
+                if (m_LumA[L_Bin_Max] == 0)
+                    return;
                 //prepare the current
                 float FillArea = 0;
                 for (uint p = 0; p <= 255; p++)
@@ -901,6 +913,8 @@ namespace ScopeGLTools
             else if (HT_Memstr != null)
             {
                 PrepareData(ref HT_Memstr);
+                if (m_LumA[L_Bin_Max] == 0)
+                    return;
                 //prepare the current
                 float FillArea = 0;
                 for (uint p = 0; p <= 255; p++)
@@ -941,6 +955,11 @@ namespace ScopeGLTools
             else if (HT_File != string.Empty)
             {
                 PrepareData(ref HT_File);
+                if (m_LumA[L_Bin_Max] == 0)
+                {
+                    HT_File = string.Empty;
+                    return;
+                }
                 //prepare the current
                 float FillArea = 0;
                 for (uint p = 0; p <= 255; p++)
