@@ -247,7 +247,7 @@ namespace ScopeGLTools
                 {
                     for (int i = 0; i < Channels; i++)
                     {
-                        OpenTK.Graphics.OpenGL.GL.Begin(OpenTK.Graphics.OpenGL.PrimitiveType.Lines);
+                        OpenTK.Graphics.OpenGL.GL.Begin(OpenTK.Graphics.OpenGL.PrimitiveType.LineStrip);
                         for (int j = 0; j < vBuffer2[0].Size; j++)
                         {
                             OpenTK.Graphics.OpenGL.GL.Color3(vBuffer2[i].ColData[j].r, vBuffer2[i].ColData[j].g, vBuffer2[i].ColData[j].b);
