@@ -12,7 +12,7 @@ namespace QuickFont
 	{
 	}
 
-	public class QFont
+	public class QFont : System.IDisposable
 	{
 		readonly Font font;
 
@@ -22,6 +22,11 @@ namespace QuickFont
 		}
 
 		// Pixel coordinates of the viewport, origin top left, as QuickFont's Begin sets them up.
+		// Holds no GL textures: each Print draws its pixels at once; the font stays its caller's.
+		public void Dispose()
+		{
+		}
+
 		public static void Begin()
 		{
 			int[] viewport = new int[4];

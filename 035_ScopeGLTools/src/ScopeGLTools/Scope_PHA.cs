@@ -143,6 +143,10 @@ namespace ScopeGLTools
             OpenTK.Graphics.OpenGL.GL.End();
             OpenTK.Graphics.OpenGL.GL.EndList();
 
+            if (qf != null)
+            {
+                qf.Dispose();
+            }
             qf = new QFont(font);
 
             return true;
@@ -223,7 +227,7 @@ namespace ScopeGLTools
                 X = (float)Right / Win_Hieght;
                 Y = (float)Left / Win_Hieght;
 
-                Mag = (float)Math.Sqrt(Left * Left + Right * Right);
+                Mag = (float)Math.Sqrt((double)Left * Left + (double)Right * Right);
 
                 vBuffer2[0].PosData[index].newVP(X, Y, 0);
                 
