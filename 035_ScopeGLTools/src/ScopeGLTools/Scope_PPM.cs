@@ -314,8 +314,8 @@ namespace ScopeGLTools
                 bin1_Max -= DECAY_RAW;
 
                 // Hold the Peak at 0
-                bin0_Max = 0; 
-                bin1_Max = 0;
+                bin0_Max = Math.Max(bin0_Max, 0); 
+                bin1_Max = Math.Max(bin1_Max, 0);
                 bin0_Max -= (int)DECAY_DB;
                 bin1_Max -= (int)DECAY_DB;
 
