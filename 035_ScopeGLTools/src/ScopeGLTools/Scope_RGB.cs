@@ -722,9 +722,9 @@ namespace ScopeGLTools
 							{ 
 								l =(4*(Ix+(Iy*m_ImgX)));
 
-								m_Blu = HT_Byte[l];
+								m_Red = HT_Byte[l];
 								m_Grn = HT_Byte[l+1];
-								m_Red = HT_Byte[l+2];
+								m_Blu = HT_Byte[l+2];
 
 								float PosY_red = (float)m_Red/256.0f *m_windowHeight;
 								float PosY_grn = (float)m_Grn/256.0f *m_windowHeight;
@@ -1220,7 +1220,7 @@ namespace ScopeGLTools
 					bool Is24 = BMP.BitsPerPixel==24;
 					bool Is32 = BMP.BitsPerPixel==32;
 					bool BmpInvalid = !BMP.IsBitmapValid(true);
-					if ((File.Exists(HT_File)==false) || (Is32&&Is24!=false) || BmpInvalid)
+					if ((File.Exists(HT_File)==false) || (Is32==false&&Is24==false) || BmpInvalid)
 					{
 						return;
 					}
@@ -1239,7 +1239,7 @@ namespace ScopeGLTools
 							{
 								for (uint Iy = 0; Iy <= m_ImgY-1; Iy += m_ScaleFactor)
 								{
-									l = (uint)(54+(3*(Iy*m_ImgX)));
+									l = (uint)(54+(Iy*((3*m_ImgX+3)/4*4)));
 									br.BaseStream.Position = l;
 									for (uint Ix = 0; Ix <= m_ImgX-1; Ix++)
 									{ 
@@ -1432,6 +1432,8 @@ namespace ScopeGLTools
 			GL.Scale(1.0f,-1.0f,1.0f);
 			newQF.Print("test");
 			GL.Scale(1.0f,-1.0f,1.0f);
+			newQF.Dispose();
+			sysFont.Dispose();
 			GlControl.SwapBuffers();
 		}
 
