@@ -684,12 +684,14 @@ namespace ScopeGLTools
                 bool is_B32 = BmpHeader.BitsPerPixel == 32;
                 bool isBmpValid = BmpHeader.IsBitmapValid(true);
 
-                if (!isFile || (is_B32 && is_B24) || !isBmpValid)
+                if (!isFile || (!is_B32 && !is_B24) || !isBmpValid)
                 {
                     return;
                 }
-                System.IO.FileStream myFileStream = new System.IO.FileStream(HT_File, System.IO.FileMode.Open);
+                System.IO.FileStream myFileStream = new System.IO.FileStream(HT_File, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 System.IO.BinaryReader Get = new System.IO.BinaryReader(myFileStream);
+                try
+                {
 
                 Pos = 54;
 
@@ -703,7 +705,7 @@ namespace ScopeGLTools
                     {
                         for (y = 0; y <= (m_ImgY - 1); y += m_ScaleFactor)
                         {
-                            Pos = 54 + (3 * ((0) + (y) * m_ImgX));
+                            Pos = 54 + (((3 * m_ImgX + 3) / 4) * 4 * y);
                             Get.BaseStream.Position = Pos;
                             for (x = 0; x <= (m_ImgX - 1); x++)
                             {
@@ -793,6 +795,12 @@ namespace ScopeGLTools
                     Get.Close();
                     myFileStream.Close();
                     System.Windows.Forms.MessageBox.Show("Wrong Method selected", "Wrong Method selected");
+                }
+                }
+                finally
+                {
+                    Get.Close();
+                    myFileStream.Close();
                 }
                 DataPrep_Pub.SendtoMain(vBuffer2, _HT_id);
                 HT_File = string.Empty;
@@ -925,15 +933,15 @@ namespace ScopeGLTools
             switch (HT_Mode)
             {
                 case (256):
-                    GL.CallList(GridListTargets);
+                    GL.CallList((m_Config & 3u) == 2u ? GridListTargets2 : GridListTargets);
                     GL.CallList(GridListPer);
                     break;
                 case (512):
-                    GL.CallList(GridListTargets);
+                    GL.CallList((m_Config & 3u) == 2u ? GridListTargets2 : GridListTargets);
                     GL.CallList(GridListIRE);
                     break;
                 case (768):
-                    GL.CallList(GridListTargets);
+                    GL.CallList((m_Config & 3u) == 2u ? GridListTargets2 : GridListTargets);
                     GL.CallList(GridListRGB);
                     break;
             }
@@ -960,8 +968,8 @@ namespace ScopeGLTools
 
 
 
-            m_U = VTR_U * (Blue - Y);
-            m_V = VTR_V * (Red - Y);
+            m_U = VTR_U * (Blue * sat_mode - Y);
+            m_V = VTR_V * (Red * sat_mode - Y);
             float Dist = (float)(Math.Sqrt(m_U * m_U + m_V * m_V));
             Dist = (Dist / VTR_VISUAL_ADJ) * (m_windowHeight / 2);
             float Angle = (float)Math.Atan2((double)m_V, (double)m_U);
@@ -1050,6 +1058,8 @@ namespace ScopeGLTools
 
             qf.Print("test");
             GlControl.SwapBuffers();
+            qf.Dispose();
+            font.Dispose();
         }
 
     }
