@@ -676,9 +676,9 @@ namespace ScopeGLTools
                             for (uint x = 0; x <= (m_ImgX) - 1; x++)
                             {
                                 m_x = (float)x / (float)m_ImgX * (float)m_windowWidth;
-                                m_Red = (Byte)HT_Memstr.ReadByte();
-                                m_Grn = (Byte)HT_Memstr.ReadByte();
                                 m_Blu = (Byte)HT_Memstr.ReadByte();
+                                m_Grn = (Byte)HT_Memstr.ReadByte();
+                                m_Red = (Byte)HT_Memstr.ReadByte();
                                 m_Lum = m_Lum_R * m_Red + m_Lum_G * m_Grn + m_Lum_B * m_Blu + m_Lum_Offset;
                                 m_y = (float)m_Lum / 256f * (float)m_windowHeight;
 
@@ -776,12 +776,14 @@ namespace ScopeGLTools
                 BitmapHeader.Windows3XHeader header = new BitmapHeader.Windows3XHeader(HT_File);
                 bool is24bit = (header.BitsPerPixel == 24), is32bit = (header.BitsPerPixel == 32);
                 bool validBitmap = !(header.IsBitmapValid(true));
-                if (!File.Exists(HT_File) || (is32bit && is24bit) || validBitmap)
+                if (!File.Exists(HT_File) || (!is32bit && !is24bit) || validBitmap)
                 {
                     return;
                 }
                 FileStream InFile = new FileStream(HT_File, FileMode.Open);
                 BinaryReader VrbsReader = new BinaryReader(InFile);
+                try
+                {
 
 
                 uint data_input = m_Config & GL_DRM_FLAG;
@@ -841,9 +843,13 @@ namespace ScopeGLTools
                 {
                         MessageBox.Show("Wrong Method selected", "Wrong Method selected");
                 }// End Input Selection
+                }
+                finally
+                {
                 //Finalize
                 VrbsReader.Close();
                 InFile.Close();
+                }
                 DataPrep_Pub.SendtoMain(vBuffer2, _HT_id);
                 HT_File = string.Empty;
             }//EOB
@@ -873,6 +879,8 @@ namespace ScopeGLTools
             QFontRenderOptions option = new QFontRenderOptions();
             QFont font = new QFont(stringFont);
             font.Print("test");
+            font.Dispose();
+            stringFont.Dispose();
 
             this.GlControl.SwapBuffers();
         }
