@@ -836,13 +836,15 @@ namespace ScopeGLTools
                 bool Flag32bit = HT_header.BitsPerPixel == 32;
                 bool Flag2valid = !HT_header.IsBitmapValid(true);
 
-                if ((System.IO.File.Exists(HT_File) == false) || ((Flag32bit == true) && (Flag24bit == true)) || Flag2valid)
+                if ((System.IO.File.Exists(HT_File) == false) || ((Flag32bit == false) && (Flag24bit == false)) || Flag2valid)
                 {
                     return;
                 }
                 FileStream source = new FileStream(HT_File, FileMode.Open); //declare file stream
                 // Declare a BinaryReader read from file
                 BinaryReader b = new BinaryReader(source);
+                try
+                {
                 loc = 54;
                 method = m_Config & GL_DRM_FLAG;
          
@@ -860,7 +862,7 @@ namespace ScopeGLTools
                         {
                             for (jj = 0; jj <= m_ImgY - 1; jj += m_ScaleFactor)
                             {
-                                loc = 54 + 3 * (jj * m_ImgX);
+                                loc = 54 + jj * ((3 * m_ImgX + 3) / 4 * 4);
                                 b.BaseStream.Position = loc;
                                 for (ii = 0; ii <= m_ImgX-1; ii++)
                                 {
@@ -945,8 +947,12 @@ namespace ScopeGLTools
                         break;           
                 }
 
+                }
+                finally
+                {
                 b.Close();
                 source.Close();
+                }
 
                 //Process complete, exit and send data back to main thread
                 DataPrep_Pub.SendtoMain(vBuffer2, _HT_id);
@@ -975,6 +981,8 @@ namespace ScopeGLTools
             QFont qfont = new QFont(F);
             
             qfont.Print("test");
+            qfont.Dispose();
+            F.Dispose();
             
 
             GlControl.SwapBuffers();
