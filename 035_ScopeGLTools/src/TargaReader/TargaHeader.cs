@@ -18,6 +18,10 @@ namespace TargaReader
 
 		public static bool operator ==(TargaHeader Left, TargaHeader Right)
 		{
+			if (ReferenceEquals(Left, Right))
+				return true;
+			if (ReferenceEquals(Left, null) || ReferenceEquals(Right, null))
+				return false;
 			if (Left.idLength != Right.idLength)//Field #1.
 				return false;
 			if (Left.colorMapType != Right.colorMapType)//Field #2.
@@ -36,12 +40,16 @@ namespace TargaReader
 				return false;
 			if (Left.imageDesc != Right.imageDesc)//Field #5.6.
 				return false;
-			if (Left.colorMapSpec != Right.colorMapSpec)
+			if (!SameBytes(Left.colorMapSpec, Right.colorMapSpec))
 				return false;
 			return true;
 		}
 		public static bool operator !=(TargaHeader Left, TargaHeader Right)
 		{
+			if (ReferenceEquals(Left, Right))
+				return false;
+			if (ReferenceEquals(Left, null) || ReferenceEquals(Right, null))
+				return true;
 			if (Left.idLength != Right.idLength)//Field #1.
 				return true;
 			if (Left.colorMapType != Right.colorMapType)//Field #2.
@@ -60,7 +68,7 @@ namespace TargaReader
 				return true;
 			if (Left.imageDesc != Right.imageDesc)//Field #5.6.
 				return true;
-			if (Left.colorMapSpec != Right.colorMapSpec)
+			if (!SameBytes(Left.colorMapSpec, Right.colorMapSpec))
 				return true;
 			return false;
 		}
@@ -75,6 +83,17 @@ namespace TargaReader
 		public override string ToString()
 		{
 			return base.ToString();
+		}
+		private static bool SameBytes(byte[] a, byte[] b)
+		{
+			if (ReferenceEquals(a, b))
+				return true;
+			if (a == null || b == null || a.Length != b.Length)
+				return false;
+			for (int i = 0; i < a.Length; i++)
+				if (a[i] != b[i])
+					return false;
+			return true;
 		}
 	}
 }
