@@ -76,42 +76,45 @@ namespace ScopeGLTools3D
 
 		public float Get_Red_float()
 		{
-			if (m_count == 0)
+			ulong divisor = m_count;
+			if (divisor == 0)
 			{
-				m_count = 1;
+				divisor = 1;
 			}
 
 
 			float returnValue = 0;
-			returnValue = (((float)(m_Red/m_count)) / 255.0f);
+			returnValue = (((float)m_Red / divisor) / 255.0f);
 
 			return returnValue;
 		}
 
 		public float Get_Green_float()
 		{
-			if (m_count == 0)
+			ulong divisor = m_count;
+			if (divisor == 0)
 			{
-				m_count = 1;
+				divisor = 1;
 			}
 
 
 			float returnValue = 0;
-			returnValue = (((float)(m_Green/m_count)) / 255.0f);
+			returnValue = (((float)m_Green / divisor) / 255.0f);
 
 			return returnValue;
 		}
 
 		public float Get_Blue_float()
 		{
-			if (m_count == 0)
+			ulong divisor = m_count;
+			if (divisor == 0)
 			{
-				m_count = 1;
+				divisor = 1;
 			}
 
 
 			float returnValue = 0;
-			returnValue = (((float)(m_Blue/m_count)) / 255.0f);
+			returnValue = (((float)m_Blue / divisor) / 255.0f);
 
 			return returnValue;
 		}
@@ -120,15 +123,16 @@ namespace ScopeGLTools3D
 
 		public byte Get_Red_byte()
 		{
-			if (m_count == 0)
+			ulong divisor = m_count;
+			if (divisor == 0)
 			{
-				m_count = 1;
+				divisor = 1;
 			}
 
 
 			byte returnValue = 0;
 
-			returnValue = (byte)(m_Red/m_count);
+			returnValue = (byte)(m_Red/divisor);
 
 			return returnValue;
 
@@ -139,15 +143,16 @@ namespace ScopeGLTools3D
 
 		public byte Get_Green_byte()
 		{
-			if (m_count == 0)
+			ulong divisor = m_count;
+			if (divisor == 0)
 			{
-				m_count = 1;
+				divisor = 1;
 			}
 
 
 			byte returnValue = 0;
 
-			returnValue = (byte)(m_Green/m_count);
+			returnValue = (byte)(m_Green/divisor);
 
 			return returnValue;
 
@@ -157,15 +162,16 @@ namespace ScopeGLTools3D
 
 		public byte Get_Blue_byte()
 		{
-			if (m_count == 0)
+			ulong divisor = m_count;
+			if (divisor == 0)
 			{
-				m_count = 1;
+				divisor = 1;
 			}
 
 
 			byte returnValue = 0;
 
-			returnValue = (byte)(m_Blue/m_count);
+			returnValue = (byte)(m_Blue/divisor);
 
 			return returnValue;
 
@@ -178,20 +184,21 @@ namespace ScopeGLTools3D
 
 		public Vector3 Get_Color_float()
 		{
-			if (m_count == 0)
+			ulong divisor = m_count;
+			if (divisor == 0)
 			{
-				m_count = 1;
+				divisor = 1;
 			}
 
 
 			float red_r = 0;
-			red_r = (((float)(m_Red/m_count)) / 255.0f);
+			red_r = (((float)m_Red / divisor) / 255.0f);
 
 			float green_r = 0;
-			green_r = (((float)(m_Green/m_count)) / 255.0f);
+			green_r = (((float)m_Green / divisor) / 255.0f);
 
 			float blue_r = 0;
-			blue_r = (((float)(m_Blue/m_count)) / 255.0f);
+			blue_r = (((float)m_Blue / divisor) / 255.0f);
 
 
 			Vector3 returnValue = new Vector3(red_r,green_r,blue_r);
