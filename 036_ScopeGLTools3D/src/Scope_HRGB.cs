@@ -428,19 +428,21 @@ namespace ScopeGLTools3D
             bool Is32BitBMP = BMPHeader.BitsPerPixel == 32 ? true : false;
             bool NotValidBMP = !BMPHeader.IsBitmapValid(true);
 
-            if (!File.Exists(filename) || (Is32BitBMP && Is24BitBMP == true) || NotValidBMP)
+            if (!File.Exists(filename) || (!Is32BitBMP && !Is24BitBMP) || NotValidBMP)
                 return results;
 
             FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read);
             BinaryReader br = new BinaryReader(fs);
 
+            try
+            {
             if (ColorSpace == 1 << 13)
             {
                 if (Is24BitBMP)
                 {
                     for (uint i = 0; i <= m_ImgY - 1; i += m_ScaleFactor)
                     {
-                        aIndex = 54 + 3 * (i * m_ImgX + 0);
+                        aIndex = 54 + ((3 * m_ImgX + 3) / 4 * 4) * i;
                         br.BaseStream.Position = aIndex;
 
                         for (uint x = 0; x <= m_ImgX - 1; x++)
@@ -679,6 +681,12 @@ namespace ScopeGLTools3D
             else
             {
                 MessageBox.Show("Wrong Input selected", "Using Bitmap, With Non-Bitmap Config selected");
+            }
+            }
+            finally
+            {
+                br.Close();
+                fs.Close();
             }
 
             HVTR_Bin_Max = 0;
@@ -1833,7 +1841,7 @@ namespace ScopeGLTools3D
                     #region
                     for (uint i = 0; i <= m_ImgY - 1; i += m_ScaleFactor)
                     {
-                        aIndex = 54 + 3 * (i * m_ImgX + 0) + 54;
+                        aIndex = 54 + 3 * (i * m_ImgX + 0);
                         DataStream.Position = aIndex;
 
                         for (uint x = 0; x <= m_ImgX - 1; x++)
@@ -2317,6 +2325,7 @@ namespace ScopeGLTools3D
             GL.End();
 
             System.Drawing.Font testing = new Font("Times New Roman", 12.0f);
+            testing.Dispose();
             this.GlControl.SwapBuffers();
         }
     }
