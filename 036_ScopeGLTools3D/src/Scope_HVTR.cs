@@ -381,7 +381,7 @@ namespace ScopeGLTools3D
 			bool bit_res32 = (BitmapInformation.BitsPerPixel == 32);
 			bool invalid_bmp = (!(BitmapInformation.IsBitmapValid(true)));
 			if ((!(System.IO.File.Exists(filename))) ||
-					((bit_res32) && (bit_res24 != false)) ||
+					((!bit_res32) && (!bit_res24)) ||
 					(invalid_bmp))
 			{
 				/* File does not exist */
@@ -415,6 +415,8 @@ namespace ScopeGLTools3D
 				uint ix5 = 0;
 				uint iy5 = 0;
 
+				try
+				{
 				switch(m_Type)
 				{
 					case (0x2000):
@@ -422,7 +424,7 @@ namespace ScopeGLTools3D
 						{
 							for (iy2 = 0; iy2 <= m_ImgY-1; iy2 += m_ScaleFactor)
 							{
-								_ByteOffset = (54 + (3 * (iy2 *m_ImgX)));
+								_ByteOffset = (54 + (((3 * m_ImgX + 3) / 4 * 4) * iy2));
 								br.BaseStream.Position = _ByteOffset;
 								for (ix2 = 0; ix2 <= m_ImgX-1; ix2 += 1)
 								{
@@ -536,6 +538,12 @@ namespace ScopeGLTools3D
 						MessageBox.Show("Wrong Input selected", "Using Bitmap, With Non-Bitmap Config selected");
 						break;
 				} //switch
+				}
+				finally
+				{
+					br.Close();
+					fs.Close();
+				}
 			}
 
 			this.HVTR_Bin_Max = 0;
@@ -1177,7 +1185,7 @@ namespace ScopeGLTools3D
 				case (0x2000): //8192 Bitmap
 					for (iy4 = 0; iy4 <= m_ImgY-1; iy4 += m_ScaleFactor)
 					{
-						BmpOffset = ((4 * (iy4 *m_ImgX))+54);
+						BmpOffset = ((3 * (iy4 *m_ImgX))+54);
 						DataStream.Position = BmpOffset;
 
 						for (ix4 = 0; ix4 <= m_ImgX-1; ix4 += 1)
@@ -1185,7 +1193,6 @@ namespace ScopeGLTools3D
 							this.m_Blu = (byte)DataStream.ReadByte();
 							this.m_Grn = (byte)DataStream.ReadByte();
 							this.m_Red = (byte)DataStream.ReadByte();
-							DataStream.ReadByte();
 
 							this.m_Blu = (byte)(this.m_Blu*this.sat_mode);
 							this.m_Grn = (byte)(this.m_Grn*this.sat_mode);
@@ -1716,6 +1723,7 @@ namespace ScopeGLTools3D
 			GL.End();
 
 			System.Drawing.Font f = new System.Drawing.Font("Times New Roman", 12);
+			f.Dispose();
 			
 			this.GlControl.SwapBuffers();
 		}
