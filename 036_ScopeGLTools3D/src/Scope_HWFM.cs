@@ -392,19 +392,20 @@ namespace ScopeGLTools3D {
 			bool q = l.BitsPerPixel == 24;
 			bool r = l.BitsPerPixel == 32;
 			bool s = !l.IsBitmapValid( true );
-			if ( ( !File.Exists( filename ) ) || ( r && q != false ) || s ) {
+			if ( ( !File.Exists( filename ) ) || ( !r && q == false ) || s ) {
 				return returnval;
 			}
 
 			FileStream sr = new FileStream( filename , FileMode.Open , FileAccess.Read );
 			BinaryReader srb = new BinaryReader( sr );
 
+			try {
 			switch ( scopemode ) {
 				case 0x2000:
 					if ( q == true ) {
 						uint t = 0;
 						while ( t <= m_ImgY - 1 ) {
-							iav = 54 + ( 3 * ( t * m_ImgX ) );
+							iav = 54 + ( ( ( 3 * m_ImgX + 3 ) / 4 * 4 ) * t );
 							srb.BaseStream.Position = iav;
 							for ( uint i = 0; i <= m_ImgX - 1; i++ ) {
 								m_Blu = srb.ReadByte();
@@ -485,6 +486,10 @@ namespace ScopeGLTools3D {
 				default:
 					System.Windows.Forms.MessageBox.Show( "Wrong Input selected" , "Using Bitmap, With Non-Bitmap Config selected" );
 					break;
+			}
+			} finally {
+				srb.Close();
+				sr.Close();
 			}
 
 			// needed to compute
@@ -1321,6 +1326,7 @@ namespace ScopeGLTools3D {
 			GL.End();
 
 			Font CreatorFont = new Font("Times New Roman" , 12.0f);
+			CreatorFont.Dispose();
 
 			this.GlControl.SwapBuffers();
 		}
