@@ -518,11 +518,13 @@ namespace ScopeGLTools3D
 
 			Boolean vista = !bmpHead.IsBitmapValid(true);
 
-			if((!File.Exists(filename)) || ((_32bit) && (_24bit != false)) || vista)
+			if((!File.Exists(filename)) || ((!_32bit) && (!_24bit)) || vista)
 				return Retvalue;
 
 			FileStream fstr = new FileStream(filename, FileMode.Open, FileAccess.Read);
 			BinaryReader bstrRead = new BinaryReader(fstr);
+			try
+			{
 
 			#region Data
 
@@ -533,7 +535,7 @@ namespace ScopeGLTools3D
 					{
 						for(uint yindex = 0 ; yindex <= (m_ImgY - 1) ; yindex+=m_ScaleFactor)
 						{
-							byteOffSet = (uint)(54 + ((yindex * m_ImgX) * 0x03));
+							byteOffSet = (uint)(54 + (yindex * ((m_ImgX * 0x03 + 3) / 4 * 4)));
 							bstrRead.BaseStream.Position = byteOffSet;
 
 							for(uint xindex = 0 ; xindex <= (m_ImgX - 1) ; xindex++)
@@ -823,6 +825,12 @@ namespace ScopeGLTools3D
 				default:
 					MessageBox.Show("Wrong Input selected","Using Bitmap, With Non-Bitmap Config selected");
 					break;
+			}
+			}
+			finally
+			{
+				bstrRead.Close();
+				fstr.Close();
 			}
 
 
