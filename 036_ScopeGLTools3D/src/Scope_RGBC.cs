@@ -461,9 +461,9 @@ namespace ScopeGLTools3D
                             for (col = 0; col <= m_ImgX - 1; col++)
                             {
                                 NEG_x = col / (float)(m_ImgX) * m_windowWidth;
-                                m_Red = (byte)HT_Memstr.ReadByte();
-                                m_Grn = (byte)HT_Memstr.ReadByte();
                                 m_Blu = (byte)HT_Memstr.ReadByte();
+                                m_Grn = (byte)HT_Memstr.ReadByte();
+                                m_Red = (byte)HT_Memstr.ReadByte();
                                 HT_Memstr.ReadByte();
                                 NEG_x = m_Red / 255f * Span - Snug_F;
                                 NEG_y = m_Grn / 255f * Span - Snug_F;
@@ -512,9 +512,11 @@ namespace ScopeGLTools3D
                 is24Bit = (header.BitsPerPixel == 24);
                 is32Bit = (header.BitsPerPixel == 32);
                 isInvalid = (header.IsBitmapValid(true) == false);
-                if ((File.Exists(HT_File) == false) || ((is32Bit == true) && (is24Bit == true)) || (isInvalid == true)) { return; }
+                if ((File.Exists(HT_File) == false) || ((is32Bit == false) && (is24Bit == false)) || (isInvalid == true)) { return; }
                 fs = new FileStream(HT_File, FileMode.Open);
                 br = new BinaryReader(fs);
+                try
+                {
                 Add_T = 54;
                 I_Ht = m_Config & 61440u;
                 NEG_xB = 0;
@@ -527,7 +529,7 @@ namespace ScopeGLTools3D
                         {
                             for (row = 0; row <= m_ImgY - 1; row += m_ScaleFactor)
                             {
-                                Add_T = 54 + 3 * (row * m_ImgX);
+                                Add_T = 54 + ((3 * m_ImgX + 3) / 4 * 4) * row;
                                 br.BaseStream.Position = Add_T;
                                 for (col = 0; col <= m_ImgX - 1; col++)
                                 {
@@ -573,8 +575,12 @@ namespace ScopeGLTools3D
                         MessageBox.Show("Wrong Input selected", "Using Bitmap, With Non-Bitmap Config selected");
                         break;
                 }
+                }
+                finally
+                {
                 br.Close();
                 fs.Close();
+                }
                 DataPrep_Pub.SendtoMain(vBuffer2, _HT_id);
                 HT_File = String.Empty;
             }
