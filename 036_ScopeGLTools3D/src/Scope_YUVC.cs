@@ -964,8 +964,10 @@ namespace ScopeGLTools3D
                     }
 
                     // Opens up the file, and reads it in a file stream
-                    FileStream FileReader = new FileStream(HT_File, FileMode.Open);
+                    FileStream FileReader = new FileStream(HT_File, FileMode.Open, FileAccess.Read);
                     BinaryReader BinReader = new BinaryReader(FileReader);
+                    try
+                    {
                     _IndexVal = 54;
 
                     uint codec = m_Config & 0xF000;
@@ -980,7 +982,7 @@ namespace ScopeGLTools3D
                                 {
                                     for (uint y = 0; y <= m_ImgY - 1; y = y + m_ScaleFactor)
                                     {
-                                        _IndexVal = 54 + (uint)(3 * (y * m_ImgX));
+                                        _IndexVal = 54 + (uint)(((3 * m_ImgX + 3) & ~3u) * y);
 
                                         BinReader.BaseStream.Position = _IndexVal;
                                         for (uint x = 0; x <= m_ImgX - 1; x++)
@@ -1060,9 +1062,12 @@ namespace ScopeGLTools3D
                                 break;
                             }
                     } // switch (codec)
-
-                    BinReader.Close();
-                    FileReader.Close();
+                    }
+                    finally
+                    {
+                        BinReader.Close();
+                        FileReader.Close();
+                    }
                     DataPrep_Pub.SendtoMain(vBuffer2, _HT_id);
                     HT_File = String.Empty;
                 } // if ( HT_File != string.empty)
