@@ -80,28 +80,28 @@ namespace Watcher
 				if (Operators.CompareString(arrEntries[2], "Checked", false) == 0)
 					My.MyProject.Forms.frmMain.chkCompress.Checked = true;
 				//True
-				else if (Operators.CompareString(arrEntries[2], "NotChecked", false) == 0)
+				else if (Operators.CompareString(arrEntries[2], "Unchecked", false) == 0)
 					//False
 					My.MyProject.Forms.frmMain.chkCompress.Checked = false;
 				//fourth is the cycle video checkbox setting
 				if (Operators.CompareString(arrEntries[3], "Checked", false) == 0)
 					My.MyProject.Forms.frmMain.chkCycleVideo.Checked = true;
 				//True
-				else if (Operators.CompareString(arrEntries[3], "NotChecked", false) == 0)
+				else if (Operators.CompareString(arrEntries[3], "Unchecked", false) == 0)
 					//False
 					My.MyProject.Forms.frmMain.chkCycleVideo.Checked = false;
 				//fifth is the lowlight motion detect checkbox setting
 				if (Operators.CompareString(arrEntries[4], "Checked", false) == 0)
 					My.MyProject.Forms.frmMain.chkLowLight.Checked = true;
 				//True
-				else if (Operators.CompareString(arrEntries[4], "NotChecked", false) == 0)
+				else if (Operators.CompareString(arrEntries[4], "Unchecked", false) == 0)
 					//False
 					My.MyProject.Forms.frmMain.chkLowLight.Checked = false;
 				//sixth is the reset event count checkbox setting
 				if (Operators.CompareString(arrEntries[5], "Checked", false) == 0)
 					My.MyProject.Forms.frmMain.chkResetEventCount.Checked = true;
 				//True
-				else if (Operators.CompareString(arrEntries[5], "NotChecked", false) == 0)
+				else if (Operators.CompareString(arrEntries[5], "Unchecked", false) == 0)
 					//False
 					My.MyProject.Forms.frmMain.chkResetEventCount.Checked = false;
 				//seventh is the enable event count setting and takes precedence over above if neccessary
