@@ -1227,6 +1227,12 @@ public class DVDPlayer : Vcl.VclComponent
 					Paused = LTmpStorage.Paused.Get();
 				if( LTmpStorage.CanIgnoreOutputs.IsAssigned() )
 					CanIgnoreOutputs = LTmpStorage.CanIgnoreOutputs.Get();
+				if( LTmpStorage.CurrentTime.IsAssigned() )
+					CurrentTime = LTmpStorage.CurrentTime.Get();
+				if( LTmpStorage.CurrentTimeCode.IsAssigned() )
+					CurrentTimeCode = LTmpStorage.CurrentTimeCode.Get();
+				if( LTmpStorage.Position.IsAssigned() )
+					Position = LTmpStorage.Position.Get();
 			}
 			__m_VCL_OnProgress.Dispatch.CheckReff( hOwner, __m_VCL_OnProgress.Value );
 			__m_VCL_OnStop.Dispatch.CheckReff( hOwner, __m_VCL_OnStop.Value );
