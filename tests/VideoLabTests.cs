@@ -191,5 +191,15 @@ namespace Tests
 			Assert.Equal(AutoSizebleMode.InputSize, size.Mode);
 			Assert.Equal(new[] { (int)AutoSizebleMode.InputSize }, size.GetEnumsData());
 		}
+
+		[Fact]
+		public void DvdPlayerKeepsCurrentTimeAcrossInit()
+		{
+			DVDPlayer dvd = new DVDPlayer();
+			dvd.BeginInit();
+			dvd.CurrentTime = 1234;
+			dvd.EndInit();
+			Assert.Equal(1234, dvd.CurrentTime);
+		}
 	}
 }
