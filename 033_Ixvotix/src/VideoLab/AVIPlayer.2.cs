@@ -108,6 +108,12 @@ public class AVIPlayer : global::Vcl.VclComponent
 				if( Temp.InitialFrame.IsAssigned() )
 					this.InitialFrame = Temp.InitialFrame.Get();
 
+				if( Temp.CurrentTime.IsAssigned() )
+					this.CurrentTime = Temp.CurrentTime.Get();
+
+				if( Temp.CurrentFrame.IsAssigned() )
+					this.CurrentFrame = Temp.CurrentFrame.Get();
+
 			}
 			__m_VCL_OnProgress.Dispatch.CheckReff( Handle, __m_VCL_OnProgress.Value );
 			__m_VCL_OnStop.Dispatch.CheckReff( Handle, __m_VCL_OnStop.Value );
