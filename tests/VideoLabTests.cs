@@ -201,5 +201,26 @@ namespace Tests
 			dvd.EndInit();
 			Assert.Equal(1234, dvd.CurrentTime);
 		}
+
+		[Fact]
+		public void PlayersKeepSeekPositionSetDuringInit()
+		{
+			DSVideoPlayer ds = new DSVideoPlayer();
+			ASFPlayer asf = new ASFPlayer();
+			AVIPlayer avi = new AVIPlayer();
+			ds.BeginInit();
+			asf.BeginInit();
+			avi.BeginInit();
+			ds.CurrentTime = 5000;
+			asf.CurrentFrame = 12;
+			avi.CurrentFrame = 7;
+			ds.EndInit();
+			asf.EndInit();
+			avi.EndInit();
+			Assert.Equal(5000L, ds.CurrentTime);
+			Assert.Equal(12L, asf.CurrentFrame);
+			Assert.Equal(7u, avi.CurrentFrame);
+		}
+
 	}
 }
