@@ -222,5 +222,14 @@ namespace Tests
 			Assert.Equal(7u, avi.CurrentFrame);
 		}
 
+		[Fact]
+		public void DigitalVideoModeSetDuringInitReachesNativeObject()
+		{
+			DSCapture capture = new DSCapture();
+			capture.BeginInit();
+			capture.DigitalVideo.Mode = DSDigitalVideoMode.Record;
+			capture.EndInit();
+			Assert.Equal(DSDigitalVideoMode.Record, capture.DigitalVideo.Mode);
+		}
 	}
 }
