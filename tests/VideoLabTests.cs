@@ -231,5 +231,16 @@ namespace Tests
 			capture.EndInit();
 			Assert.Equal(DSDigitalVideoMode.Record, capture.DigitalVideo.Mode);
 		}
+
+		[Fact]
+		public void DeserializedVideoBufferHasItsHelpers()
+		{
+			var formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+			var stream = new System.IO.MemoryStream();
+			formatter.Serialize(stream, new VideoBuffer());
+			stream.Position = 0;
+			VideoBuffer copy = (VideoBuffer)formatter.Deserialize(stream);
+			Assert.NotNull(copy.GetDateTime());
+		}
 	}
 }
