@@ -242,5 +242,17 @@ namespace Tests
 			VideoBuffer copy = (VideoBuffer)formatter.Deserialize(stream);
 			Assert.NotNull(copy.GetDateTime());
 		}
+
+		[Fact]
+		public void AudioPreviewKeepsBalanceAndVolumeSetDuringInit()
+		{
+			DSCapture capture = new DSCapture();
+			capture.BeginInit();
+			capture.AudioPreview.Balance = 30;
+			capture.AudioPreview.Volume = -200;
+			capture.EndInit();
+			Assert.Equal(30, capture.AudioPreview.Balance);
+			Assert.Equal(-200, capture.AudioPreview.Volume);
+		}
 	}
 }
