@@ -324,7 +324,7 @@ namespace ScopeGLTools
                 {
                     for (int i = 0; i < Channels; i++)
                     {
-                        OpenTK.Graphics.OpenGL.GL.Begin(OpenTK.Graphics.OpenGL.PrimitiveType.Lines);
+                        OpenTK.Graphics.OpenGL.GL.Begin(OpenTK.Graphics.OpenGL.PrimitiveType.LineStrip);
 
                         for (int j = i; j < vBuffer2[0].Size; j += Channels)
                         {
