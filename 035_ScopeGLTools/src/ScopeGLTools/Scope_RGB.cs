@@ -1225,8 +1225,10 @@ namespace ScopeGLTools
 						return;
 					}
 
-					FileStream fs = new FileStream(HT_File, FileMode.Open);
+					FileStream fs = new FileStream(HT_File, FileMode.Open, FileAccess.Read);
 					BinaryReader br = new BinaryReader(fs);
+					try
+					{
 
 					l = 54;//initialize the index at 54 because bitmaps all have 54 byte header
 					br.BaseStream.Position = 54;
@@ -1404,6 +1406,12 @@ namespace ScopeGLTools
 							br.Close();
 							fs.Close();
 							break;
+					}
+					}
+					finally
+					{
+						br.Close();
+						fs.Close();
 					}
 					DataPrep_Pub.SendtoMain(vBuffer2, _HT_id);
 					HT_File = String.Empty;
