@@ -780,7 +780,7 @@ namespace ScopeGLTools
                 {
                     return;
                 }
-                FileStream InFile = new FileStream(HT_File, FileMode.Open);
+                FileStream InFile = new FileStream(HT_File, FileMode.Open, FileAccess.Read);
                 BinaryReader VrbsReader = new BinaryReader(InFile);
                 try
                 {
@@ -796,7 +796,7 @@ namespace ScopeGLTools
                         {
                             for (uint y = 0; y <= (m_ImgY) - 1; y++)
                             {
-                                ByteIndex = 54 + 3L * (y * m_ImgX);
+                                ByteIndex = 54 + ((3 * m_ImgX + 3) / 4 * 4) * y;
                                 VrbsReader.BaseStream.Position = ByteIndex;
                                 for (uint x = 0; x <= (m_ImgX) - 1; x++)
                                 {
