@@ -840,7 +840,7 @@ namespace ScopeGLTools
                 {
                     return;
                 }
-                FileStream source = new FileStream(HT_File, FileMode.Open); //declare file stream
+                FileStream source = new FileStream(HT_File, FileMode.Open, FileAccess.Read); //declare file stream
                 // Declare a BinaryReader read from file
                 BinaryReader b = new BinaryReader(source);
                 try
