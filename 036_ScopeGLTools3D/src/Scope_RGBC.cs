@@ -513,7 +513,7 @@ namespace ScopeGLTools3D
                 is32Bit = (header.BitsPerPixel == 32);
                 isInvalid = (header.IsBitmapValid(true) == false);
                 if ((File.Exists(HT_File) == false) || ((is32Bit == false) && (is24Bit == false)) || (isInvalid == true)) { return; }
-                fs = new FileStream(HT_File, FileMode.Open);
+                fs = new FileStream(HT_File, FileMode.Open, FileAccess.Read);
                 br = new BinaryReader(fs);
                 try
                 {
