@@ -1188,6 +1188,8 @@ namespace ScopeGLTools
             QFont qf = new QFont(_font);
             qf.Print("test");
             GlControl.SwapBuffers();
+            qf.Dispose();
+            _font.Dispose();
         }
     }
 }
