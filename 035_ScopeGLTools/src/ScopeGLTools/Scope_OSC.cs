@@ -129,6 +129,10 @@ namespace ScopeGLTools
 
             OpenTK.Graphics.OpenGL.GL.EndList();
 
+            if (qf != null)
+            {
+                qf.Dispose();
+            }
             qf = new QFont(font);
 
             return true;
