@@ -296,6 +296,10 @@ namespace ScopeGLTools
             GL.EndList();
             #endregion
             // initialise the text element
+            if (qf != null)
+            {
+                qf.Dispose();
+            }
             qf = new QFont(font);
             return true;
         }
