@@ -249,6 +249,10 @@ namespace ScopeGLTools
             GL.End();
             GL.EndList();
             
+            if (qf != null)
+            {
+                qf.Dispose();
+            }
             qf = new QuickFont.QFont(font);
             return true;
         }
