@@ -250,6 +250,10 @@ namespace ScopeGLTools
 			GL.End(); 
 
 			GL.EndList();
+			if (qf != null)
+			{
+				qf.Dispose();
+			}
 			qf = new QuickFont.QFont (font);
 			return true;
 		}
