@@ -205,6 +205,7 @@ namespace ScopeGLTools
             gluDisk(radius, 32);
             GL.EndList();
 
+            if (qf != null) qf.Dispose();
             qf = new QuickFont.QFont(font);
 
             return true;
