@@ -311,6 +311,10 @@ namespace ScopeGLTools
             GL.EndList(); //End of grid Generation RGB
 
 
+            if (qf != null)
+            {
+                qf.Dispose();
+            }
             qf = new QuickFont.QFont(font);
 
 
