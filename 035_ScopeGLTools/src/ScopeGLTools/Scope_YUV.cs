@@ -348,6 +348,10 @@ namespace ScopeGLTools
                 m = (m / 256.0f) * (float)m_windowHeight;
             }
             GL.EndList();
+            if (qf != null)
+            {
+                qf.Dispose();
+            }
             qf = new QuickFont.QFont(this.font);
             return true;
         }
