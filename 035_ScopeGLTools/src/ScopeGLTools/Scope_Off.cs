@@ -85,6 +85,10 @@ namespace ScopeGLTools
             Setup();
             VBO_setup();
 
+            if (qf != null)
+            {
+                qf.Dispose();
+            }
             qf = new QuickFont.QFont(font);
 
             return true;
@@ -103,6 +107,10 @@ namespace ScopeGLTools
             Setup();
             VBO_setup();
 
+            if (qf != null)
+            {
+                qf.Dispose();
+            }
             qf = new QuickFont.QFont(font);
             return true;
         }
