@@ -921,13 +921,12 @@ namespace ScopeGLTools3D {
 				case 0x2000: {
 					uint t = 0;
 					while ( t <= m_ImgY - 1 ) {
-						iav = 54 + 4 * ( t * m_ImgX );
+						iav = 54 + 3 * ( t * m_ImgX );
 						DataStream.Position = iav;
 						for ( uint i = 0; i <= m_ImgX - 1; i++ ) {
 							m_Blu = (byte)DataStream.ReadByte();
 							m_Grn = (byte)DataStream.ReadByte();
 							m_Red = (byte)DataStream.ReadByte();
-							DataStream.ReadByte();
 							m_Lum = (int)( this.m_Lum_R * m_Red + this.m_Lum_G * m_Grn + this.m_Lum_B * m_Blu + this.m_Lum_Offset );
 							Px = (float)( i ) / m_ImgX * m_windowWidth;
 							Py = (float)( m_Lum ) / 256 * m_windowHeight;
