@@ -1571,8 +1571,8 @@ namespace ScopeGLTools3D
 				y = (float)(0.3008 * (float)Red * this.sat_mode) + (float)(0.5859 * (float)Green * this.sat_mode) + (float)(0.1133 * (float)Blue * this.sat_mode);
 			}
 
-			this.m_U = (float)(0.492 * ((float)Blue - y));
-			this.m_V = (float)(0.877 * ((float)Red - y));
+			this.m_U = (float)(0.492 * ((float)Blue * this.sat_mode - y));
+			this.m_V = (float)(0.877 * ((float)Red * this.sat_mode - y));
 
 			float rad;
 			rad = (float)(Math.Sqrt((this.m_U * this.m_U) + (this.m_V * this.m_V))) / 192.85487f * (m_windowHeight / 2f);
