@@ -203,5 +203,35 @@ namespace Tests
 				Assert.IsType<Scope_PHA>(display.scope);
 			}
 		}
+
+		// A bitmap file 2 pixels wide: each 6-byte row is padded to 8 bytes. Bottom row black, top row white.
+		[Fact]
+		public void HistogramReadsPaddedBitmapRows()
+		{
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "scopegl_padded.bmp");
+			using (Bitmap bmp = new Bitmap(2, 2, System.Drawing.Imaging.PixelFormat.Format24bppRgb))
+			{
+				bmp.SetPixel(0, 0, Color.White);
+				bmp.SetPixel(1, 0, Color.White);
+				bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
+			}
+			GLControl gl;
+			using (Window(out gl))
+			{
+				PreData_Publisher pub = new PreData_Publisher();
+				Scope_HST hst = new Scope_HST(ref gl, ref pub);
+				VBO v = null;
+				pub.PrepResult_Event += (s, e) => v = e.VertexObject[0];
+				hst.SetupProjection(gl.Width, gl.Height);
+				hst.Init(2, 2);
+				hst.SelectConfig(ScopeBase.GL_DRM_BMP | ScopeBase.GL_LAC_IRE | ScopeBase.GL_LOD_PERF | ScopeBase.GL_LUM_YUV);
+				hst.HT_File = file;
+				hst.HT_DataPrep();
+
+				Func<int, float> lum = bin => v.PosData[8 * bin + 1].y - v.PosData[8 * bin].y;
+				Assert.True(lum(0) > 0);
+				Assert.Equal(lum(0), lum(255), 3);                       // two black pixels, two white ones
+			}
+		}
 	}
 }
