@@ -942,7 +942,7 @@ namespace OpenWire.Proxy
         public override bool IsConnectedAfter(IPin other, IPin after_pin)
         {
             if (after_pin == null)
-                return CanConnectTo(other);
+                return IsConnectedTo(other);
 
             if (other == null)
                 return true;
@@ -962,7 +962,7 @@ namespace OpenWire.Proxy
         public override bool IsConnectedByStateAfter(IPin other, IPin after_pin)
         {
             if (after_pin == null)
-                return CanConnectTo(other);
+                return IsConnectedByStateTo(other);
 
             if (other == null)
                 return true;
