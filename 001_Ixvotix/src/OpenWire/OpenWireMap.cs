@@ -248,10 +248,12 @@ namespace OpenWire
 		public static Object VCL_GetConnectedPin(IntPtr aPinHandle, int PinIndex)
 		{
 			IntPtr pin = Imports.VCL_GetConnectedPin( aPinHandle, PinIndex );
+            OpenWire.Proxy.IPinProxy Result;
 
-			// Throws if the returned handle has no proxy in the map, unlike the other lookup
-			// methods that return null.
-			return g_PinMap[ pin ];
+            if( g_PinMap.TryGetValue( pin, out Result ) )
+    			return Result;
+
+            return null;
 		}
 
 		public static Object VCL_GetConnectedAfterPin(IntPtr aPinHandle, int PinIndex)
