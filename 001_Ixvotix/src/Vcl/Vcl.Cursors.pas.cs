@@ -225,8 +225,8 @@ namespace Vcl
 
 
         /// <summary>
-        /// Maps a toolkit number back to a Cursor. Any number that is not listed, including every
-        /// custom number, falls through to the default pointer.
+        /// Maps a toolkit number back to a Cursor. A custom number gives its registered pointer; any
+        /// other number that is not listed falls through to the default pointer.
         /// </summary>
         public static Cursor VclToNetCursor(int AValue)
         {
@@ -282,7 +282,9 @@ namespace Vcl
 	        case (Vcl.Graphics.TCursor)(-15): return System.Windows.Forms.Cursors.VSplit;
 	        case (Vcl.Graphics.TCursor)(-11): return System.Windows.Forms.Cursors.WaitCursor;
 
-	        default: return System.Windows.Forms.Cursors.Default;
+	        default:
+		        TCursorItem Item = g_CursorList.Find( (TCursorItem AItem) => { return AItem.CursorIndex == AValue; } );
+		        return ( Item != null ) ? Item.Cursor : System.Windows.Forms.Cursors.Default;
 	        }
         }
 
