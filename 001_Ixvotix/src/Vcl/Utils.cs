@@ -390,7 +390,7 @@ namespace Vcl
 	public abstract class _TKeyEvent_EventHandler_ : _VCLBasicEventHandler_<KeyEventHandler>
 	{
 		/// <summary>
-		/// P2 is passed by ref, but Dispatch only reads it.
+		/// P2 is passed by ref; a handled or suppressed key is written back as 0.
 		/// </summary>
 		protected delegate void CallbackDelegateType( IntPtr __Handler__Instance__, IntPtr __Instance__, IntPtr P1, ref ushort P2, byte P3 );
 	
@@ -405,7 +405,10 @@ namespace Vcl
 		private void Dispatch( ref  ushort P2, byte P3)
 		{
 			// The native ushort is cast straight to Keys; P3 is not forwarded.
-			mCallBack( mOwner, new System.Windows.Forms.KeyEventArgs(( System.Windows.Forms.Keys) P2));
+			System.Windows.Forms.KeyEventArgs aArgs = new System.Windows.Forms.KeyEventArgs(( System.Windows.Forms.Keys) P2);
+			mCallBack( mOwner, aArgs );
+			if( aArgs.Handled || aArgs.SuppressKeyPress )
+				P2 = 0;
 		}
 
 		private static void StaticDispatch( IntPtr __Handler__Instance__, IntPtr __Instance__, IntPtr P1, ref ushort P2, byte P3)
@@ -443,9 +446,14 @@ namespace Vcl
 
 		private void Dispatch( ref  byte P2)
 		{
-			// The byte is widened to char, so 0–255 maps to U+0000–U+00FF; changes a handler makes
-			// to KeyChar are not written back to P2.
-			mCallBack( mOwner, new System.Windows.Forms.KeyPressEventArgs(( char ) P2));
+			// The byte is widened to char, so 0–255 maps to U+0000–U+00FF; a handled key is written
+			// back as 0, otherwise the handler's KeyChar is.
+			System.Windows.Forms.KeyPressEventArgs aArgs = new System.Windows.Forms.KeyPressEventArgs(( char ) P2);
+			mCallBack( mOwner, aArgs );
+			if( aArgs.Handled )
+				P2 = 0;
+			else
+				P2 = (byte)aArgs.KeyChar;
 		}
 
 		private static void StaticDispatch( IntPtr __Handler__Instance__, IntPtr __Instance__, IntPtr P1, ref byte P2)
