@@ -165,7 +165,10 @@ public class _KeyEventHandler_ : _KeyEventHandlerBase_
 
 	public override void Delegate(System.Int32 P1, ref System.UInt16 P2, System.Byte P3)
 	{
-		mCallBack( mOwner, new System.Windows.Forms.KeyEventArgs( Vcl.Native.Access.ConvertVclKey( P2 ) ) );
+		System.Windows.Forms.KeyEventArgs aArgs = new System.Windows.Forms.KeyEventArgs( Vcl.Native.Access.ConvertVclKey( P2 ) );
+		mCallBack( mOwner, aArgs );
+		if( aArgs.Handled || aArgs.SuppressKeyPress )
+			P2 = 0;
 	}
 
 	public void AddReff( int aHandle, String aEventName, System.Windows.Forms.KeyEventHandler aDelegate )
@@ -200,7 +203,12 @@ public class _KeyPressEventHandler_ : _KeyPressEventHandlerBase_
 
 	public override void Delegate(System.Int32 P1, ref System.SByte P2)
 	{
-		mCallBack( mOwner, new System.Windows.Forms.KeyPressEventArgs( (Char)( P2 ) ) );
+		System.Windows.Forms.KeyPressEventArgs aArgs = new System.Windows.Forms.KeyPressEventArgs( (Char)( P2 ) );
+		mCallBack( mOwner, aArgs );
+		if( aArgs.Handled )
+			P2 = 0;
+		else
+			P2 = (System.SByte)aArgs.KeyChar;
 	}
 
 	public void AddReff( int aHandle, String aEventName, System.Windows.Forms.KeyPressEventHandler aDelegate )
