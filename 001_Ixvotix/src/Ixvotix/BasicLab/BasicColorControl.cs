@@ -40,7 +40,7 @@ namespace Ixvotix.BasicLab
     }
 
     [Browsable(true)]
-    [DefaultValue( KnownColor.Black )]
+    [DefaultValue( typeof( Color ), "Black" )]
     [Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
     [Description("Specifies the desired background color of the control.")]
     [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Visible)]
