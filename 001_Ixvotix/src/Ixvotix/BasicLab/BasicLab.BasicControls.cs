@@ -157,7 +157,7 @@ namespace Ixvotix.BasicLab
     
     [System.ComponentModel.Browsable( true )]
     [System.ComponentModel.Editor( "Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof( System.Drawing.Design.UITypeEditor ) )]
-    [System.ComponentModel.DefaultValue( System.Drawing.KnownColor.LightGray )]
+    [System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "LightGray" )]
     [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
     [System.ComponentModel.Description( "Specifies the color of the border." )]
     public virtual System.Drawing.Color Color
