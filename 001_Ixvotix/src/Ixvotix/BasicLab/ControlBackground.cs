@@ -23,7 +23,7 @@ namespace Ixvotix.BasicLab
     /// </summary>
     private __T_VCL_TMP_STORAGE__ __VCL_TMP_Storage__;
 
-    [DefaultValue( KnownColor.Black )]
+    [DefaultValue( typeof( Color ), "Black" )]
     [Description("Specifies the color of the background.")]
     [DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Visible)]
     [Editor("Ixvotix.Design.BasicLab.LocalPropertyEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
