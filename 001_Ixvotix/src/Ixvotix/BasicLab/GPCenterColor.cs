@@ -99,7 +99,7 @@ public partial class GPCenterColor : Vcl.VclProperty
     }
  
     [Browsable(true)]
-    [DefaultValue(KnownColor.White)]
+    [DefaultValue(typeof(Color), "White")]
     [Description("Specifies the color of the center point color.")]
     
     [Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(UITypeEditor))]
