@@ -162,7 +162,7 @@ namespace Ixvotix.SignalLab
         [System.ComponentModel.Browsable(true)]
         [System.ComponentModel.Description("Specifies the color of the border.")]
         [System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
-        [System.ComponentModel.DefaultValue(System.Drawing.KnownColor.LightGray)]
+        [System.ComponentModel.DefaultValue(typeof(System.Drawing.Color), "LightGray")]
         [System.ComponentModel.DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
         public virtual System.Drawing.Color Color
         {
