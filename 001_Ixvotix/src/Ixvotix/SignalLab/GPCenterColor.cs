@@ -106,7 +106,7 @@ namespace Ixvotix.SignalLab
  		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Browsable(true)]
 		[System.ComponentModel.Description("Specifies the color of the center point color.")]
-		[System.ComponentModel.DefaultValue(System.Drawing.KnownColor.White)]
+		[System.ComponentModel.DefaultValue(typeof(System.Drawing.Color), "White")]
 		[System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		public virtual System.Drawing.Color Color
 		{
