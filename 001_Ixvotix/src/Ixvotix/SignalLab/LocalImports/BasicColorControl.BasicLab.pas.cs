@@ -128,7 +128,7 @@ namespace Ixvotix.SignalLab
 
 		
 		// FormatProperty
-		[DefaultValue(KnownColor.Black)]
+		[DefaultValue(typeof(Color), "Black")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Description("Specifies the desired background color of the control.")]
 		[Browsable(true)]
