@@ -65,7 +65,7 @@ public static void ____ForceInit____()
 	#endregion
 #region Properties
 
-[System.ComponentModel.DefaultValue(System.Drawing.KnownColor.White)]
+[System.ComponentModel.DefaultValue(typeof(System.Drawing.Color), "White")]
 [System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 [System.ComponentModel.Browsable(true)]
 [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
@@ -98,7 +98,7 @@ protected System.Drawing.Color __VCL_Getter_ForegroundColor(System.Drawing.Color
 	return (_default_value_);
 }
 
-[System.ComponentModel.DefaultValue(System.Drawing.KnownColor.Transparent)]
+[System.ComponentModel.DefaultValue(typeof(System.Drawing.Color), "Transparent")]
 [System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.BasicLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
 [System.ComponentModel.Browsable(true)]
 [System.ComponentModel.DesignerSerializationVisibility( System.ComponentModel.DesignerSerializationVisibility.Visible )]
