@@ -59,7 +59,7 @@ namespace Ixvotix.SignalLab
 		}
 
 		[Editor("Vcl.VclAlphaColorEditor, Ixvotix.SignalLabBasic.Design",  typeof(System.Drawing.Design.UITypeEditor) )]
-		[DefaultValue(KnownColor.Black)]
+		[DefaultValue(typeof(Color), "Black")]
 		[System.ComponentModel.Browsable(true)]
 		[Description ( "Specifies the desired background color of the control." )]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Visible)]
