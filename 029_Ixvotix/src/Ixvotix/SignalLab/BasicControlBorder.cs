@@ -566,7 +566,7 @@ namespace Ixvotix.SignalLab
 		}
 		[Browsable(true)]
 		[Description(@"Specifies the color of the border.")]
-		[DefaultValue(System.Drawing.KnownColor.LightGray)]
+		[DefaultValue(typeof(System.Drawing.Color), "LightGray")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
 		[Editor("Vcl.VclAlphaColorEditor, Ixvotix.SignalLabBasic.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		public virtual System.Drawing.Color Color
