@@ -47,7 +47,7 @@ namespace Ixvotix.SignalLab
 			base.VCL_PopulateFromStorage();
 		}
 
-		[DefaultValue(KnownColor.Black)]
+		[DefaultValue(typeof(Color), "Black")]
 		[Editor("Ixvotix.Design.SignalLabBasic.LocalPropertyEditor, Ixvotix.SignalLabBasic.Design",  typeof(System.Drawing.Design.UITypeEditor) )]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute(DesignerSerializationVisibility.Visible)]
 		[System.ComponentModel.Browsable(true)]
