@@ -96,7 +96,7 @@ namespace Ixvotix.SignalLab
 		[Description("Specifies the color of the center point color.")]
 		[Browsable(true)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Visible)]
-		[DefaultValueAttribute(KnownColor.White)]
+		[DefaultValueAttribute(typeof(Color), "White")]
 		[System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.SignalLabBasic.Design", typeof(System.Drawing.Design.UITypeEditor))]
 		public virtual Color Color
 		{
