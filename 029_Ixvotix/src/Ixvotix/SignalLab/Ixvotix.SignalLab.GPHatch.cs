@@ -56,7 +56,7 @@ namespace Ixvotix.SignalLab
 		}
 
 		[System.ComponentModel.Description("Specifies the foreground color of this hatch brush.")]
-		[System.ComponentModel.DefaultValue( (object) System.Drawing.KnownColor.White )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "White" )]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.SignalLabBasic.Design", typeof(System.Drawing.Design.UITypeEditor))]
@@ -87,7 +87,7 @@ namespace Ixvotix.SignalLab
 		}
 
 		[System.ComponentModel.Description("Specifies the background color of this hatch brush.")]
-		[System.ComponentModel.DefaultValue( (object) System.Drawing.KnownColor.Transparent )]
+		[System.ComponentModel.DefaultValue( typeof( System.Drawing.Color ), "Transparent" )]
 		[System.ComponentModel.DesignerSerializationVisibilityAttribute( System.ComponentModel.DesignerSerializationVisibility.Visible )]
 		[System.ComponentModel.Browsable( true )]
 		[System.ComponentModel.Editor("Vcl.VclAlphaColorEditor, Ixvotix.SignalLabBasic.Design", typeof(System.Drawing.Design.UITypeEditor))]
