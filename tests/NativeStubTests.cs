@@ -187,5 +187,20 @@ namespace Tests
 			Assert.Equal(1f, item.Range);
 			Assert.False(range.ShouldSerializeValue(item));
 		}
+
+		// With no after-pin, a pin is connected after another only when it is linked to it, and a
+		// link index past the last gives no pin.
+		[Fact]
+		public void PinIsConnectedAfterOnlyWhenLinked()
+		{
+			GenericGen gen = new GenericGen();
+			GenericFilter filter = new GenericFilter();
+			Assert.False(gen.OutputPin.IsConnectedAfter(filter.InputPin, null));
+			Assert.False(gen.OutputPin.IsConnectedByStateAfter(filter.InputPin, null));
+			Assert.True(gen.OutputPin.Connect(filter.InputPin));
+			Assert.True(gen.OutputPin.IsConnectedAfter(filter.InputPin, null));
+			Assert.Null(gen.OutputPin[1]);
+		}
+
 	}
 }
