@@ -202,5 +202,14 @@ namespace Tests
 			Assert.Null(gen.OutputPin[1]);
 		}
 
+		// A custom cursor's number converts back to that cursor.
+		[Fact]
+		public void CustomCursorNumberGivesBackItsCursor()
+		{
+			System.Windows.Forms.Cursor custom = new System.Windows.Forms.Cursor(new System.Drawing.Bitmap(16, 16).GetHicon());
+			int number = Vcl.TCursorList.NetToVclCursor(custom, true);
+			Assert.Same(custom, Vcl.TCursorList.VclToNetCursor(number));
+			Vcl.TCursorList.ReleaseNetCursor(custom);
+		}
 	}
 }
