@@ -193,43 +193,28 @@ namespace Tests
 		}
 
 		[Fact]
-		public void DvdPlayerKeepsCurrentTimeAcrossInit()
-		{
-			DVDPlayer dvd = new DVDPlayer();
-			dvd.BeginInit();
-			dvd.CurrentTime = 1234;
-			dvd.EndInit();
-			Assert.Equal(1234, dvd.CurrentTime);
-		}
-
-		[Fact]
 		public void PlayersKeepSeekPositionSetDuringInit()
 		{
 			DSVideoPlayer ds = new DSVideoPlayer();
 			ASFPlayer asf = new ASFPlayer();
 			AVIPlayer avi = new AVIPlayer();
+			DVDPlayer dvd = new DVDPlayer();
 			ds.BeginInit();
 			asf.BeginInit();
 			avi.BeginInit();
+			dvd.BeginInit();
 			ds.CurrentTime = 5000;
 			asf.CurrentFrame = 12;
 			avi.CurrentFrame = 7;
+			dvd.CurrentTime = 1234;
 			ds.EndInit();
 			asf.EndInit();
 			avi.EndInit();
+			dvd.EndInit();
 			Assert.Equal(5000L, ds.CurrentTime);
 			Assert.Equal(12L, asf.CurrentFrame);
 			Assert.Equal(7u, avi.CurrentFrame);
-		}
-
-		[Fact]
-		public void DigitalVideoModeSetDuringInitReachesNativeObject()
-		{
-			DSCapture capture = new DSCapture();
-			capture.BeginInit();
-			capture.DigitalVideo.Mode = DSDigitalVideoMode.Record;
-			capture.EndInit();
-			Assert.Equal(DSDigitalVideoMode.Record, capture.DigitalVideo.Mode);
+			Assert.Equal(1234, dvd.CurrentTime);
 		}
 
 		[Fact]
@@ -244,13 +229,15 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AudioPreviewKeepsBalanceAndVolumeSetDuringInit()
+		public void CaptureSettingsSetDuringInitReachTheNativeObjects()
 		{
 			DSCapture capture = new DSCapture();
 			capture.BeginInit();
+			capture.DigitalVideo.Mode = DSDigitalVideoMode.Record;
 			capture.AudioPreview.Balance = 30;
 			capture.AudioPreview.Volume = -200;
 			capture.EndInit();
+			Assert.Equal(DSDigitalVideoMode.Record, capture.DigitalVideo.Mode);
 			Assert.Equal(30, capture.AudioPreview.Balance);
 			Assert.Equal(-200, capture.AudioPreview.Volume);
 		}
