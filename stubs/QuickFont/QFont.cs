@@ -21,12 +21,12 @@ namespace QuickFont
 			this.font = font;
 		}
 
-		// Pixel coordinates of the viewport, origin top left, as QuickFont's Begin sets them up.
 		// Holds no GL textures: each Print draws its pixels at once; the font stays its caller's.
 		public void Dispose()
 		{
 		}
 
+		// Pixel coordinates of the viewport, origin top left, as QuickFont's Begin sets them up.
 		public static void Begin()
 		{
 			int[] viewport = new int[4];
