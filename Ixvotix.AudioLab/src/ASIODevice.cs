@@ -264,7 +264,7 @@ namespace LocalImports
 
 		// ALASIODevice_o_TALASIODeviceItem_o_Method_o_GetDeviceList ( Return: IStringArrayList )
 		[DllImport("VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true)]
-		public static extern void ALASIODevice_o_TALASIODeviceItem_o_Method_o_GetDeviceList(IntPtr _Instance, out Ixvotix.IStringArrayList _o_Aesult_);
+		public static extern void ALASIODevice_o_TALASIODeviceItem_o_Method_o_GetDeviceList(IntPtr _Instance, out Ixvotix.IStringArrayList _o_Result_);
 
 	}
 }
@@ -531,7 +531,7 @@ namespace LocalImports
 
 		// ALASIODevice_o_TALASIODevice_o_Method_o_GetDeviceList ( Return: IStringArrayList )
 		[DllImport("VSIxvotix_VCL_AudioLab260.bpl", SetLastError = true)]
-		public static extern void ALASIODevice_o_TALASIODevice_o_Method_o_GetDeviceList(IntPtr _Instance, out Ixvotix.IStringArrayList _o_Aesult_);
+		public static extern void ALASIODevice_o_TALASIODevice_o_Method_o_GetDeviceList(IntPtr _Instance, out Ixvotix.IStringArrayList _o_Result_);
 
 
 		// ALASIODevice_o_TALASIODevice_o_Method_o_ShowDeviceSelctDialog ( Return: Boolean )

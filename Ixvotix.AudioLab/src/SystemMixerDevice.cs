@@ -164,9 +164,9 @@ namespace Ixvotix.AudioLab
 		/// </summary>
 		public System.String[] GetDeviceList()
 		{
-			Ixvotix.IStringArrayList __o_Aesult_;
-			LocalImports.SystemMixerDevice.ALSystemMixer_o_TALSystemMixerDevice_o_Method_o_GetDeviceList( Get_Own_Handle(), out __o_Aesult_ );
-			return Ixvotix.StringArrayList.GetStrings( __o_Aesult_ );
+			Ixvotix.IStringArrayList __o_Result_;
+			LocalImports.SystemMixerDevice.ALSystemMixer_o_TALSystemMixerDevice_o_Method_o_GetDeviceList( Get_Own_Handle(), out __o_Result_ );
+			return Ixvotix.StringArrayList.GetStrings( __o_Result_ );
 		}
 		
 		/// <summary>

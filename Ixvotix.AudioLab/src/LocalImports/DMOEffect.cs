@@ -55,7 +55,7 @@ internal class DMOEffect
 
 // Method - - - - - - - - - - - - - - - - - - - - - - - - - - - - - -
     [DllImport("VSIxvotix_VCL_AudioLab260.bpl", EntryPoint="ALDMOEffect_o_TALDMOEffect_o_Method_o_GetDmoNames", SetLastError=true )]
-    public static extern void ALDMOEffect_o_TALDMOEffect_o_Method_o_GetDmoNames( IntPtr _Instance, out Ixvotix.IStringArrayList _o_Aesult_ );
+    public static extern void ALDMOEffect_o_TALDMOEffect_o_Method_o_GetDmoNames( IntPtr _Instance, out Ixvotix.IStringArrayList _o_Result_ );
 
 // Method - - - - - - - - - - - - - - - - - - - - - - - - - - - - - -
     [DllImport("VSIxvotix_VCL_AudioLab260.bpl", EntryPoint="ALDMOEffect_o_TALDMOEffect_o_Method_o_ShowDmoSelectDialog", SetLastError=true )]

@@ -28,7 +28,7 @@ namespace Ixvotix.AudioLab.LocalImports
 		/// The native side returns the device list as an IStringArrayList through an out parameter.
 		/// </summary>
 		[System.Runtime.InteropServices.DllImport("VSIxvotix_VCL_AudioLab260.bpl", EntryPoint="ALSystemMixer_o_TALSystemMixerDevice_o_Method_o_GetDeviceList", SetLastError=true)]
-		public static extern void ALSystemMixer_o_TALSystemMixerDevice_o_Method_o_GetDeviceList(nint _Instance, out Ixvotix.IStringArrayList _o_Aesult_);
+		public static extern void ALSystemMixer_o_TALSystemMixerDevice_o_Method_o_GetDeviceList(nint _Instance, out Ixvotix.IStringArrayList _o_Result_);
 		
 		[System.Runtime.InteropServices.DllImport("VSIxvotix_VCL_AudioLab260.bpl", EntryPoint="ALSystemMixer_o_TALSystemMixerDevice_o_Method_o_ShowDeviceSelctDialog", SetLastError=true)]
 		public static extern System.Boolean ALSystemMixer_o_TALSystemMixerDevice_o_Method_o_ShowDeviceSelctDialog(nint _Instance);

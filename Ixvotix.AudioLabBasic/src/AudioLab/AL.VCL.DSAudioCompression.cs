@@ -56,9 +56,9 @@ namespace Ixvotix.AudioLab
 		/// </summary>
 		public String[] GetCompressorList()
 		{
-			Ixvotix.IStringArrayList _o_Aesult_;
-			Ixvotix.AudioLab.LocalImports.DSAudioCompression.ALDSCompression_o_TALDSAudioCompression_o_Method_o_GetCompressorList( Get_Own_Handle(),out _o_Aesult_ );
-			return Ixvotix.StringArrayList.GetStrings( _o_Aesult_ );
+			Ixvotix.IStringArrayList _o_Result_;
+			Ixvotix.AudioLab.LocalImports.DSAudioCompression.ALDSCompression_o_TALDSAudioCompression_o_Method_o_GetCompressorList( Get_Own_Handle(),out _o_Result_ );
+			return Ixvotix.StringArrayList.GetStrings( _o_Result_ );
 		}
 
 		/// <summary>

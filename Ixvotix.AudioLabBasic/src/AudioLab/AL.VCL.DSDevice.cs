@@ -111,9 +111,9 @@ namespace Ixvotix.AudioLab
 			// native object.
 			get
 			{
-				DirectShow.IBaseFilter _o_Aesult_;
-				Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_GetProperty_o_BaseFilter( Get_Own_Handle(), out _o_Aesult_ );
-				return _o_Aesult_;
+				DirectShow.IBaseFilter _o_Result_;
+				Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_GetProperty_o_BaseFilter( Get_Own_Handle(), out _o_Result_ );
+				return _o_Result_;
 			}
 		}
 
@@ -194,9 +194,9 @@ namespace Ixvotix.AudioLab
 
 		public virtual String[] GetDeviceList()
 		{
-			Ixvotix.IStringArrayList _o_Aesult_;
-			Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_Method_o_GetDeviceList( Get_Own_Handle(),out _o_Aesult_ );
-			return Ixvotix.StringArrayList.GetStrings( _o_Aesult_ );
+			Ixvotix.IStringArrayList _o_Result_;
+			Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_Method_o_GetDeviceList( Get_Own_Handle(),out _o_Result_ );
+			return Ixvotix.StringArrayList.GetStrings( _o_Result_ );
 		}
 
 		/// <summary>
@@ -204,9 +204,9 @@ namespace Ixvotix.AudioLab
 		/// </summary>
 		public virtual String[] GetDeviceList( DSDriverInfo ADriverInfo )
 		{
-			Ixvotix.IStringArrayList _o_Aesult_;
-			Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_Method_o_GetDeviceList_o_TVLDSDriverInfo( Get_Own_Handle(), ADriverInfo,out _o_Aesult_ );
-			return Ixvotix.StringArrayList.GetStrings( _o_Aesult_ );
+			Ixvotix.IStringArrayList _o_Result_;
+			Ixvotix.AudioLab.LocalImports.DSDevice.DSCaptureDevice_o_TDSDevice_o_Method_o_GetDeviceList_o_TVLDSDriverInfo( Get_Own_Handle(), ADriverInfo,out _o_Result_ );
+			return Ixvotix.StringArrayList.GetStrings( _o_Result_ );
 		}
 
 		public bool ShowDeviceSelctDialog()

@@ -33,7 +33,7 @@ namespace Ixvotix.AudioLab
 			public static extern IntPtr MLLAVSupport_o_TMLLAVFileFormat_o_GetProperty_o_Description( IntPtr _Instance );
 
 			[global::System.Runtime.InteropServices.DllImport("VSAudioLabBasicPkg260.bpl", EntryPoint = "MLLAVSupport_o_TMLLAVFileFormat_o_Method_o_GetAvailableFormatNames_o_TMLCompressionInfo",  SetLastError = true)]
-			public static extern void MLLAVSupport_o_TMLLAVFileFormat_o_Method_o_GetAvailableFormatNames_o_TMLCompressionInfo( IntPtr _Instance, CompressionInfo AInfo, out IStringArrayList _o_Aesult_ );
+			public static extern void MLLAVSupport_o_TMLLAVFileFormat_o_Method_o_GetAvailableFormatNames_o_TMLCompressionInfo( IntPtr _Instance, CompressionInfo AInfo, out IStringArrayList _o_Result_ );
 
 		}
 	}

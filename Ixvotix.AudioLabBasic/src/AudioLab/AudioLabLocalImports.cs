@@ -535,7 +535,7 @@ namespace LocalImports
 		[DllImport("VSIxvotix_VCL_AudioLab_Basic260.bpl", SetLastError = true)]
 		public static extern /*__int64*/ System.IntPtr MLDMOSupport_o_TMLDMOEnumEnvelopeItem_o_GetProperty_o_DisplayValue( /*__int64*/ System.IntPtr _Instance);
 		[DllImport("VSIxvotix_VCL_AudioLab_Basic260.bpl", SetLastError = true)]
-		public static extern void MLDMOSupport_o_TMLDMOEnumEnvelopeItem_o_Method_o_GetValuesList( /*__int64*/ System.IntPtr _Instance, out  Ixvotix.IStringArrayList _o_Aesult_);
+		public static extern void MLDMOSupport_o_TMLDMOEnumEnvelopeItem_o_Method_o_GetValuesList( /*__int64*/ System.IntPtr _Instance, out  Ixvotix.IStringArrayList _o_Result_);
 		[DllImport("VSIxvotix_VCL_AudioLab_Basic260.bpl", SetLastError = true)]
 		public static extern void MLDMOSupport_o_TMLDMOEnumEnvelopeItem_o_Method_o_SetStringValue_o_String( /*__int64*/ System.IntPtr _Instance, [MarshalAs (UnmanagedType.LPWStr)] string AValue);
 	}

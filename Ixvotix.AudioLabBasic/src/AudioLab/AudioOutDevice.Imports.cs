@@ -34,7 +34,7 @@ namespace Ixvotix.AudioLab
 			[DllImport( "VSIxvotix_VCL_AudioLab_Basic260.bpl", EntryPoint = "ALAudioOut_o_TALAudioOutDevice_o_Method_o_GetDeviceList", SetLastError = true )]
 			public static extern void ALAudioOut_o_TALAudioOutDevice_o_Method_o_GetDeviceList(
 				System.IntPtr _Instance, 
-				[MarshalAs( UnmanagedType.Interface )]out global::Ixvotix.IStringArrayList _o_Aesult_ );
+				[MarshalAs( UnmanagedType.Interface )]out global::Ixvotix.IStringArrayList _o_Result_ );
 			[DllImport( "VSIxvotix_VCL_AudioLab_Basic260.bpl", EntryPoint = "ALAudioOut_o_TALAudioOutDevice_o_Method_o_GetDeviceID", SetLastError = true )]
 			public static extern uint ALAudioOut_o_TALAudioOutDevice_o_Method_o_GetDeviceID(
 				System.IntPtr _Instance );

@@ -108,21 +108,21 @@ protected string __VCL_Getter_DeviceName( string _default_value_ )
 /// </summary>
 public string[] GetDeviceList()
 {
-	global::Ixvotix.IStringArrayList _o_Aesult_;
-	global::Ixvotix.AudioLab.LocalImports.AudioOutDevice.ALAudioOut_o_TALAudioOutDevice_o_Method_o_GetDeviceList( Get_Own_Handle(), out _o_Aesult_ );
-	return Ixvotix.StringArrayList.GetStrings( _o_Aesult_ );
+	global::Ixvotix.IStringArrayList _o_Result_;
+	global::Ixvotix.AudioLab.LocalImports.AudioOutDevice.ALAudioOut_o_TALAudioOutDevice_o_Method_o_GetDeviceList( Get_Own_Handle(), out _o_Result_ );
+	return Ixvotix.StringArrayList.GetStrings( _o_Result_ );
 }
 
 public uint GetDeviceID()
 {
-	uint _o_Aesult_ = global::Ixvotix.AudioLab.LocalImports.AudioOutDevice.ALAudioOut_o_TALAudioOutDevice_o_Method_o_GetDeviceID( Get_Own_Handle() );
-	return _o_Aesult_;
+	uint _o_Result_ = global::Ixvotix.AudioLab.LocalImports.AudioOutDevice.ALAudioOut_o_TALAudioOutDevice_o_Method_o_GetDeviceID( Get_Own_Handle() );
+	return _o_Result_;
 }
 
 public bool ShowDeviceSelctDialog()
 {
-	bool _o_Aesult_ = global::Ixvotix.AudioLab.LocalImports.AudioOutDevice.ALAudioOut_o_TALAudioOutDevice_o_Method_o_ShowDeviceSelctDialog( Get_Own_Handle() );
-	return _o_Aesult_;
+	bool _o_Result_ = global::Ixvotix.AudioLab.LocalImports.AudioOutDevice.ALAudioOut_o_TALAudioOutDevice_o_Method_o_ShowDeviceSelctDialog( Get_Own_Handle() );
+	return _o_Result_;
 }
 /// <summary>
 /// The alternative devices list drops its buffered items as well, so no stale values are applied

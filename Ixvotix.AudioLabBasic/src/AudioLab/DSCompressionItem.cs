@@ -50,7 +50,7 @@ internal class DSCompressionItem
 	/// </summary>
 	[DllImport("VSIxvotix_VCL_AudioLab_Basic260.bpl", SetLastError = true)]
 	public static extern void ALDSCompression_o_TDSCompressionItem_o_Method_o_GetCompressorList(
-		 System.IntPtr _Instance, out Ixvotix.IStringArrayList _o_Aesult_);
+		 System.IntPtr _Instance, out Ixvotix.IStringArrayList _o_Result_);
 
 	[DllImport("VSIxvotix_VCL_AudioLab_Basic260.bpl", SetLastError = true)]
 	public static extern bool ALDSCompression_o_TDSCompressionItem_o_Method_o_ShowDialog(
@@ -69,7 +69,7 @@ internal class DSCompressionItems
 {
 	[DllImport("VSIxvotix_VCL_AudioLab_Basic260.bpl", SetLastError = true)]
 	public static extern void ALDSCompression_o_TDSCompressionItems_o_Method_o_GetAvailableCompressions_o_Boolean(
-		 System.IntPtr _Instance, bool AShowAllFilters, out Ixvotix.IStringArrayList _o_Aesult_);
+		 System.IntPtr _Instance, bool AShowAllFilters, out Ixvotix.IStringArrayList _o_Result_);
 
 };
 }
@@ -301,10 +301,10 @@ internal class DSCompressionItems
 		/// </summary>
 		public String[] GetCompressorList()
 		{
-			Ixvotix.IStringArrayList ___o_Aesult_;
+			Ixvotix.IStringArrayList ___o_Result_;
 
-			LocalImports.DSCompressionItem.ALDSCompression_o_TDSCompressionItem_o_Method_o_GetCompressorList( Get_Own_Handle(), out ___o_Aesult_ );
-			return Ixvotix.StringArrayList.GetStrings( ___o_Aesult_ );
+			LocalImports.DSCompressionItem.ALDSCompression_o_TDSCompressionItem_o_Method_o_GetCompressorList( Get_Own_Handle(), out ___o_Result_ );
+			return Ixvotix.StringArrayList.GetStrings( ___o_Result_ );
 		}
 
 		/// <summary>

@@ -18,10 +18,10 @@ namespace Ixvotix.AudioLab
 		/// </summary>
 		public String[] GetAvailableCompressions( bool AShowAllFilters )
 		{
-			Ixvotix.IStringArrayList ___o_Aesult_;
+			Ixvotix.IStringArrayList ___o_Result_;
 
-			LocalImports.DSCompressionItems.ALDSCompression_o_TDSCompressionItems_o_Method_o_GetAvailableCompressions_o_Boolean( Get_Own_Handle(), AShowAllFilters, out ___o_Aesult_ );
-			return Ixvotix.StringArrayList.GetStrings( ___o_Aesult_ );
+			LocalImports.DSCompressionItems.ALDSCompression_o_TDSCompressionItems_o_Method_o_GetAvailableCompressions_o_Boolean( Get_Own_Handle(), AShowAllFilters, out ___o_Result_ );
+			return Ixvotix.StringArrayList.GetStrings( ___o_Result_ );
 		}
 
 		public DSCompressionItems() : base()

@@ -52,9 +52,9 @@ namespace Ixvotix.AudioLab
 		/// </summary>
 		public string[] GetValuesList()
 		{
-			IStringArrayList _o_Aesult_;
-			LocalImports.DMOEnumEnvelopeStartValue.MLDMOSupport_o_TMLDMOEnumEnvelopeStartValue_o_Method_o_GetValuesList( Get_Own_Handle(), out _o_Aesult_ );
-			return StringArrayList.GetStrings( _o_Aesult_ );
+			IStringArrayList _o_Result_;
+			LocalImports.DMOEnumEnvelopeStartValue.MLDMOSupport_o_TMLDMOEnumEnvelopeStartValue_o_Method_o_GetValuesList( Get_Own_Handle(), out _o_Result_ );
+			return StringArrayList.GetStrings( _o_Result_ );
 		}
 		
 		/// <summary>
@@ -105,7 +105,7 @@ namespace Ixvotix.AudioLab.LocalImports
 		public static extern System.IntPtr MLDMOSupport_o_TMLDMOEnumEnvelopeStartValue_o_GetProperty_o_DisplayValue( System.IntPtr _Instance );
 
 	[DllImport("VSIxvotix_VCL_AudioLab_Basic260.bpl", EntryPoint = "MLDMOSupport_o_TMLDMOEnumEnvelopeStartValue_o_Method_o_GetValuesList", SetLastError = true)]
-		public static extern void MLDMOSupport_o_TMLDMOEnumEnvelopeStartValue_o_Method_o_GetValuesList( System.IntPtr _Instance, out Ixvotix.IStringArrayList _o_Aesult_ );
+		public static extern void MLDMOSupport_o_TMLDMOEnumEnvelopeStartValue_o_Method_o_GetValuesList( System.IntPtr _Instance, out Ixvotix.IStringArrayList _o_Result_ );
 
 	[DllImport("VSIxvotix_VCL_AudioLab_Basic260.bpl", EntryPoint = "MLDMOSupport_o_TMLDMOEnumEnvelopeStartValue_o_Method_o_SetStringValue_o_String", SetLastError = true)]
 		public static extern void MLDMOSupport_o_TMLDMOEnumEnvelopeStartValue_o_Method_o_SetStringValue_o_String( System.IntPtr _Instance, [MarshalAs(UnmanagedType.LPWStr) ] string AValue );

@@ -145,9 +145,9 @@ public class AudioCaptureDevice : Vcl.VclProperty
 	/// </summary>
 	public string[] GetDeviceList()
 	{
-		Ixvotix.IStringArrayList o_Aesult_;
-  	    Ixvotix.AudioLab.LocalImports.AudioCaptureDevice.ALAudioIn_o_TALAudioCaptureDevice_o_Method_o_GetDeviceList( Get_Own_Handle(), out o_Aesult_  );
-		return Ixvotix.StringArrayList.GetStrings( o_Aesult_ );
+		Ixvotix.IStringArrayList o_Result_;
+  	    Ixvotix.AudioLab.LocalImports.AudioCaptureDevice.ALAudioIn_o_TALAudioCaptureDevice_o_Method_o_GetDeviceList( Get_Own_Handle(), out o_Result_  );
+		return Ixvotix.StringArrayList.GetStrings( o_Result_ );
 	}
 
 	public UInt32 GetDeviceID()

@@ -14,7 +14,7 @@ namespace Ixvotix.AudioLab.LocalImports {
 		public static extern void ALDSCompression_o_TALDSAudioCompression_o_SetProperty_o_Compressions( IntPtr _Instance, IntPtr _Value );
 
 		[DllImport("VSIxvotix_VCL_AudioLab_Basic260.bpl", SetLastError=true)]
-		public static extern void ALDSCompression_o_TALDSAudioCompression_o_Method_o_GetCompressorList( IntPtr _Instance,out Ixvotix.IStringArrayList _o_Aesult_ );
+		public static extern void ALDSCompression_o_TALDSAudioCompression_o_Method_o_GetCompressorList( IntPtr _Instance,out Ixvotix.IStringArrayList _o_Result_ );
 
     }
 }

@@ -49,12 +49,12 @@ namespace Ixvotix.AudioLab.LocalImports
     // Create Method; GetDeviceList( )
 
         [ DllImport( "VSIxvotix_VCL_AudioLab_Basic260.bpl", EntryPoint = "DSCaptureDevice_o_TDSDevice_o_Method_o_GetDeviceList", SetLastError=true ) ]
-        extern public static void DSCaptureDevice_o_TDSDevice_o_Method_o_GetDeviceList( System.IntPtr _Instance, out Ixvotix.IStringArrayList _o_Aesult_ );
+        extern public static void DSCaptureDevice_o_TDSDevice_o_Method_o_GetDeviceList( System.IntPtr _Instance, out Ixvotix.IStringArrayList _o_Result_ );
 
 	// Create Method; GetDeviceList( ADriverInfo )
 
         [ DllImport( "VSIxvotix_VCL_AudioLab_Basic260.bpl", EntryPoint = "DSCaptureDevice_o_TDSDevice_o_Method_o_GetDeviceList_o_TVLDSDriverInfo", SetLastError=true ) ]
-        extern public static void DSCaptureDevice_o_TDSDevice_o_Method_o_GetDeviceList_o_TVLDSDriverInfo( System.IntPtr _Instance, Ixvotix.AudioLab.DSDriverInfo ADriverInfo, out Ixvotix.IStringArrayList _o_Aesult_ );
+        extern public static void DSCaptureDevice_o_TDSDevice_o_Method_o_GetDeviceList_o_TVLDSDriverInfo( System.IntPtr _Instance, Ixvotix.AudioLab.DSDriverInfo ADriverInfo, out Ixvotix.IStringArrayList _o_Result_ );
 
     // Create Method; ShowDeviceSelctDialog( )
 

@@ -83,7 +83,7 @@ namespace Ixvotix.AudioLab.LocalImports
     [DllImport("VSIxvotix_VCL_AudioLab_Basic260.bpl", SetLastError=true)]
     public static extern void DSGraphProperty_o_TDSGraph_o_Method_o_GetFilterList(
         IntPtr _Instance,
-        out Ixvotix.IStringArrayList _o_Aesult_);
+        out Ixvotix.IStringArrayList _o_Result_);
 
     /// <summary>
     /// The path is passed as a null-terminated UTF-16 pointer that is valid only for the duration

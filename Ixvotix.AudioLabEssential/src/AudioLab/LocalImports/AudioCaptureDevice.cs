@@ -30,7 +30,7 @@ internal class AudioCaptureDevice
     /// managed array.
     /// </summary>
     [DllImport("VSIxvotix_VCL_AudioLab_Essential260.bpl", EntryPoint="ALAudioIn_o_TALAudioCaptureDevice_o_Method_o_GetDeviceList", SetLastError=true)]
-    public static extern void ALAudioIn_o_TALAudioCaptureDevice_o_Method_o_GetDeviceList( System.IntPtr _Instance, out Ixvotix.IStringArrayList _o_Aesult_ );
+    public static extern void ALAudioIn_o_TALAudioCaptureDevice_o_Method_o_GetDeviceList( System.IntPtr _Instance, out Ixvotix.IStringArrayList _o_Result_ );
 
     [DllImport("VSIxvotix_VCL_AudioLab_Essential260.bpl", EntryPoint="ALAudioIn_o_TALAudioCaptureDevice_o_Method_o_GetDeviceID", SetLastError=true)]
     public static extern uint ALAudioIn_o_TALAudioCaptureDevice_o_Method_o_GetDeviceID( System.IntPtr _Instance  );
