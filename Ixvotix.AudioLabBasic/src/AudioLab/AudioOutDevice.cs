@@ -115,14 +115,12 @@ public string[] GetDeviceList()
 
 public uint GetDeviceID()
 {
-	uint _o_Result_ = global::Ixvotix.AudioLab.LocalImports.AudioOutDevice.ALAudioOut_o_TALAudioOutDevice_o_Method_o_GetDeviceID( Get_Own_Handle() );
-	return _o_Result_;
+	return global::Ixvotix.AudioLab.LocalImports.AudioOutDevice.ALAudioOut_o_TALAudioOutDevice_o_Method_o_GetDeviceID( Get_Own_Handle() );
 }
 
 public bool ShowDeviceSelctDialog()
 {
-	bool _o_Result_ = global::Ixvotix.AudioLab.LocalImports.AudioOutDevice.ALAudioOut_o_TALAudioOutDevice_o_Method_o_ShowDeviceSelctDialog( Get_Own_Handle() );
-	return _o_Result_;
+	return global::Ixvotix.AudioLab.LocalImports.AudioOutDevice.ALAudioOut_o_TALAudioOutDevice_o_Method_o_ShowDeviceSelctDialog( Get_Own_Handle() );
 }
 /// <summary>
 /// The alternative devices list drops its buffered items as well, so no stale values are applied
