@@ -491,8 +491,7 @@ namespace Ixvotix.AudioLab
 		{
             // Open, Close, Start, Stop and ShowAudioDialog forward straight to the native object
             // with no handle check, so they need a live handle.
-            bool Result = LocalImports.DSAudioIn.ALDSAudioIn_o_TALDSAudioIn_o_Method_o_Open( Get_Own_Handle());
-			return Result;
+            return LocalImports.DSAudioIn.ALDSAudioIn_o_TALDSAudioIn_o_Method_o_Open( Get_Own_Handle());
 		}
 
 		///------ INTERNAL METHOD ------///
@@ -519,8 +518,7 @@ namespace Ixvotix.AudioLab
 		///------ INTERNAL METHOD ------///
 		public bool ShowAudioDialog( DSCaptureDialog DialogType )
 		{
-            bool Result = LocalImports.DSAudioIn.ALDSAudioIn_o_TALDSAudioIn_o_Method_o_ShowAudioDialog_o_TALDSCaptureDialog( Get_Own_Handle(), DialogType );
-			return Result;
+            return LocalImports.DSAudioIn.ALDSAudioIn_o_TALDSAudioIn_o_Method_o_ShowAudioDialog_o_TALDSCaptureDialog( Get_Own_Handle(), DialogType );
 		}
 
 		///------ PIN COLLECTION ------///
