@@ -98,7 +98,7 @@ namespace Ixvotix.AudioLab
 					__VCL_TMP_Storage__.Frequency.Set(value);
 					return;
 				}
-				Ixvotix.AudioLab.LocalImports.FrequencyFilter.ALFrequencyFilter_o_TALFrequencyFilter_o_SetProperty_o_Frequency(Get_Own_Handle(), (double)(value));
+				Ixvotix.AudioLab.LocalImports.FrequencyFilter.ALFrequencyFilter_o_TALFrequencyFilter_o_SetProperty_o_Frequency(Get_Own_Handle(), value);
 			}
 		}
 		/// <summary>

@@ -127,7 +127,7 @@ namespace Ixvotix.AudioLab
 				if( __VCL_TMP_Storage__ != null )
 					__VCL_TMP_Storage__.Normalized.Set(value);
 				else
-					LocalImports.VST3ParameterValue.ALVST3Host_o_TALVST3ParameterValue_o_SetProperty_o_Normalized( Get_Own_Handle(), (double)value);
+					LocalImports.VST3ParameterValue.ALVST3Host_o_TALVST3ParameterValue_o_SetProperty_o_Normalized( Get_Own_Handle(), value);
 			}
 		}
 
@@ -161,7 +161,7 @@ namespace Ixvotix.AudioLab
 				if( __VCL_TMP_Storage__ != null )
 					__VCL_TMP_Storage__.Value.Set(value);
 				else
-					LocalImports.VST3ParameterValue.ALVST3Host_o_TALVST3ParameterValue_o_SetProperty_o_Value( Get_Own_Handle(), (double)value);
+					LocalImports.VST3ParameterValue.ALVST3Host_o_TALVST3ParameterValue_o_SetProperty_o_Value( Get_Own_Handle(), value);
 			}
 		}
 
