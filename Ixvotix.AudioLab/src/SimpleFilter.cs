@@ -306,11 +306,11 @@ public class SimpleFilter : CommonFilter
         int[] Result = base.GetEnumsData();
         // Worked example: with two base values, the array length is 3 + 2 = 5, and the base values
         // sit at indices 3 and 4.
-        int Lenght = 3;
+        int Length = 3;
         if( Result != null )
-            Lenght += Result.Length;
+            Length += Result.Length;
 
-        int[] TempEnums = new int[ Lenght ];
+        int[] TempEnums = new int[ Length ];
         bool DefaultData = true;
 
         TempEnums[0] = (int)FilterType;
