@@ -1,3 +1,4 @@
+// Moved from LocalImports/HandAnimation.2.cs: repeats the imports of LocalImports/HandAnimation.cs, which is built.
 using System;
 using System.Runtime.InteropServices;
 
