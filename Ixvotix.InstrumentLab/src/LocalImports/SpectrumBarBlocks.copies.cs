@@ -1,4 +1,4 @@
-// Moved from LocalImports/SpectrumBarBlocks.cs: a subset of LocalImports/SpectrumBarBlocks.cs.cs (fuller, adds the Size and Gap setters), which is built.
+// Moved from LocalImports/SpectrumBarBlocks.cs: a subset of LocalImports/SpectrumBarBlocks.imports.cs (fuller, adds the Size and Gap setters), which is built.
 namespace Ixvotix.InstrumentLab.LocalImports
 {
 	internal class SpectrumBarBlocks
