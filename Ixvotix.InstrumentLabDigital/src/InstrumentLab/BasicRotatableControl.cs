@@ -56,12 +56,12 @@ public class BasicRotatableControl : BasicColorControl
 		{
 			// The old child is disposed only after its replacement exists and it has been detached
 			// from this control.
-			IDisposable VCL_Ref = __m_VCL_Rotation;
+			IDisposable oldRotation = __m_VCL_Rotation;
 			Remove_VCL_Child(__m_VCL_Rotation);
 			// Copies the settings from value into a new child owned by this control, so the
 			// caller's object is never kept.
 			__m_VCL_Rotation = new Ixvotix.InstrumentLab.Rotation( this, "Rotation",  value );
-			VclProperty.DisposeElement( ref VCL_Ref );
+			VclProperty.DisposeElement( ref oldRotation );
 			// The argument is disposed after copying, so a caller must not use it again after
 			// assigning it; a null value throws here.
 			value.Dispose();
@@ -117,10 +117,10 @@ public class BasicRotatableControl : BasicColorControl
 			Size = new Size( 450, 280 );
 			fInInit = VCL_Old_fInInit;
 		}
-		IDisposable VCL_Ref_0 = __m_VCL_Rotation;
+		IDisposable oldRotation = __m_VCL_Rotation;
 		Remove_VCL_Child(__m_VCL_Rotation);
 		__m_VCL_Rotation = new Ixvotix.InstrumentLab.Rotation( this, "Rotation" );
-		VclProperty.DisposeElement( ref VCL_Ref_0 );
+		VclProperty.DisposeElement( ref oldRotation );
 	} // _VCL_InitializeDefaults
 	~BasicRotatableControl()
 	{

@@ -84,9 +84,9 @@ public class ExternalMultiLedMatrixLayer : Ixvotix.InstrumentLab.ExternalMultiLe
 		base._VCL_InitializeDefaults( FormInitSection, true );
 		if( this.Get_VCL_Handle() != System.IntPtr.Zero )
 		{
-			bool af = fInInit;
+			bool oldInInit = fInInit;
 			// Reassigns fInInit its own value, so the flag stays unchanged.
-			fInInit = af;
+			fInInit = oldInInit;
 		}
 	}
 }

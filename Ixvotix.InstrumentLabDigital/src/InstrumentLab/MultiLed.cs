@@ -330,14 +330,14 @@ public class ExternalMultiLed : BasicInactiveColorLed
 		base._VCL_InitializeDefaults( FormInitSection, true );
 		// Each owned sub-object is replaced in the order detach, create, dispose old, so that
 		// States and Elements always refer to a live object bound to this control.
-		System.IDisposable __INTC_PreviousValue1 = __m_VCL_States;
+		System.IDisposable oldStates = __m_VCL_States;
 		Remove_VCL_Child(__m_VCL_States);
 		__m_VCL_States = new LedStates(this, "States");
-		Vcl.VclProperty.DisposeElement( ref __INTC_PreviousValue1 );
-		System.IDisposable __INTC_PreviousValue2 = __m_VCL_Elements;
+		Vcl.VclProperty.DisposeElement( ref oldStates );
+		System.IDisposable oldElements = __m_VCL_Elements;
 		Remove_VCL_Child(__m_VCL_Elements);
 		__m_VCL_Elements = new Ixvotix.BasicLab.ComponentElements(this, "Elements");
-		Vcl.VclProperty.DisposeElement( ref __INTC_PreviousValue2 );
+		Vcl.VclProperty.DisposeElement( ref oldElements );
 		// The pin list is disposed before the new one is made and registered, so a second
 		// initialisation does not leave two registered lists.
 		Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPins);
@@ -511,15 +511,15 @@ public class MultiLed : ExternalMultiLed
 		base._VCL_InitializeDefaults( FormInitSection, true );
 		if ( Get_VCL_Handle() != System.IntPtr.Zero)
 		{
-			bool __INTC_ClassState = fInInit;
-			fInInit = __INTC_ClassState;
+			bool oldInInit = fInInit;
+			fInInit = oldInInit;
 		}
-		System.IDisposable __INTC_PreviousValue3 = __m_VCL_Background;
+		System.IDisposable oldBackground = __m_VCL_Background;
 		Remove_VCL_Child(__m_VCL_Background);
 		// Background is recreated after the base defaults, so it is bound to the native object
 		// just opened.
 		__m_VCL_Background = new Ixvotix.BasicLab.ControlBackground(this, "Background");
-		Vcl.VclProperty.DisposeElement( ref __INTC_PreviousValue3 );
+		Vcl.VclProperty.DisposeElement( ref oldBackground );
 	}
 
 	~MultiLed()
@@ -629,8 +629,8 @@ public class MultiLedLayer : ExternalMultiLed
 		base._VCL_InitializeDefaults( FormInitSection, true );
 		if ( Get_VCL_Handle() != System.IntPtr.Zero)
 		{
-			bool __INTC_ClassState = fInInit;
-			fInInit = __INTC_ClassState;
+			bool oldInInit = fInInit;
+			fInInit = oldInInit;
 		}
 	}
 }
@@ -766,17 +766,17 @@ public class ExternalMultiLedElement : ExternalMultiLed
 		base._VCL_InitializeDefaults( FormInitSection, true );
 		if ( Get_VCL_Handle() != System.IntPtr.Zero)
 		{
-			bool __INTC_ClassState = fInInit;
-			fInInit = __INTC_ClassState;
+			bool oldInInit = fInInit;
+			fInInit = oldInInit;
 		}
-		System.IDisposable __INTC_PreviousValue1 = __m_VCL_Position;
+		System.IDisposable oldPosition = __m_VCL_Position;
 		Remove_VCL_Child(__m_VCL_Position);
 		__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position");
-		Vcl.VclProperty.DisposeElement( ref __INTC_PreviousValue1 );
-		System.IDisposable __INTC_PreviousValue2 = __m_VCL_Size;
+		Vcl.VclProperty.DisposeElement( ref oldPosition );
+		System.IDisposable oldSize = __m_VCL_Size;
 		Remove_VCL_Child(__m_VCL_Size);
 		__m_VCL_Size = new Ixvotix.BasicLab.Element2DSize(this, "Size");
-		Vcl.VclProperty.DisposeElement( ref __INTC_PreviousValue2 );
+		Vcl.VclProperty.DisposeElement( ref oldSize );
 	}
 
 	~ExternalMultiLedElement()

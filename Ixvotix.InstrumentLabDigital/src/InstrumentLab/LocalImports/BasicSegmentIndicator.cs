@@ -128,10 +128,10 @@ public class BasicSegmentIndicator : BasicRotatableControl
 		}
 		set
 		{
-			IDisposable VCL_Ref = __m_VCL_Segments;
+			IDisposable oldSegments = __m_VCL_Segments;
 			Remove_VCL_Child(__m_VCL_Segments);
 			__m_VCL_Segments = new Ixvotix.InstrumentLab.Segment( this, "Segments",  value );
-			VclProperty.DisposeElement( ref VCL_Ref );
+			VclProperty.DisposeElement( ref oldSegments );
 			value.Dispose();
 		}
 	} // Segments
@@ -149,10 +149,10 @@ public class BasicSegmentIndicator : BasicRotatableControl
 		}
 		set
 		{
-			IDisposable VCL_Ref = __m_VCL_DecimalPoint;
+			IDisposable oldDecimalPoint = __m_VCL_DecimalPoint;
 			Remove_VCL_Child(__m_VCL_DecimalPoint);
 			__m_VCL_DecimalPoint = new Ixvotix.InstrumentLab.DecimalPointSegment( this, "DecimalPoint",  value );
-			VclProperty.DisposeElement( ref VCL_Ref );
+			VclProperty.DisposeElement( ref oldDecimalPoint );
 			value.Dispose();
 		}
 	} // DecimalPoint
@@ -170,10 +170,10 @@ public class BasicSegmentIndicator : BasicRotatableControl
 		}
 		set
 		{
-			IDisposable VCL_Ref = __m_VCL_Indents;
+			IDisposable oldIndents = __m_VCL_Indents;
 			Remove_VCL_Child(__m_VCL_Indents);
 			__m_VCL_Indents = new Ixvotix.InstrumentLab.SegmentIndents( this, "Indents",  value );
-			VclProperty.DisposeElement( ref VCL_Ref );
+			VclProperty.DisposeElement( ref oldIndents );
 			value.Dispose();
 		}
 	} // Indents
@@ -340,18 +340,18 @@ public class BasicSegmentIndicator : BasicRotatableControl
 		// Base defaults are applied first, then each child property is replaced with a fresh
 		// default owned by this control.
 		base._VCL_InitializeDefaults( FormInitSection, true );
-		IDisposable VCL_Ref = __m_VCL_Segments;
+		IDisposable oldSegments = __m_VCL_Segments;
 		Remove_VCL_Child(__m_VCL_Segments);
 		__m_VCL_Segments = new Ixvotix.InstrumentLab.Segment( this, "Segments" );
-		VclProperty.DisposeElement( ref VCL_Ref );
-		IDisposable VCL_Ref_0 = __m_VCL_DecimalPoint;
+		VclProperty.DisposeElement( ref oldSegments );
+		IDisposable oldDecimalPoint = __m_VCL_DecimalPoint;
 		Remove_VCL_Child(__m_VCL_DecimalPoint);
 		__m_VCL_DecimalPoint = new Ixvotix.InstrumentLab.DecimalPointSegment( this, "DecimalPoint" );
-		VclProperty.DisposeElement( ref VCL_Ref_0 );
-		IDisposable VCL_Ref_1 = __m_VCL_Indents;
+		VclProperty.DisposeElement( ref oldDecimalPoint );
+		IDisposable oldIndents = __m_VCL_Indents;
 		Remove_VCL_Child(__m_VCL_Indents);
 		__m_VCL_Indents = new Ixvotix.InstrumentLab.SegmentIndents( this, "Indents" );
-		VclProperty.DisposeElement( ref VCL_Ref_1 );
+		VclProperty.DisposeElement( ref oldIndents );
 	} // _VCL_InitializeDefaults
 	~BasicSegmentIndicator()
 	{
