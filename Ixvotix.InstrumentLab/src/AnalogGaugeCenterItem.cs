@@ -94,12 +94,12 @@ namespace Ixvotix.InstrumentLab
 			{
 				// Keeps the old size object so it is disposed only after it is detached and
 				// replaced.
-				IDisposable backup_19 = ( IDisposable )( __m_VCL_Size );
+				IDisposable oldSize = ( IDisposable )( __m_VCL_Size );
 				Remove_VCL_Child( ( IVclContainer )( __m_VCL_Size ) );
 				// The new object copies the given value and is owned by this item under the name
 				// "Size".
 				__m_VCL_Size = new Ixvotix.BasicLab.ElementSize( ( IVclContainer )( this ), "Size", value );
-				VclProperty.DisposeElement<IDisposable>( ref backup_19 );
+				VclProperty.DisposeElement<IDisposable>( ref oldSize );
 				// The passed-in value is disposed after being copied, so callers must not use it
 				// after assigning it.
 				value.Dispose();

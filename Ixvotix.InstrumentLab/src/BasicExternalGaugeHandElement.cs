@@ -31,11 +31,11 @@ namespace Ixvotix.InstrumentLab
         public override void VCL_PopulateStorage(bool InvalidateHandle)
         {
             if (__VCL_TMP_Storage__ == null) {
-                var _loc_1 = new __T_VCL_TMP_STORAGE__();
+                var newStorage = new __T_VCL_TMP_STORAGE__();
                 if (Get_Own_Handle() != IntPtr.Zero) {
-                    _loc_1.Value.Set(Value);
+                    newStorage.Value.Set(Value);
                 }
-                __VCL_TMP_Storage__ = _loc_1;
+                __VCL_TMP_Storage__ = newStorage;
             }
             base.VCL_PopulateStorage(InvalidateHandle);
         }
@@ -45,12 +45,12 @@ namespace Ixvotix.InstrumentLab
         /// </summary>
         public override void VCL_PopulateFromStorage()
         {
-            var _loc_2 = Get_Own_Handle();
-            if (_loc_2 != IntPtr.Zero && __VCL_TMP_Storage__ != null) {
-                var _loc_1 = __VCL_TMP_Storage__;
+            var thisHandle = Get_Own_Handle();
+            if (thisHandle != IntPtr.Zero && __VCL_TMP_Storage__ != null) {
+                var tempStorage = __VCL_TMP_Storage__;
                 __VCL_TMP_Storage__ = null;
-                if (_loc_1.Value.IsAssigned()) {
-                    Value = _loc_1.Value.Get();
+                if (tempStorage.Value.IsAssigned()) {
+                    Value = tempStorage.Value.Get();
                 }
             }
             base.VCL_PopulateFromStorage();
@@ -71,10 +71,10 @@ namespace Ixvotix.InstrumentLab
 			// disposed afterwards and must not be reused.
 			set
 			{
-				System.IDisposable _loc_2 = __m_VCL_Range;
+				System.IDisposable oldRange = __m_VCL_Range;
 				Remove_VCL_Child(__m_VCL_Range);
 				__m_VCL_Range = new GaugeHandMinMax(this, "Range", value);
-				VclProperty.DisposeElement<System.IDisposable>(ref _loc_2);
+				VclProperty.DisposeElement<System.IDisposable>(ref oldRange);
 				value.Dispose();
 			}
 		}
@@ -180,10 +180,10 @@ namespace Ixvotix.InstrumentLab
     protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )
   	{
       base._VCL_InitializeDefaults( FormInitSection, true );
-      System.IDisposable _loc_1 = __m_VCL_Range;
+      System.IDisposable oldRange = __m_VCL_Range;
       Remove_VCL_Child(__m_VCL_Range);
       __m_VCL_Range = new GaugeHandMinMax(this, "Range");
-      VclProperty.DisposeElement<System.IDisposable>(ref _loc_1);
+      VclProperty.DisposeElement<System.IDisposable>(ref oldRange);
   	}
 
     // VCL Streaming System

@@ -35,14 +35,14 @@ namespace Ixvotix.InstrumentLab
 			}
 
 			// Unlike Hand, the old pin is disposed before the new one is built and registered;
-			// _loc_2 holds that old, already disposed pin, not the assigned value.
+			// oldInputPin holds that old, already disposed pin, not the assigned value.
 			set
 			{
-				var _loc_2 = InputPin;
+				var oldInputPin = InputPin;
 				VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin", value);
                 OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_InputPin);
-                _loc_2.Dispose();
+                oldInputPin.Dispose();
 			}
 		}
 
@@ -59,10 +59,10 @@ namespace Ixvotix.InstrumentLab
 
 			set
 			{
-				System.IDisposable _loc_2 = __m_VCL_Hand;
+				System.IDisposable oldHand = __m_VCL_Hand;
 				Remove_VCL_Child(__m_VCL_Hand);
 				__m_VCL_Hand = new AngularGaugeHand(this, "Hand", value);
-				VclProperty.DisposeElement<System.IDisposable>(ref _loc_2);
+				VclProperty.DisposeElement<System.IDisposable>(ref oldHand);
 				value.Dispose();
 			}
 		}
@@ -174,10 +174,10 @@ namespace Ixvotix.InstrumentLab
       VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
       __m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin");
       OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_InputPin);
-      System.IDisposable _loc_1 = __m_VCL_Hand;
+      System.IDisposable oldHand = __m_VCL_Hand;
       Remove_VCL_Child(__m_VCL_Hand);
       __m_VCL_Hand = new AngularGaugeHand(this, "Hand");
-      VclProperty.DisposeElement<System.IDisposable>(ref _loc_1);
+      VclProperty.DisposeElement<System.IDisposable>(ref oldHand);
   	}
 
 

@@ -42,11 +42,11 @@ namespace Ixvotix.InstrumentLab
         public override void VCL_PopulateStorage(bool InvalidateHandle)
         {
             if (__VCL_TMP_Storage__ == null) {
-                var _loc_1 = new __T_VCL_TMP_STORAGE__();
+                var newStorage = new __T_VCL_TMP_STORAGE__();
                 if (Get_Own_Handle() != IntPtr.Zero) {
-                    _loc_1.Mode.Set(Mode);
+                    newStorage.Mode.Set(Mode);
                 }
-                __VCL_TMP_Storage__ = _loc_1;
+                __VCL_TMP_Storage__ = newStorage;
             }
             base.VCL_PopulateStorage(InvalidateHandle);
         }
@@ -56,14 +56,14 @@ namespace Ixvotix.InstrumentLab
         /// </summary>
         public override void VCL_PopulateFromStorage()
         {
-            var _loc_2 = Get_Own_Handle();
-            if (_loc_2 != IntPtr.Zero && __VCL_TMP_Storage__ != null) {
-                var _loc_1 = __VCL_TMP_Storage__;
+            var thisHandle = Get_Own_Handle();
+            if (thisHandle != IntPtr.Zero && __VCL_TMP_Storage__ != null) {
+                var tempStorage = __VCL_TMP_Storage__;
                 __VCL_TMP_Storage__ = null;
                 // Only values that were actually set are pushed to the native control; unset ones
                 // keep the native default.
-                if (_loc_1.Mode.IsAssigned()) {
-                    Mode = _loc_1.Mode.Get();
+                if (tempStorage.Mode.IsAssigned()) {
+                    Mode = tempStorage.Mode.Get();
                 }
             }
             base.VCL_PopulateFromStorage();
@@ -82,13 +82,13 @@ namespace Ixvotix.InstrumentLab
 
 			set
 			{
-				System.IDisposable _loc_2 = __m_VCL_Hand;
+				System.IDisposable oldHand = __m_VCL_Hand;
 				Remove_VCL_Child(__m_VCL_Hand);
 				// The new hand is built from the passed value, then the old wrapper and the passed
 				// value are both disposed, so the caller's instance must not be used after
 				// assignment.
 				__m_VCL_Hand = new AngularGaugeHand(this, "Hand", value);
-				VclProperty.DisposeElement<System.IDisposable>(ref _loc_2);
+				VclProperty.DisposeElement<System.IDisposable>(ref oldHand);
 				value.Dispose();
 			}
 		}
@@ -106,12 +106,12 @@ namespace Ixvotix.InstrumentLab
 
 			set
 			{
-				System.IDisposable _loc_2 = __m_VCL_AutoReset;
+				System.IDisposable oldAutoReset = __m_VCL_AutoReset;
 				Remove_VCL_Child(__m_VCL_AutoReset);
 				// Same ownership rule as Hand: the assigned value is copied into a new child and
 				// then disposed.
 				__m_VCL_AutoReset = new GaugeMinMaxAutoReset(this, "AutoReset", value);
-				VclProperty.DisposeElement<System.IDisposable>(ref _loc_2);
+				VclProperty.DisposeElement<System.IDisposable>(ref oldAutoReset);
 				value.Dispose();
 			}
 		}
@@ -183,30 +183,30 @@ namespace Ixvotix.InstrumentLab
 		/// </summary>
 		public override int[] GetEnumsData()
 		{
-			var _loc_2 = base.GetEnumsData();
+			var parentEnums = base.GetEnumsData();
 
-			int _loc_3 = 1;
-			if( _loc_2 != null )
-				_loc_3 += _loc_2.Length;
+			int count = 1;
+			if( parentEnums != null )
+				count += parentEnums.Length;
 
-			var _loc_1 = new int[_loc_3];
+			var result = new int[count];
 			
-			var _loc_4 = true;
-			_loc_1[0] = (int)Mode;
+			var empty = true;
+			result[0] = (int)Mode;
 			if( Mode != GaugeMinMaxMode.Max )
-				_loc_4 = false;
+				empty = false;
 			
-			if( _loc_2 == null )
+			if( parentEnums == null )
 			{
-				if( _loc_4 )
+				if( empty )
 					return null;
 			}
 
 			else
-				for( var _loc_5 = 0; _loc_5 < _loc_2.Length; _loc_5++ )
-					_loc_1[_loc_5 + 1] = _loc_2[_loc_5];
+				for( var i = 0; i < parentEnums.Length; i++ )
+					result[i + 1] = parentEnums[i];
 
-			return _loc_1;
+			return result;
 		}
 
 		/// <summary>
@@ -305,14 +305,14 @@ namespace Ixvotix.InstrumentLab
           OpenVcl( "TILGaugeMinMaxHandElement", FormInitSection, ( m_FromDesignMode || ( m_InUpdate == 0 )), true );
 
       base._VCL_InitializeDefaults( FormInitSection, true );
-      System.IDisposable _loc_1 = __m_VCL_Hand;
+      System.IDisposable oldHand = __m_VCL_Hand;
       Remove_VCL_Child(__m_VCL_Hand);
       __m_VCL_Hand = new AngularGaugeHand(this, "Hand");
-      VclProperty.DisposeElement<System.IDisposable>(ref _loc_1);
-      System.IDisposable _loc_2 = __m_VCL_AutoReset;
+      VclProperty.DisposeElement<System.IDisposable>(ref oldHand);
+      System.IDisposable oldAutoReset = __m_VCL_AutoReset;
       Remove_VCL_Child(__m_VCL_AutoReset);
       __m_VCL_AutoReset = new GaugeMinMaxAutoReset(this, "AutoReset");
-      VclProperty.DisposeElement<System.IDisposable>(ref _loc_2);
+      VclProperty.DisposeElement<System.IDisposable>(ref oldAutoReset);
   	}
 
     // VCL Streaming System

@@ -33,10 +33,10 @@ namespace Ixvotix.InstrumentLab
 			// be kept and reused by the caller.
 			set
 			{
-			    IDisposable VCL_p_a = __m_VCL_Colors;
+			    IDisposable oldColors = __m_VCL_Colors;
 				Remove_VCL_Child( __m_VCL_Colors );
 				__m_VCL_Colors = new BasicLab.GPColorItems( this, "Colors", value );
-				VclProperty.DisposeElement( ref VCL_p_a );
+				VclProperty.DisposeElement( ref oldColors );
 				value.Dispose();
 			}
 		}
@@ -96,10 +96,10 @@ namespace Ixvotix.InstrumentLab
 		{
 			base._VCL_InitializeDefaults( FormInitSection, true );
 
-			IDisposable VCL_p_a = __m_VCL_Colors;
+			IDisposable oldColors = __m_VCL_Colors;
 			Remove_VCL_Child( __m_VCL_Colors );
 			__m_VCL_Colors = new BasicLab.GPColorItems( this, "Colors" );
-			VclProperty.DisposeElement( ref VCL_p_a );
+			VclProperty.DisposeElement( ref oldColors );
 		}
 		
 		~BasicLevelLed()

@@ -53,14 +53,14 @@ namespace Ixvotix.InstrumentLab
 				{
 					// Keeps the current pin so it can be disposed after the new pin has taken its
 					// place.
-					OpenWire.Proxy.SinkPin VCL_InVar_0 = InputPin;
+					OpenWire.Proxy.SinkPin oldInputPin = InputPin;
 					// The new pin is built from the assigned value under the fixed name
 					// "InputPin".
 					__m_VCL_InputPin = new OpenWire.Proxy.SinkPin( this, "InputPin", value );
 					// Registers the new pin; _VCL_UnRegisterPins and __INT_Disposed work on this
 					// same field.
 					OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );
-					Vcl.VclProperty.DisposeElement( ref VCL_InVar_0 );
+					Vcl.VclProperty.DisposeElement( ref oldInputPin );
 				}
 			}
 		}
@@ -262,8 +262,8 @@ namespace Ixvotix.InstrumentLab
 		/// </summary>
 		public override void VCL_PopulateFromStorage()
 		{
-			System.IntPtr VCL_InVar_0 = Get_Own_Handle();
-			if(( VCL_InVar_0 != System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ) )
+			System.IntPtr thisHandle = Get_Own_Handle();
+			if(( thisHandle != System.IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ) )
 			{
 				__T_VCL_TMP_STORAGE__ VCL_TMP_Storage = __VCL_TMP_Storage__;
 				// The field is cleared before the property setters run; otherwise each setter

@@ -50,10 +50,10 @@ namespace Ixvotix.InstrumentLab
 			{
 			    // The old wrapper is held until the new one exists, and is detached and disposed
 			    // only after the replacement is built from the assigned value.
-			    IDisposable VCL_p_a = __m_VCL_Border;
+			    IDisposable oldBorder = __m_VCL_Border;
 				Remove_VCL_Child( __m_VCL_Border );
 				__m_VCL_Border = new PanelBorder( this, "Border", value );
-				VclProperty.DisposeElement( ref VCL_p_a );
+				VclProperty.DisposeElement( ref oldBorder );
 				// The assigned object is disposed after its settings are taken over, so callers
 				// must not reuse it after assignment.
 				value.Dispose();
@@ -73,10 +73,10 @@ namespace Ixvotix.InstrumentLab
 			} 
 			set
 			{
-			    IDisposable VCL_p_a = __m_VCL_Glass;
+			    IDisposable oldGlass = __m_VCL_Glass;
 				Remove_VCL_Child( __m_VCL_Glass );
 				__m_VCL_Glass = new Glass( this, "Glass", value );
-				VclProperty.DisposeElement( ref VCL_p_a );
+				VclProperty.DisposeElement( ref oldGlass );
 				value.Dispose();
 			}
 		}
@@ -93,10 +93,10 @@ namespace Ixvotix.InstrumentLab
 			} 
 			set
 			{
-			    IDisposable VCL_p_a = __m_VCL_Elements;
+			    IDisposable oldElements = __m_VCL_Elements;
 				Remove_VCL_Child( __m_VCL_Elements );
 				__m_VCL_Elements = new BasicLab.ComponentElements( this, "Elements", value );
-				VclProperty.DisposeElement( ref VCL_p_a );
+				VclProperty.DisposeElement( ref oldElements );
 				value.Dispose();
 			}
 		}
@@ -205,20 +205,20 @@ namespace Ixvotix.InstrumentLab
 
 			// Wrappers are recreated after the native instance exists because each one binds to a
 			// named property of that instance.
-			IDisposable VCL_p_a = __m_VCL_Border;
+			IDisposable oldBorder = __m_VCL_Border;
 			Remove_VCL_Child( __m_VCL_Border );
 			__m_VCL_Border = new PanelBorder( this, "Border" );
-			VclProperty.DisposeElement( ref VCL_p_a );
+			VclProperty.DisposeElement( ref oldBorder );
 
-			IDisposable VCL_p_b = __m_VCL_Glass;
+			IDisposable oldGlass = __m_VCL_Glass;
 			Remove_VCL_Child( __m_VCL_Glass );
 			__m_VCL_Glass = new Glass( this, "Glass" );
-			VclProperty.DisposeElement( ref VCL_p_b );
+			VclProperty.DisposeElement( ref oldGlass );
 
-			IDisposable VCL_p_c = __m_VCL_Elements;
+			IDisposable oldElements = __m_VCL_Elements;
 			Remove_VCL_Child( __m_VCL_Elements );
 			__m_VCL_Elements = new BasicLab.ComponentElements( this, "Elements" );
-			VclProperty.DisposeElement( ref VCL_p_c );
+			VclProperty.DisposeElement( ref oldElements );
 		}
 		
 		~GlassPanel()

@@ -41,10 +41,10 @@ namespace Ixvotix.InstrumentLab
 			{
 			    // The old wrapper is swapped out and disposed only after the new one has copied
 			    // the assigned value, and the assigned value is then disposed.
-			    IDisposable VCL_p_a = __m_VCL_Position;
+			    IDisposable oldPosition = __m_VCL_Position;
 				Remove_VCL_Child( __m_VCL_Position );
 				__m_VCL_Position = new SignalLab.ElementOffsets( this, "Position", value );
-				VclProperty.DisposeElement( ref VCL_p_a );
+				VclProperty.DisposeElement( ref oldPosition );
 				value.Dispose();
 			}
 		}
@@ -62,10 +62,10 @@ namespace Ixvotix.InstrumentLab
 			} 
 			set
 			{
-			    IDisposable VCL_p_a = __m_VCL_Size;
+			    IDisposable oldSize = __m_VCL_Size;
 				Remove_VCL_Child( __m_VCL_Size );
 				__m_VCL_Size = new BasicLab.Element2DSize( this, "Size", value );
-				VclProperty.DisposeElement( ref VCL_p_a );
+				VclProperty.DisposeElement( ref oldSize );
 				value.Dispose();
 			}
 		}
@@ -126,15 +126,15 @@ namespace Ixvotix.InstrumentLab
 		{
 			base._VCL_InitializeDefaults( FormInitSection, true );
 
-			IDisposable VCL_p_a = __m_VCL_Position;
+			IDisposable oldPosition = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
 			__m_VCL_Position = new SignalLab.ElementOffsets( this, "Position" );
-			VclProperty.DisposeElement( ref VCL_p_a );
+			VclProperty.DisposeElement( ref oldPosition );
 
-			IDisposable VCL_p_b = __m_VCL_Size;
+			IDisposable oldSize = __m_VCL_Size;
 			Remove_VCL_Child( __m_VCL_Size );
 			__m_VCL_Size = new BasicLab.Element2DSize( this, "Size" );
-			VclProperty.DisposeElement( ref VCL_p_b );
+			VclProperty.DisposeElement( ref oldSize );
 		}
 		
 		~GlassPanelElement()

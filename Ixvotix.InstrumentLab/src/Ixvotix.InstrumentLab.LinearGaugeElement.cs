@@ -143,14 +143,14 @@ namespace Ixvotix.InstrumentLab
 
 			// Opening the native instance replaces both child wrappers. They are rebuilt without
 			// an initial value, so earlier managed settings are not carried over.
-			System.IDisposable FreeOld_0 = __m_VCL_Position;
+			System.IDisposable oldPosition = __m_VCL_Position;
 			Remove_VCL_Child( __m_VCL_Position );
 			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position" );
-			Vcl.VclProperty.DisposeElement<System.IDisposable>( ref FreeOld_0 );
-			System.IDisposable FreeOld_1 = __m_VCL_Size;
+			Vcl.VclProperty.DisposeElement<System.IDisposable>( ref oldPosition );
+			System.IDisposable oldSize = __m_VCL_Size;
 			Remove_VCL_Child( __m_VCL_Size );
 			__m_VCL_Size = new Ixvotix.BasicLab.Element2DSize( this, "Size" );
-			Vcl.VclProperty.DisposeElement<System.IDisposable>( ref FreeOld_1 );
+			Vcl.VclProperty.DisposeElement<System.IDisposable>( ref oldSize );
 
 
 		}

@@ -46,12 +46,12 @@ namespace Ixvotix.InstrumentLab
 			{
 				{
 					// The old background is disposed only after it is removed and replaced.
-					System.IDisposable VCL_InVar_0 = __m_VCL_Background;
+					System.IDisposable oldBackground = __m_VCL_Background;
 					this.Remove_VCL_Child( __m_VCL_Background );
 					// The new background is built from the assigned value, then the value object
 					// is disposed at the end.
 					__m_VCL_Background = new Ixvotix.BasicLab.ControlBackground( this, "Background", value );
-					Vcl.VclProperty.DisposeElement( ref VCL_InVar_0 );
+					Vcl.VclProperty.DisposeElement( ref oldBackground );
 					System.IDisposable VCL_InVar_1 = value;
 					VCL_InVar_1.Dispose();
 				}
@@ -138,15 +138,15 @@ namespace Ixvotix.InstrumentLab
 			base._VCL_InitializeDefaults( FormInitSection, true );
 			if ( Get_VCL_Handle() != System.IntPtr.Zero )
 			{
-				bool VCL_InVar_0 = fInInit;
-				fInInit = VCL_InVar_0;
+				bool oldInInit = fInInit;
+				fInInit = oldInInit;
 			}
 
-			System.IDisposable VCL_InVar_1 = __m_VCL_Background;
+			System.IDisposable oldBackground = __m_VCL_Background;
 			this.Remove_VCL_Child(__m_VCL_Background);
 			// A new default background replaces any earlier one, since this can run again.
 			__m_VCL_Background = new Ixvotix.BasicLab.ControlBackground(this, "Background");
-			Vcl.VclProperty.DisposeElement( ref VCL_InVar_1 );
+			Vcl.VclProperty.DisposeElement( ref oldBackground );
 		}
 
 		~ProgressBar()

@@ -46,10 +46,10 @@ namespace Ixvotix.InstrumentLab
 				{
 					// Uses the same replace-then-dispose order as Background: remove, build from
 					// value, then dispose the old object and the value.
-					System.IDisposable VCL_InVar_0 = __m_VCL_Position;
+					System.IDisposable oldPosition = __m_VCL_Position;
 					this.Remove_VCL_Child( __m_VCL_Position );
 					__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
-					Vcl.VclProperty.DisposeElement( ref VCL_InVar_0 );
+					Vcl.VclProperty.DisposeElement( ref oldPosition );
 					System.IDisposable VCL_InVar_1 = value;
 					VCL_InVar_1.Dispose();
 				}
@@ -75,10 +75,10 @@ namespace Ixvotix.InstrumentLab
 			{
 				{
 					// The old size is removed and disposed only after the new one exists.
-					System.IDisposable VCL_InVar_0 = __m_VCL_Size;
+					System.IDisposable oldSize = __m_VCL_Size;
 					this.Remove_VCL_Child( __m_VCL_Size );
 					__m_VCL_Size = new Ixvotix.BasicLab.Element2DSize( this, "Size", value );
-					Vcl.VclProperty.DisposeElement( ref VCL_InVar_0 );
+					Vcl.VclProperty.DisposeElement( ref oldSize );
 					System.IDisposable VCL_InVar_1 = value;
 					VCL_InVar_1.Dispose();
 				}
@@ -161,18 +161,18 @@ namespace Ixvotix.InstrumentLab
 			base._VCL_InitializeDefaults( FormInitSection, true );
 			if ( Get_VCL_Handle() != System.IntPtr.Zero )
 			{
-				bool VCL_InVar_0 = fInInit;
-				fInInit = VCL_InVar_0;
+				bool oldInInit = fInInit;
+				fInInit = oldInInit;
 			}
 
-			System.IDisposable VCL_InVar_1 = __m_VCL_Position;
+			System.IDisposable oldPosition = __m_VCL_Position;
 			this.Remove_VCL_Child(__m_VCL_Position);
 			__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets(this, "Position");
-			Vcl.VclProperty.DisposeElement( ref VCL_InVar_1 );
-			System.IDisposable VCL_InVar_2 = __m_VCL_Size;
+			Vcl.VclProperty.DisposeElement( ref oldPosition );
+			System.IDisposable oldSize = __m_VCL_Size;
 			this.Remove_VCL_Child(__m_VCL_Size);
 			__m_VCL_Size = new Ixvotix.BasicLab.Element2DSize(this, "Size");
-			Vcl.VclProperty.DisposeElement( ref VCL_InVar_2 );
+			Vcl.VclProperty.DisposeElement( ref oldSize );
 		}
 
 		~ProgressBarElement()

@@ -92,8 +92,8 @@ namespace Ixvotix.InstrumentLab
 			base._VCL_InitializeDefaults( FormInitSection, true );
 			if ( Get_VCL_Handle() != System.IntPtr.Zero )
 			{
-				bool VCL_InVar_0 = fInInit;
-				fInInit = VCL_InVar_0;
+				bool oldInInit = fInInit;
+				fInInit = oldInInit;
 			}
 		}
 	}

@@ -203,10 +203,10 @@ public class AngularGauge : ExternalAngularGauge
 		}
 		// A new Background wrapper is bound to the current native control each time; the previous
 		// one is detached first and then disposed.
-		System.IDisposable was0 = __m_VCL_Background;
+		System.IDisposable oldBackground = __m_VCL_Background;
 		Remove_VCL_Child(__m_VCL_Background);
 		__m_VCL_Background = new Ixvotix.BasicLab.ControlBackground((Vcl.IVclContainer)this, "Background");
-		Vcl.VclProperty.DisposeElement(ref was0);
+		Vcl.VclProperty.DisposeElement(ref oldBackground);
 	}
 
 	~AngularGauge()
