@@ -52,8 +52,7 @@ namespace Ixvotix.InstrumentLab
 					// is disposed at the end.
 					__m_VCL_Background = new Ixvotix.BasicLab.ControlBackground( this, "Background", value );
 					Vcl.VclProperty.DisposeElement( ref oldBackground );
-					System.IDisposable VCL_InVar_1 = value;
-					VCL_InVar_1.Dispose();
+					value.Dispose();
 				}
 			}
 		}

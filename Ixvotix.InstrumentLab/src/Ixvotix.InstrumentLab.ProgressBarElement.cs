@@ -50,8 +50,7 @@ namespace Ixvotix.InstrumentLab
 					this.Remove_VCL_Child( __m_VCL_Position );
 					__m_VCL_Position = new Ixvotix.SignalLab.ElementOffsets( this, "Position", value );
 					Vcl.VclProperty.DisposeElement( ref oldPosition );
-					System.IDisposable VCL_InVar_1 = value;
-					VCL_InVar_1.Dispose();
+					value.Dispose();
 				}
 			}
 		}
@@ -79,8 +78,7 @@ namespace Ixvotix.InstrumentLab
 					this.Remove_VCL_Child( __m_VCL_Size );
 					__m_VCL_Size = new Ixvotix.BasicLab.Element2DSize( this, "Size", value );
 					Vcl.VclProperty.DisposeElement( ref oldSize );
-					System.IDisposable VCL_InVar_1 = value;
-					VCL_InVar_1.Dispose();
+					value.Dispose();
 				}
 			}
 		}
