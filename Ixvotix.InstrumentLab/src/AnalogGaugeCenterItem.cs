@@ -94,7 +94,7 @@ namespace Ixvotix.InstrumentLab
 			{
 				// Keeps the old size object so it is disposed only after it is detached and
 				// replaced.
-				IDisposable oldSize = ( IDisposable )( __m_VCL_Size );
+				IDisposable oldSize = __m_VCL_Size;
 				Remove_VCL_Child( ( IVclContainer )( __m_VCL_Size ) );
 				// The new object copies the given value and is owned by this item under the name
 				// "Size".

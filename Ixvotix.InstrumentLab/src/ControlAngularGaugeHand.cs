@@ -215,7 +215,7 @@ public virtual bool Selected
 			return;
 		}
 		
-		LocalImports.ControlAngularGaugeHand.ILAngularGauge_o_TILControlAngularGaugeHand_o_SetProperty_o_Selected( Get_Own_Handle(), (bool) value );
+		LocalImports.ControlAngularGaugeHand.ILAngularGauge_o_TILControlAngularGaugeHand_o_SetProperty_o_Selected( Get_Own_Handle(), value );
 	}
 }
 

@@ -77,9 +77,9 @@ namespace Ixvotix.InstrumentLab
 				__VCL_TMP_Storage__ = null;
 				// Unassigned slots are skipped, so the native defaults stay in place for
 				// properties that were never set.
-				if( tempStorage.Value.IsAssigned() ) Value = (double)tempStorage.Value.Get();
-				if( tempStorage.Min.IsAssigned() ) Min = (double)tempStorage.Min.Get();
-				if( tempStorage.Max.IsAssigned() ) Max = (double)tempStorage.Max.Get();
+				if( tempStorage.Value.IsAssigned() ) Value = tempStorage.Value.Get();
+				if( tempStorage.Min.IsAssigned() ) Min = tempStorage.Min.Get();
+				if( tempStorage.Max.IsAssigned() ) Max = tempStorage.Max.Get();
 			}
 
 			base.VCL_PopulateFromStorage();
@@ -140,7 +140,7 @@ namespace Ixvotix.InstrumentLab
 		{
 			if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Value.IsAssigned() )
 			{
-				return (double)__VCL_TMP_Storage__.Value.Get();
+				return __VCL_TMP_Storage__.Value.Get();
 			}
 
 			if( Get_Own_Handle() != IntPtr.Zero )
@@ -180,7 +180,7 @@ namespace Ixvotix.InstrumentLab
 		{
 			if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Min.IsAssigned() )
 			{
-				return (double)__VCL_TMP_Storage__.Min.Get();
+				return __VCL_TMP_Storage__.Min.Get();
 			}
 
 			if( Get_Own_Handle() != IntPtr.Zero )
@@ -222,7 +222,7 @@ namespace Ixvotix.InstrumentLab
 		{
 			if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Max.IsAssigned() )
 			{
-				return (double)__VCL_TMP_Storage__.Max.Get();
+				return __VCL_TMP_Storage__.Max.Get();
 			}
 
 			if( Get_Own_Handle() != IntPtr.Zero )

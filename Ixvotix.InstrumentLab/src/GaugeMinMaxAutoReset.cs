@@ -54,8 +54,8 @@ namespace Ixvotix.InstrumentLab
 				__VCL_TMP_Storage__ = null;
 				// Storage was detached just above, so these setters write straight to the native
 				// object.
-				if( tempStorage.Enabled.IsAssigned() ) Enabled = (bool)tempStorage.Enabled.Get();
-				if( tempStorage.Interval.IsAssigned() ) Interval = (int)tempStorage.Interval.Get();
+				if( tempStorage.Enabled.IsAssigned() ) Enabled = tempStorage.Enabled.Get();
+				if( tempStorage.Interval.IsAssigned() ) Interval = tempStorage.Interval.Get();
 			}
 
 			base.VCL_PopulateFromStorage();
@@ -90,7 +90,7 @@ namespace Ixvotix.InstrumentLab
 		{
 			if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Enabled.IsAssigned() )
 			{
-				return (bool)__VCL_TMP_Storage__.Enabled.Get();
+				return __VCL_TMP_Storage__.Enabled.Get();
 			}
 
 			if( Get_Own_Handle() != IntPtr.Zero )
@@ -132,7 +132,7 @@ namespace Ixvotix.InstrumentLab
 		{
 			if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Interval.IsAssigned() )
 			{
-				return (int)__VCL_TMP_Storage__.Interval.Get();
+				return __VCL_TMP_Storage__.Interval.Get();
 			}
 
 			if( Get_Own_Handle() != IntPtr.Zero )
@@ -164,8 +164,8 @@ namespace Ixvotix.InstrumentLab
             {
 				if( other.__VCL_TMP_Storage__ != null )
 				{
-					if( other.__VCL_TMP_Storage__.Enabled.IsAssigned() ) Enabled = (bool)other.__VCL_TMP_Storage__.Enabled.Get();
-					if( other.__VCL_TMP_Storage__.Interval.IsAssigned() ) Interval = (int)other.__VCL_TMP_Storage__.Interval.Get();
+					if( other.__VCL_TMP_Storage__.Enabled.IsAssigned() ) Enabled = other.__VCL_TMP_Storage__.Enabled.Get();
+					if( other.__VCL_TMP_Storage__.Interval.IsAssigned() ) Interval = other.__VCL_TMP_Storage__.Interval.Get();
 				}
 				else
 				if( other.Get_Has_Storage() || ( other.Get_Own_Handle() != IntPtr.Zero ) )
