@@ -399,7 +399,7 @@ namespace Ixvotix.InstrumentLab
 			base._VCL_InitializeDefaults( FormInitSection, true );
 			// The default size is set only when a native control exists. fInInit is saved and
 			// restored because setting Size may change it.
-			if( Get_VCL_Handle() != (IntPtr)0 )
+			if( Get_VCL_Handle() != IntPtr.Zero )
 			{
 				bool temp = fInInit;
 				Size = new System.Drawing.Size(160, 160);

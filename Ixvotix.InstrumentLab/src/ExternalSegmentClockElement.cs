@@ -182,7 +182,7 @@ namespace Ixvotix.InstrumentLab
 		/// </summary>
 		protected override int GetIntColorType()
 		{
-			return (int)(2);
+			return (int)TVclIntColor.clAlphaColor;
 		}
 	}
 }

@@ -86,7 +86,7 @@ namespace Ixvotix.InstrumentLab
 		public static void ____ForceInit____() {}
 		protected override int GetIntColorType()
 		{
-			return (int)(2);
+			return (int)TVclIntColor.clAlphaColor;
 		}
 	}
 }
