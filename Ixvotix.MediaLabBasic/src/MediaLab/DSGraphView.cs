@@ -497,8 +497,8 @@ public class DSGraphView : Ixvotix.BasicLab.CustomControl
 			// The BackColor and Size assignments may change fInInit, so its value is saved here
 			// and restored afterwards.
 			bool old_in_init = fInInit;
-			int _bc_ = Vcl.Imports.VCL_GetIntegerProperty(Get_VCL_Handle(), "Color");
-			BackColor= Vcl.Imports.GetFromColorVCL(_bc_);
+			int color = Vcl.Imports.VCL_GetIntegerProperty(Get_VCL_Handle(), "Color");
+			BackColor= Vcl.Imports.GetFromColorVCL(color);
 
 			// The default control size is 100 by 40 pixels.
 			Size = new System.Drawing.Size(100, 40);
