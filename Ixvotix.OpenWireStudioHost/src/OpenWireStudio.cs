@@ -257,10 +257,10 @@ public class OpenWireStudio : Vcl.VclComponent
 
 		// The old channel collection is detached and kept, a fresh one is created, and only then
 		// is the old one disposed. This way the field never refers to a disposed collection.
-		System.IDisposable _vcl_obj__m_VCL_Channels = __m_VCL_Channels;
+		System.IDisposable oldChannels = __m_VCL_Channels;
 		Remove_VCL_Child((Vcl.IVclContainer) __m_VCL_Channels);
 		__m_VCL_Channels = new OpenWireStudioChannels(this, "Channels");
-		Vcl.VclProperty.DisposeElement<System.IDisposable>(ref _vcl_obj__m_VCL_Channels );
+		Vcl.VclProperty.DisposeElement<System.IDisposable>(ref oldChannels );
 	}
 
 	/// <summary>
@@ -292,10 +292,10 @@ public class OpenWireStudio : Vcl.VclComponent
 		{
 			// The replacement is built from the given value, and the old collection is disposed
 			// after the field already holds the new one.
-			System.IDisposable _vcl_old_obj__m_VCL_Channels = __m_VCL_Channels;
+			System.IDisposable oldChannels = __m_VCL_Channels;
 			Remove_VCL_Child((Vcl.IVclContainer) __m_VCL_Channels);
 			__m_VCL_Channels = new OpenWireStudioChannels(this, "Channels", value);
-			Vcl.VclProperty.DisposeElement<System.IDisposable>(ref _vcl_old_obj__m_VCL_Channels );
+			Vcl.VclProperty.DisposeElement<System.IDisposable>(ref oldChannels );
 			((Vcl.VclBasicPersistentCollection)value).Dispose();
 		}
 	}
