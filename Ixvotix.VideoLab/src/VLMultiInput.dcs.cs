@@ -1,8 +1,0 @@
-using Microsoft.Win32.SafeHandles;
-
-namespace Ixvotix
-{
-namespace VideoLab
-{
-}
-}
