@@ -80,10 +80,10 @@ namespace Ixvotix.VideoLab
 			get { return __m_VCL_ColorTwists; }
 			set
 			{
-				IDisposable dispose_1	= __m_VCL_ColorTwists;
+				IDisposable oldColorTwists	= __m_VCL_ColorTwists;
 				Remove_VCL_Child( __m_VCL_ColorTwists );
 				__m_VCL_ColorTwists = new ColorTwists( this, "ColorTwists", value );
-				VclProperty.DisposeElement(ref dispose_1);
+				VclProperty.DisposeElement(ref oldColorTwists);
 				value.Dispose();
 			}
 
@@ -103,10 +103,10 @@ namespace Ixvotix.VideoLab
 			}
 			base._VCL_InitializeDefaults(FormInitSection, true);
 
-			IDisposable dispose_1	= __m_VCL_ColorTwists;
+			IDisposable oldColorTwists	= __m_VCL_ColorTwists;
 			Remove_VCL_Child( __m_VCL_ColorTwists );
 			__m_VCL_ColorTwists = new ColorTwists( this, "ColorTwists" );
-			VclProperty.DisposeElement(ref dispose_1);
+			VclProperty.DisposeElement(ref oldColorTwists);
 		}
 
 		~ColorTwist()

@@ -26,10 +26,10 @@ namespace Ixvotix.VideoLab
 			get { return __m_VCL_RedTwist; }
 			set
 			{
-				IDisposable dispose_1	= __m_VCL_RedTwist;
+				IDisposable oldRedTwist	= __m_VCL_RedTwist;
 				Remove_VCL_Child( __m_VCL_RedTwist );
 				__m_VCL_RedTwist = new ColorChannelTwist( this, "RedTwist", value );
-				VclProperty.DisposeElement(ref dispose_1);
+				VclProperty.DisposeElement(ref oldRedTwist);
 				value.Dispose();
 			}
 
@@ -47,10 +47,10 @@ namespace Ixvotix.VideoLab
 			get { return __m_VCL_GreenTwist; }
 			set
 			{
-				IDisposable dispose_1	= __m_VCL_GreenTwist;
+				IDisposable oldGreenTwist	= __m_VCL_GreenTwist;
 				Remove_VCL_Child( __m_VCL_GreenTwist );
 				__m_VCL_GreenTwist = new ColorChannelTwist( this, "GreenTwist", value );
-				VclProperty.DisposeElement(ref dispose_1);
+				VclProperty.DisposeElement(ref oldGreenTwist);
 				value.Dispose();
 			}
 
@@ -68,10 +68,10 @@ namespace Ixvotix.VideoLab
 			get { return __m_VCL_BlueTwist; }
 			set
 			{
-				IDisposable dispose_1	= __m_VCL_BlueTwist;
+				IDisposable oldBlueTwist	= __m_VCL_BlueTwist;
 				Remove_VCL_Child( __m_VCL_BlueTwist );
 				__m_VCL_BlueTwist = new ColorChannelTwist( this, "BlueTwist", value );
-				VclProperty.DisposeElement(ref dispose_1);
+				VclProperty.DisposeElement(ref oldBlueTwist);
 				value.Dispose();
 			}
 

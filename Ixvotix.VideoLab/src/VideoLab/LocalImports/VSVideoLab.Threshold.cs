@@ -397,10 +397,10 @@ namespace Ixvotix.VideoLab
             }
             set
             {
-                global::System.IDisposable temp = __m_VCL_ThresholdTop;
+                global::System.IDisposable oldThresholdTop = __m_VCL_ThresholdTop;
                 Remove_VCL_Child(__m_VCL_ThresholdTop);
                 __m_VCL_ThresholdTop = new ThresholdValueTop((global::Vcl.IVclContainer)(this), "ThresholdTop", value);
-                global::Vcl.VclProperty.DisposeElement(ref temp);
+                global::Vcl.VclProperty.DisposeElement(ref oldThresholdTop);
                 ((global::Vcl.VclProperty)(value)).Dispose();
             }
         }
@@ -419,10 +419,10 @@ namespace Ixvotix.VideoLab
             }
             set
             {
-                global::System.IDisposable temp = __m_VCL_ThresholdBottom;
+                global::System.IDisposable oldThresholdBottom = __m_VCL_ThresholdBottom;
                 Remove_VCL_Child(__m_VCL_ThresholdBottom);
                 __m_VCL_ThresholdBottom = new ThresholdValueBottom((global::Vcl.IVclContainer)(this), "ThresholdBottom", value);
-                global::Vcl.VclProperty.DisposeElement(ref temp);
+                global::Vcl.VclProperty.DisposeElement(ref oldThresholdBottom);
                 ((global::Vcl.VclProperty)(value)).Dispose();
             }
         }
@@ -496,14 +496,14 @@ namespace Ixvotix.VideoLab
             if( !Opened )
                 base.OpenVcl("TVLThreshold", FormInitSection, m_FromDesignMode || (0 == m_InUpdate), false);
             base._VCL_InitializeDefaults(FormInitSection, true);
-            global::System.IDisposable temp = __m_VCL_ThresholdTop;
+            global::System.IDisposable oldThresholdTop = __m_VCL_ThresholdTop;
             Remove_VCL_Child(__m_VCL_ThresholdTop);
             __m_VCL_ThresholdTop = new ThresholdValueTop((Vcl.IVclContainer)(this), "ThresholdTop");
-            global::Vcl.VclProperty.DisposeElement(ref temp);
-            global::System.IDisposable temp_0 = __m_VCL_ThresholdBottom;
+            global::Vcl.VclProperty.DisposeElement(ref oldThresholdTop);
+            global::System.IDisposable oldThresholdBottom = __m_VCL_ThresholdBottom;
             Remove_VCL_Child(__m_VCL_ThresholdBottom);
             __m_VCL_ThresholdBottom = new ThresholdValueBottom((Vcl.IVclContainer)(this), "ThresholdBottom");
-            global::Vcl.VclProperty.DisposeElement(ref temp_0);
+            global::Vcl.VclProperty.DisposeElement(ref oldThresholdBottom);
         }
         
         ~Threshold()
