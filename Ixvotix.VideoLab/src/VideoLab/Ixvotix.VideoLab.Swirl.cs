@@ -94,7 +94,7 @@ namespace Ixvotix.VideoLab
 		#region Properties
 
 		[DesignerSerializationVisibilityAttribute(System.ComponentModel.DesignerSerializationVisibility.Visible)]
-		[DefaultValue( (double)0.05 )]
+		[DefaultValue( 0.05 )]
 		[Editor("Ixvotix.Design.VideoLab.LocalPropertyEditor, Ixvotix.VideoLab.Design", typeof(UITypeEditor))]
 		[Description("Specifies the Swirl coefficient.")]
 		[Browsable( true )]
@@ -102,7 +102,7 @@ namespace Ixvotix.VideoLab
 		{
 			get
 			{
-				return __VCL_Getter_Coefficient( (double)0.05);
+				return __VCL_Getter_Coefficient( 0.05);
 			}
 			set
 			{
@@ -141,7 +141,7 @@ namespace Ixvotix.VideoLab
 		{
 			get
 			{
-				return __VCL_Getter_NumReversals( (uint)0);
+				return __VCL_Getter_NumReversals( 0);
 			}
 			set
 			{

@@ -90,9 +90,9 @@ public class Ripple : CommonROIGenFilter
 			var _Storage = new __T_VCL_TMP_STORAGE__();
 			if( Get_Own_Handle() != IntPtr.Zero )
 			{
-				_Storage.InterpolationType.Set((Ixvotix.VideoLab.InterpolationType)InterpolationType);
-				_Storage.DampingFactor.Set((float)DampingFactor);
-				_Storage.Smoothing.Set((uint)Smoothing);
+				_Storage.InterpolationType.Set(InterpolationType);
+				_Storage.DampingFactor.Set(DampingFactor);
+				_Storage.Smoothing.Set(Smoothing);
 			}
 			__VCL_TMP_Storage__ = _Storage;
 		}
@@ -108,11 +108,11 @@ public class Ripple : CommonROIGenFilter
 			var _Storage = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
 			if( _Storage.InterpolationType.IsAssigned() )
-				InterpolationType = (Ixvotix.VideoLab.InterpolationType)_Storage.InterpolationType.Get();
+				InterpolationType = _Storage.InterpolationType.Get();
 			if( _Storage.DampingFactor.IsAssigned() )
-				DampingFactor = (float)_Storage.DampingFactor.Get();
+				DampingFactor = _Storage.DampingFactor.Get();
 			if( _Storage.Smoothing.IsAssigned() )
-				Smoothing = (uint)_Storage.Smoothing.Get();
+				Smoothing = _Storage.Smoothing.Get();
 		}
 		
 		base.VCL_PopulateFromStorage();

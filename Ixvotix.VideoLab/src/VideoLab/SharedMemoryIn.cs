@@ -97,7 +97,7 @@ public class SharedMemoryIn : Ixvotix.VideoLab.BasicVideoIn
 	{
 		if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.ShareName.IsAssigned() )
 		{
-			return (string)(__VCL_TMP_Storage__.ShareName.Get());
+			return __VCL_TMP_Storage__.ShareName.Get();
 		}
 		if( Get_Own_Handle() != IntPtr.Zero )
 		{
@@ -136,7 +136,7 @@ public class SharedMemoryIn : Ixvotix.VideoLab.BasicVideoIn
 	{
 		if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Timeout.IsAssigned() )
 		{
-			return (int)(__VCL_TMP_Storage__.Timeout.Get());
+			return __VCL_TMP_Storage__.Timeout.Get();
 		}
 		if( Get_Own_Handle() != IntPtr.Zero )
 		{
