@@ -42,12 +42,12 @@ namespace Ixvotix.VideoLab
         {
             get
             {
-                return (DrawMarker)base.GetItem((int)index);
+                return (DrawMarker)base.GetItem(index);
             }
 
             set
             {
-                base.SetItem((int)index, value);
+                base.SetItem(index, value);
             }
         }
 
@@ -58,7 +58,7 @@ namespace Ixvotix.VideoLab
 
         public new void Insert(Int32 index, DrawMarker value)
         {
-            base.Insert((int)index, value);
+            base.Insert(index, value);
         }
 
         public override void Add(int count)
@@ -88,7 +88,7 @@ namespace Ixvotix.VideoLab
 
         public new void Remove(Int32 index)
         {
-            base.Remove((int)index);
+            base.Remove(index);
         }
 
         public Int32 IndexOf(DrawMarker value)
