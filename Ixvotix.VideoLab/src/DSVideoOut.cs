@@ -47,8 +47,7 @@ namespace VideoLab
 		} // Flush
 		public bool Open()
 		{
-			bool RetVal = LocalImports.DSVideoOut.VLDSVideoOut_o_TVLDSVideoOut_o_Method_o_Open( Get_Own_Handle() );
-			return RetVal;
+			return LocalImports.DSVideoOut.VLDSVideoOut_o_TVLDSVideoOut_o_Method_o_Open( Get_Own_Handle() );
 		} // Open
 		public void Close()
 		{

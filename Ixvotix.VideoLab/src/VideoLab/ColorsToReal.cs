@@ -290,8 +290,7 @@ namespace Ixvotix.VideoLab
 
         static IntPtr _LoadVCLLibrary_()
         {
-            IntPtr Result = Package.Get_Package();
-            return Result;
+            return Package.Get_Package();
         }
 
         protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )
