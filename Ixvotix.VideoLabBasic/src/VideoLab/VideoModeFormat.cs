@@ -178,7 +178,7 @@ namespace Ixvotix.VideoLab
             get
             {
                 // Number of frame rates this mode offers; the native call already returns an int.
-                return (int)LocalImports.VideoModeFormat.VLDSCapture_o_TVLVideoModeFormat_o_GetProperty_o_CountRates( this.Get_Own_Handle() );
+                return LocalImports.VideoModeFormat.VLDSCapture_o_TVLVideoModeFormat_o_GetProperty_o_CountRates( this.Get_Own_Handle() );
             }
         }
 
@@ -188,8 +188,7 @@ namespace Ixvotix.VideoLab
         /// </summary>
         public double GetMaxRateForSize(int AWidth, int AHeight)
         {
-            double result = (double)LocalImports.VideoModeFormat.VLDSCapture_o_TVLVideoModeFormat_o_Method_o_GetMaxRateForSize_o_Integer_o_Integer( this.Get_Own_Handle(), AWidth, AHeight );
-            return result;
+            return LocalImports.VideoModeFormat.VLDSCapture_o_TVLVideoModeFormat_o_Method_o_GetMaxRateForSize_o_Integer_o_Integer( this.Get_Own_Handle(), AWidth, AHeight );
         }
 
         /// <summary>
