@@ -109,12 +109,12 @@ public class ScopeChannels : Ixvotix.PlotLab.DisplayChannels<Ixvotix.PlotLab.Sco
 	{
 		get
 		{
-			return GetItem((int) index);
+			return GetItem(index);
 		}
 		
 		set
 		{
-			SetItem((int) index, value);
+			SetItem(index, value);
 		}
 	}
 

@@ -35,12 +35,12 @@ public class ScopeXAxesCollection : Vcl.VclCollectionProperty<ScopeXAxesCollecti
 	{
 		get
 		{
-			return GetItem((int) index);
+			return GetItem(index);
 		}
 		
 		set
 		{
-			SetItem((int) index, value);
+			SetItem(index, value);
 		}
 	}
 

@@ -323,7 +323,7 @@ public class ScopePoints : VclProperty
 		Boolean all_empty = true;
 
 		ret[0] = (int)Shape;
-		if((int)Shape != (int)0)
+		if((int)Shape != 0)
 			all_empty = false;
 
 		// With no base values and a Shape equal to zero, null is returned instead of a one-element
