@@ -262,8 +262,7 @@ LocalImports.GenericTextFilter.TLGenericTextFilter_o_TTLGenericTextFilter_o_SetP
 
 		static System.IntPtr _LoadVCLLibrary_()
 		{
-			System.IntPtr Result = Ixvotix.TextLabBasic.Package.Get_Package();
-			return Result;
+			return Ixvotix.TextLabBasic.Package.Get_Package();
 			}
 
 		#endregion Package Interface
