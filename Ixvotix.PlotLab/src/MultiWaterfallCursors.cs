@@ -110,7 +110,7 @@ namespace Ixvotix.PlotLab
         {
             // Looks the value up through the non-generic IList view of the inner list. It returns
             // -1 when the value is absent.
-            return ((System.Collections.IList)this.List).IndexOf((object) value);
+            return ((System.Collections.IList)this.List).IndexOf(value);
         }
 
         public MultiWaterfallCursors()
