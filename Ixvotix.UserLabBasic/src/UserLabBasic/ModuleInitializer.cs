@@ -25,7 +25,7 @@ namespace Ixvotix.UserLabBasic
                         {
                             MethodInfo method = exportedType.GetMethod("____ForceInit____");
                             if (method != null)
-                                method.Invoke((object) null, (object[]) null);
+                                method.Invoke(null, null);
                         }
                     }
                     catch
