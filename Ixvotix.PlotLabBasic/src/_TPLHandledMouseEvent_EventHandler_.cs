@@ -52,8 +52,8 @@ namespace Ixvotix.PlotLab
 				return;
 
 			m_Delegate = StaticDispatch;
-			System.IntPtr param2 = (System.IntPtr)GCHandle;
-			RegisterDelegate(aHandle, m_Delegate, param2);
+			System.IntPtr aInstance = (System.IntPtr)GCHandle;
+			RegisterDelegate(aHandle, m_Delegate, aInstance);
 		}
 	}
 }
