@@ -7,7 +7,7 @@ namespace Watcher
 	[global::Microsoft.VisualBasic.CompilerServices.StandardModuleAttribute()]
 	public sealed class configurationsettings
 	{
-		private static string directoryPath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\ZaldeRex\\Watcher\\config" + ".ini";
+		private static string configFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\ZaldeRex\\Watcher\\config" + ".ini";
 		public static void updateINI()
 		{
 			string[] arrEntries;
@@ -16,10 +16,10 @@ namespace Watcher
 
 			//first we delete the file if it already exist
 			//this will insure that we always have the most up to date file
-			if (System.IO.File.Exists(directoryPath))
-				System.IO.File.Delete(directoryPath);
-			//now we create a new stream writer using our directory path
-			oWriter = new System.IO.StreamWriter(directoryPath);
+			if (System.IO.File.Exists(configFilePath))
+				System.IO.File.Delete(configFilePath);
+			//now we create a new stream writer using our config file path
+			oWriter = new System.IO.StreamWriter(configFilePath);
 			arrEntries = new string[7];
 			//arrEntries[0] is the save location for the video
 			arrEntries[0] = "SaveLocation=" + My.MyProject.Forms.frmMain.txtSaveLocation.Text;
@@ -54,8 +54,8 @@ namespace Watcher
 			int i;
 
 			//open the file if it exist
-			if (System.IO.File.Exists(directoryPath)) {
-				oFile = new System.IO.StreamReader(directoryPath);
+			if (System.IO.File.Exists(configFilePath)) {
+				oFile = new System.IO.StreamReader(configFilePath);
 				arrEntries = new string[7];
 
 				for (i = 0; i <= 6; i++) {
@@ -121,7 +121,7 @@ namespace Watcher
 			int i;
 
 			//this funtion lets the user specify an entry in the config.ini file and returns the value in that entry
-			oFile = new System.IO.StreamReader(directoryPath);
+			oFile = new System.IO.StreamReader(configFilePath);
 			//reuse the same stuff
 			arrEntries = new string[7];
 			for (i = 0; i <= 6; i++) {
