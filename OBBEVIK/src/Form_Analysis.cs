@@ -3065,73 +3065,73 @@ namespace OBBEVIK
         /// first falls into the first branch and is then set to -1 by the last check, which moves
         /// the band out of view.
         /// </summary>
-        private void GetAgeColor(ref int aaa)
+        private void GetAgeColor(ref int age)
         {
-            if (aaa <= 3)
+            if (age <= 3)
             {
                 ID_AgeColor = 0;
             }
-            else if (aaa == 4)
+            else if (age == 4)
             {
                 ID_AgeColor = 1;
             }
-            else if (aaa == 5)
+            else if (age == 5)
             {
                 ID_AgeColor = 2;
             }
-            else if (aaa == 6)
+            else if (age == 6)
             {
                 ID_AgeColor = 3;
             }
-            else if (aaa == 7)
+            else if (age == 7)
             {
                 ID_AgeColor = 4;
             }
-            else if (aaa == 8)
+            else if (age == 8)
             {
                 ID_AgeColor = 5;
             }
-            else if (aaa == 9)
+            else if (age == 9)
             {
                 ID_AgeColor = 6;
             }
-            else if (aaa == 10)
+            else if (age == 10)
             {
                 ID_AgeColor = 7;
             }
-            else if (11 <= aaa & aaa <= 13)
+            else if (11 <= age & age <= 13)
             {
                 ID_AgeColor = 8;
             }
-            else if (14 <= aaa & aaa <= 19)
+            else if (14 <= age & age <= 19)
             {
                 ID_AgeColor = 9;
             }
-            else if (20 <= aaa & aaa <= 29)
+            else if (20 <= age & age <= 29)
             {
                 ID_AgeColor = 10;
             }
-            else if (30 <= aaa & aaa <= 39)
+            else if (30 <= age & age <= 39)
             {
                 ID_AgeColor = 11;
             }
-            else if (40 <= aaa & aaa <= 49)
+            else if (40 <= age & age <= 49)
             {
                 ID_AgeColor = 12;
             }
-            else if (50 <= aaa & aaa <= 59)
+            else if (50 <= age & age <= 59)
             {
                 ID_AgeColor = 13;
             }
-            else if (60 <= aaa & aaa <= 69)
+            else if (60 <= age & age <= 69)
             {
                 ID_AgeColor = 14;
             }
-            else if (70 <= aaa & aaa <= 79)
+            else if (70 <= age & age <= 79)
             {
                 ID_AgeColor = 15;
             }
-            else if (80 <= aaa)
+            else if (80 <= age)
             {
                 ID_AgeColor = 16;
             }
@@ -3140,21 +3140,21 @@ namespace OBBEVIK
                 ID_AgeColor = -1;
             }
 
-            if (aaa == 0)
+            if (age == 0)
             {
                 ID_AgeColor = -1;
             }
         }
 
         /// <summary>
-        /// Returns the mark for one score column: when the trial's score aaa equals the column's
-        /// score ccc, '○' for side 0 and '□' for any other side; otherwise an empty string.
+        /// Returns the mark for one score column: when the trial's score testScore equals the column's
+        /// score columnScore, '○' for side 0 and '□' for any other side; otherwise an empty string.
         /// </summary>
-        public string SETSCOREVIEW(int aaa, int bbb, int ccc)
+        public string SETSCOREVIEW(int testScore, int testSide, int columnScore)
         {
-            if (aaa == ccc)
+            if (testScore == columnScore)
             {
-                if (bbb == 0)
+                if (testSide == 0)
                 {
                     return "○";
                 }

@@ -219,48 +219,48 @@ namespace OBBEVIK
         //所属: Form_Report
         #endregion
 
-        public string GetSTR_Left(int aaa)
+        public string GetSTR_Left(int testLeft)
         {
             string result;
-            if (aaa == 0)
+            if (testLeft == 0)
             {
                 result = "-";
             }
-            else if (aaa == -1)
+            else if (testLeft == -1)
             {
                 result = "";
             }
             else
             {
-                result = Conversions.ToString(aaa);
+                result = Conversions.ToString(testLeft);
             }
 
             return result;
         }
-        public string GetSTR_Time(double aaa)
+        public string GetSTR_Time(double testTime)
         {
             string result;
-            if (aaa == 0.00)
+            if (testTime == 0.00)
             {
                 result = "";
             }
             else
             {
-                result = Strings.Format(aaa, "0.0");
+                result = Strings.Format(testTime, "0.0");
             }
 
             return result;
         }
-        public string GetSTR_Score(int aaa)
+        public string GetSTR_Score(int score)
         {
             string result;
-            if (aaa == 0)
+            if (score == 0)
             {
                 result = "";
             }
             else
             {
-                result = Conversions.ToString(aaa);
+                result = Conversions.ToString(score);
             }
 
             return result;

@@ -78,10 +78,10 @@ namespace OBBEVIK
 			}
 		}
 
-		public int Get_TotalScore(int aaa)
+		public int Get_TotalScore(int side)
 		{
 			int k = 0;
-			switch (aaa)
+			switch (side)
 			{
 				case 0:
 					checked

@@ -388,29 +388,29 @@ namespace OBBEVIK
 			return getOBBEVIKScore;
 		}
 		public static string EMPTYSTR;
-		public static string CheckNULL(ref object aaa)
+		public static string CheckNULL(ref object value)
 		{
 			string CheckNULL = null;
-			if (Information.IsDBNull(aaa))
+			if (Information.IsDBNull(value))
 			{
 				CheckNULL = EMPTYSTR;
 			}
 			else
 			{
-				CheckNULL = Conversions.ToString(aaa);
+				CheckNULL = Conversions.ToString(value);
 			}
 			return CheckNULL;
 		}
-		public static string CheckNULL2(ref object aaa)
+		public static string CheckNULL2(ref object value)
 		{
 			string CheckNULL2 = null;
-			if (Information.IsDBNull(aaa))
+			if (Information.IsDBNull(value))
 			{
 				CheckNULL2 = EMPTYSTR;
 			}
 			else
 			{
-				CheckNULL2 = Strings.Format(Conversions.ToDouble(aaa), "#0.0");
+				CheckNULL2 = Strings.Format(Conversions.ToDouble(value), "#0.0");
 			}
 			return CheckNULL2;
 		}
