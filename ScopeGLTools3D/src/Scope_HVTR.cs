@@ -35,7 +35,7 @@ namespace ScopeGLTools3D
 			this.DataPrep_Pub = new PreData_Publisher();
 			this.DataPrep_Pub.PrepResult_Event += new EventHandler<PrepdataEventArgs>(base.DataPrep_Pub_PrepResult_Event);
 
-			this.m_Config = 8801;
+			this.m_Config = GL_DRM_YUV8801;
 			this.GridListPer = 0;
 			this.GridListIRE = 0;
 			this.GridListRGB = 0;
@@ -68,7 +68,7 @@ namespace ScopeGLTools3D
 			this.GlControl = GL_Display;
 			this.DataPrep_Pub = HT_Data_Pub;
 			
-			this.m_Config = 8801;
+			this.m_Config = GL_DRM_YUV8801;
 			this.GridListPer = 0;
 			this.GridListIRE = 0;
 			this.GridListRGB = 0;

@@ -30,7 +30,7 @@ namespace ScopeGLTools3D
             DataPrep_Pub = new PreData_Publisher();
             DataPrep_Pub.PrepResult_Event +=
                 new EventHandler<PrepdataEventArgs>(DataPrep_Pub_PrepResult_Event);
-            m_Config = 8801u;
+            m_Config = GL_DRM_YUV8801;
             GridListPer = 0;
             GridListIRE = 0;
             GridListRGB = 0;
@@ -55,7 +55,7 @@ namespace ScopeGLTools3D
         {
             GlControl = GL_Display;
             DataPrep_Pub = HT_Data_Pub;
-            m_Config = 8801u;
+            m_Config = GL_DRM_YUV8801;
             GridListPer = 0;
             GridListIRE = 0;
             GridListRGB = 0;

@@ -33,7 +33,7 @@ namespace ScopeGLTools3D
 
             base.DataPrep_Pub.PrepResult_Event += new EventHandler<PrepdataEventArgs>(base.DataPrep_Pub_PrepResult_Event);
 
-            m_Config = 8801;
+            m_Config = GL_DRM_YUV8801;
 
             GridListPer = 0;
             GridListIRE = 0;
@@ -64,7 +64,7 @@ namespace ScopeGLTools3D
             base.GlControl = GL_Display;
             base.DataPrep_Pub = HT_Data_Pub;
 
-            m_Config = 8801;
+            m_Config = GL_DRM_YUV8801;
 
             GridListPer = 0;
             GridListIRE = 0;

@@ -251,7 +251,7 @@ namespace ScopeGLTools
 
             public ScopeBase()
         { 
-            m_Config = 8801; //default for a fast test render for new classes Really should not rely on this "overloaded with VTR Message!"
+            m_Config = GL_DRM_YUV8801; //default for a fast test render for new classes Really should not rely on this "overloaded with VTR Message!"
             GridListPer = 0; //Will force a redraw of Grid on first run
             GridListIRE = 0;
             GridListRGB = 0; 

@@ -56,7 +56,7 @@ namespace ScopeGLTools
             DataPrep_Pub.PrepResult_Event += DataPrep_Pub_PrepResult_Event;
 
             //init values
-            m_Config = 8801;
+            m_Config = GL_DRM_YUV8801;
             GridListPer = 0;
             GridListIRE = 0;
             GridListRGB = 0;
@@ -102,7 +102,7 @@ namespace ScopeGLTools
             DataPrep_Pub = HT_Data_Pub;
 
             //init values
-            m_Config = 8801;
+            m_Config = GL_DRM_YUV8801;
             GridListPer = 0;
             GridListIRE = 0;
             GridListRGB = 0;

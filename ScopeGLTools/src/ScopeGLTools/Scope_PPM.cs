@@ -47,7 +47,7 @@ namespace ScopeGLTools
             this.GlControl = GL_Display;
             DataPrep_Pub = new PreData_Publisher();
             DataPrep_Pub.PrepResult_Event += DataPrep_Pub_PrepResult_Event;
-            this.m_Config = 8801;
+            this.m_Config = GL_DRM_YUV8801;
             this.GridListPer = 0;
             this.GridListIRE = 0;
             this.GridListRGB = 0;
@@ -68,7 +68,7 @@ namespace ScopeGLTools
         {
             this.GlControl = GL_Display;
             DataPrep_Pub = HT_Data_Pub;
-            this.m_Config = 8801;
+            this.m_Config = GL_DRM_YUV8801;
             this.GridListPer = 0;
             this.GridListIRE = 0;
             this.GridListRGB = 0;

@@ -15,7 +15,7 @@ namespace ScopeGLTools
             DataPrep_Pub = new PreData_Publisher();
             DataPrep_Pub.PrepResult_Event += DataPrep_Pub_PrepResult_Event;
 
-            m_Config = 8801;
+            m_Config = GL_DRM_YUV8801;
             GridListPer = 0;
             GridListIRE = 0;
             GridListRGB = 0;
@@ -36,7 +36,7 @@ namespace ScopeGLTools
             GlControl = GL_Display;
             DataPrep_Pub = HT_Data_Pub;
 
-            m_Config = 8801;
+            m_Config = GL_DRM_YUV8801;
             GridListPer = 0;
             GridListIRE = 0;
             GridListRGB = 0;

@@ -25,7 +25,7 @@ namespace ScopeGLTools
             DataPrep_Pub.PrepResult_Event += DataPrep_Pub_PrepResult_Event;
 
             //variable initialization
-            m_Config = 8801u;
+            m_Config = GL_DRM_YUV8801;
             GridListPer = 0;
             GridListIRE = 0;
             GridListRGB = 0;
@@ -51,7 +51,7 @@ namespace ScopeGLTools
             DataPrep_Pub = HT_Data_Pub;
 
             //variable initialization
-            m_Config = 8801u;
+            m_Config = GL_DRM_YUV8801;
             GridListPer = 0;
             GridListIRE = 0;
             GridListRGB = 0;
