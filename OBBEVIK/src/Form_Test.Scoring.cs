@@ -568,107 +568,107 @@ namespace OBBEVIK
 			SelectStartButton();
 		}
 
-		private void Set_Test_Seq(int a)
+		private void Set_Test_Seq(int sequenceChoice)
 		{
-			int num = 0;
-			int num1 = 0;
-			bool b;
-			Color c;
-			bool flag = default;
-			int a_ = default;
-			int b_ = default;
+			int firstRow = 0;
+			int secondRow = 0;
+			bool secondRowEnabled;
+			Color secondRowColor;
+			bool firstSideOnly = default;
+			int firstSide = default;
+			int secondSide = default;
 
-			StartSideIndex = a;
-			switch (a) {
+			StartSideIndex = sequenceChoice;
+			switch (sequenceChoice) {
 				case 0:
-					a_ = 0;
-					b_ = 1;
-					flag = false;
+					firstSide = 0;
+					secondSide = 1;
+					firstSideOnly = false;
 					break;
 				case 1:
-					a_ = 1;
-					b_ = 0;
-					flag = false;
+					firstSide = 1;
+					secondSide = 0;
+					firstSideOnly = false;
 					break;
 				case 2:
-					a_ = 0;
-					b_ = 1;
-					flag = true;
+					firstSide = 0;
+					secondSide = 1;
+					firstSideOnly = true;
 					break;
 				case 3:
-					a_ = 1;
-					b_ = 0;
-					flag = true;
+					firstSide = 1;
+					secondSide = 0;
+					firstSideOnly = true;
 					break;
 			}
 		
 				ComboBox_TestSide.Items.Clear();
 				checked
 				{
-					ComboBox_TestSide.Items.Add(a_);
-					ComboBox_TestSide.Items.Add(b_);
+					ComboBox_TestSide.Items.Add(firstSide);
+					ComboBox_TestSide.Items.Add(secondSide);
 				}
 
 			Test_Seq[1].TestNO = 1;
-			Test_Seq[1].TestSIde = a_;
-			Test_Seq[1].TEST_STR = Module_Public.TestNameSTR[1] + " " + Module_Public.SideSTR[a_];
+			Test_Seq[1].TestSIde = firstSide;
+			Test_Seq[1].TEST_STR = Module_Public.TestNameSTR[1] + " " + Module_Public.SideSTR[firstSide];
 			Test_Seq[2].TestNO = 1;
-			Test_Seq[2].TestSIde = b_;
-			Test_Seq[2].TEST_STR = Module_Public.TestNameSTR[1] + " " + Module_Public.SideSTR[b_];
+			Test_Seq[2].TestSIde = secondSide;
+			Test_Seq[2].TEST_STR = Module_Public.TestNameSTR[1] + " " + Module_Public.SideSTR[secondSide];
 			Test_Seq[3].TestNO = 2;
-			Test_Seq[3].TestSIde = a_;
-			Test_Seq[3].TEST_STR = Module_Public.TestNameSTR[2] + " " + Module_Public.SideSTR[a_];
+			Test_Seq[3].TestSIde = firstSide;
+			Test_Seq[3].TEST_STR = Module_Public.TestNameSTR[2] + " " + Module_Public.SideSTR[firstSide];
 			Test_Seq[4].TestNO = 2;
-			Test_Seq[4].TestSIde = b_;
-			Test_Seq[4].TEST_STR = Module_Public.TestNameSTR[2] + " " + Module_Public.SideSTR[b_];
+			Test_Seq[4].TestSIde = secondSide;
+			Test_Seq[4].TEST_STR = Module_Public.TestNameSTR[2] + " " + Module_Public.SideSTR[secondSide];
 			Test_Seq[5].TestNO = 3;
-			Test_Seq[5].TestSIde = a_;
-			Test_Seq[5].TEST_STR = Module_Public.TestNameSTR[3] + " " + Module_Public.SideSTR[a_];
+			Test_Seq[5].TestSIde = firstSide;
+			Test_Seq[5].TEST_STR = Module_Public.TestNameSTR[3] + " " + Module_Public.SideSTR[firstSide];
 			Test_Seq[6].TestNO = 3;
-			Test_Seq[6].TestSIde = b_;
-			Test_Seq[6].TEST_STR = Module_Public.TestNameSTR[3] + " " + Module_Public.SideSTR[b_];
+			Test_Seq[6].TestSIde = secondSide;
+			Test_Seq[6].TEST_STR = Module_Public.TestNameSTR[3] + " " + Module_Public.SideSTR[secondSide];
 			Test_Seq[7].TestNO = 4;
-			Test_Seq[7].TestSIde = a_;
-			Test_Seq[7].TEST_STR = Module_Public.TestNameSTR[4] + " " + Module_Public.SideSTR[a_];
+			Test_Seq[7].TestSIde = firstSide;
+			Test_Seq[7].TEST_STR = Module_Public.TestNameSTR[4] + " " + Module_Public.SideSTR[firstSide];
 			Test_Seq[8].TestNO = 4;
-			Test_Seq[8].TestSIde = b_;
-			Test_Seq[8].TEST_STR = Module_Public.TestNameSTR[4] + " " + Module_Public.SideSTR[b_];
+			Test_Seq[8].TestSIde = secondSide;
+			Test_Seq[8].TEST_STR = Module_Public.TestNameSTR[4] + " " + Module_Public.SideSTR[secondSide];
 			Test_Seq[9].TestNO = 5;
-			Test_Seq[9].TestSIde = a_;
-			Test_Seq[9].TEST_STR = Module_Public.TestNameSTR[5] + " " + Module_Public.SideSTR[a_];
+			Test_Seq[9].TestSIde = firstSide;
+			Test_Seq[9].TEST_STR = Module_Public.TestNameSTR[5] + " " + Module_Public.SideSTR[firstSide];
 			Test_Seq[10].TestNO = 5;
-			Test_Seq[10].TestSIde = b_;
-			Test_Seq[10].TEST_STR = Module_Public.TestNameSTR[5] + " " + Module_Public.SideSTR[b_];
+			Test_Seq[10].TestSIde = secondSide;
+			Test_Seq[10].TEST_STR = Module_Public.TestNameSTR[5] + " " + Module_Public.SideSTR[secondSide];
 			Test_Seq[11].TestNO = 6;
-			Test_Seq[11].TestSIde = a_;
-			Test_Seq[11].TEST_STR = Module_Public.TestNameSTR[6] + " " + Module_Public.SideSTR[a_];
+			Test_Seq[11].TestSIde = firstSide;
+			Test_Seq[11].TEST_STR = Module_Public.TestNameSTR[6] + " " + Module_Public.SideSTR[firstSide];
 			Test_Seq[12].TestNO = 6;
-			Test_Seq[12].TestSIde = b_;
-			Test_Seq[12].TEST_STR = Module_Public.TestNameSTR[6] + " " + Module_Public.SideSTR[b_];
+			Test_Seq[12].TestSIde = secondSide;
+			Test_Seq[12].TEST_STR = Module_Public.TestNameSTR[6] + " " + Module_Public.SideSTR[secondSide];
 			Test_Seq[13].TestNO = 7;
-			Test_Seq[13].TestSIde = a_;
-			Test_Seq[13].TEST_STR = Module_Public.TestNameSTR[7] + " " + Module_Public.SideSTR[a_];
+			Test_Seq[13].TestSIde = firstSide;
+			Test_Seq[13].TEST_STR = Module_Public.TestNameSTR[7] + " " + Module_Public.SideSTR[firstSide];
 			Test_Seq[14].TestNO = 7;
-			Test_Seq[14].TestSIde = b_;
-			Test_Seq[14].TEST_STR = Module_Public.TestNameSTR[7] + " " + Module_Public.SideSTR[b_];
+			Test_Seq[14].TestSIde = secondSide;
+			Test_Seq[14].TEST_STR = Module_Public.TestNameSTR[7] + " " + Module_Public.SideSTR[secondSide];
 			Test_Seq[15].TestNO = 8;
-			Test_Seq[15].TestSIde = a_;
-			Test_Seq[15].TEST_STR = Module_Public.TestNameSTR[8] + " " + Module_Public.SideSTR[a_];
+			Test_Seq[15].TestSIde = firstSide;
+			Test_Seq[15].TEST_STR = Module_Public.TestNameSTR[8] + " " + Module_Public.SideSTR[firstSide];
 			Test_Seq[16].TestNO = 8;
-			Test_Seq[16].TestSIde = b_;
-			Test_Seq[16].TEST_STR = Module_Public.TestNameSTR[8] + " " + Module_Public.SideSTR[b_];
+			Test_Seq[16].TestSIde = secondSide;
+			Test_Seq[16].TEST_STR = Module_Public.TestNameSTR[8] + " " + Module_Public.SideSTR[secondSide];
 			Test_Seq[17].TestNO = 9;
-			Test_Seq[17].TestSIde = a_;
-			Test_Seq[17].TEST_STR = Module_Public.TestNameSTR[9] + " " + Module_Public.SideSTR[a_];
+			Test_Seq[17].TestSIde = firstSide;
+			Test_Seq[17].TEST_STR = Module_Public.TestNameSTR[9] + " " + Module_Public.SideSTR[firstSide];
 			Test_Seq[18].TestNO = 9;
-			Test_Seq[18].TestSIde = b_;
-			Test_Seq[18].TEST_STR = Module_Public.TestNameSTR[9] + " " + Module_Public.SideSTR[b_];
+			Test_Seq[18].TestSIde = secondSide;
+			Test_Seq[18].TEST_STR = Module_Public.TestNameSTR[9] + " " + Module_Public.SideSTR[secondSide];
 			Test_Seq[19].TestNO = 10;
-			Test_Seq[19].TestSIde = a_;
-			Test_Seq[19].TEST_STR = Module_Public.TestNameSTR[10] + " " + Module_Public.SideSTR[a_];
+			Test_Seq[19].TestSIde = firstSide;
+			Test_Seq[19].TEST_STR = Module_Public.TestNameSTR[10] + " " + Module_Public.SideSTR[firstSide];
 			Test_Seq[20].TestNO = 10;
-			Test_Seq[20].TestSIde = b_;
-			Test_Seq[20].TEST_STR = Module_Public.TestNameSTR[10] + " " + Module_Public.SideSTR[b_];
+			Test_Seq[20].TestSIde = secondSide;
+			Test_Seq[20].TEST_STR = Module_Public.TestNameSTR[10] + " " + Module_Public.SideSTR[secondSide];
 
 			ComboBox_TestSEQ.Items.Clear();
 			checked
@@ -682,15 +682,15 @@ namespace OBBEVIK
 			}
 			ComboBox_TestSEQ.SelectedIndex = 0;
 
-			if (flag)
+			if (firstSideOnly)
 			{
-				c = Color.Gray;
-				b = false;
+				secondRowColor = Color.Gray;
+				secondRowEnabled = false;
 			}
 			else
 			{
-				c = Color.White;
-				b = true;
+				secondRowColor = Color.White;
+				secondRowEnabled = true;
 			}
 
 			checked
@@ -698,77 +698,77 @@ namespace OBBEVIK
 				int j = 1;
 				do
 				{
-					Label_HandSide((j * 2)).BackColor = c;
-					Label_SampTime((j * 2)).BackColor = c;
-					Label_Test((j * 2)).BackColor = c;
-					Label_Time((j * 2)).BackColor = c;
-					Label_Left((j * 2)).BackColor = c;
-					Label_Fail((j * 2)).BackColor = c;
-					Button_Test((j * 2)).Enabled = b;
+					Label_HandSide((j * 2)).BackColor = secondRowColor;
+					Label_SampTime((j * 2)).BackColor = secondRowColor;
+					Label_Test((j * 2)).BackColor = secondRowColor;
+					Label_Time((j * 2)).BackColor = secondRowColor;
+					Label_Left((j * 2)).BackColor = secondRowColor;
+					Label_Fail((j * 2)).BackColor = secondRowColor;
+					Button_Test((j * 2)).Enabled = secondRowEnabled;
 					j += 1;
 				} while (j <= 10);
 				int i = 1;
 			
 				do
 				{
-					num = (i * 2 - 1);
-					num1 = (i * 2);
-					Label_HandSide(num).Text = Module_Public.SideSTR[a_];
-					Label_HandSide(num1).Text = Module_Public.SideSTR[b_];
-					if (Module_Public.OBBEVIK_Data[i, a_].TestLeft != -1)
+					firstRow = (i * 2 - 1);
+					secondRow = (i * 2);
+					Label_HandSide(firstRow).Text = Module_Public.SideSTR[firstSide];
+					Label_HandSide(secondRow).Text = Module_Public.SideSTR[secondSide];
+					if (Module_Public.OBBEVIK_Data[i, firstSide].TestLeft != -1)
 					{
-						Label_Left(num).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, a_].TestLeft);
-						Label_Time(num).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, a_].TestTime);
-						Label_Test(num).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, a_].TestScore);
-						Label_Fail(num).Text = Conversions.ToString(m_Fail[i, a_]);
+						Label_Left(firstRow).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, firstSide].TestLeft);
+						Label_Time(firstRow).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, firstSide].TestTime);
+						Label_Test(firstRow).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, firstSide].TestScore);
+						Label_Fail(firstRow).Text = Conversions.ToString(m_Fail[i, firstSide]);
 					}
 					else
 					{
-						Label_Left(num).Text = "";
-						Label_Time(num).Text = "";
-						Label_Test(num).Text = "";
-						Label_Fail(num).Text = "";
+						Label_Left(firstRow).Text = "";
+						Label_Time(firstRow).Text = "";
+						Label_Test(firstRow).Text = "";
+						Label_Fail(firstRow).Text = "";
 					}
-					if (mSamplingEnd[i, a_])
+					if (mSamplingEnd[i, firstSide])
 					{
-						Button_Test(num).Text = "";
-						Button_Test(num).Enabled = false;
-					}
-					else
-					{
-						Button_Test(num).Text = "開始";
-						Button_Test(num).Enabled = true;
-					}
-					if (Module_Public.OBBEVIK_Data[i, b_].TestLeft != -1)
-					{
-						Label_Left(num1).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, b_].TestLeft);
-						Label_Time(num1).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, b_].TestTime);
-						Label_Test(num1).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, b_].TestScore);
-						Label_Fail(num1).Text = Conversions.ToString(m_Fail[i, b_]);
+						Button_Test(firstRow).Text = "";
+						Button_Test(firstRow).Enabled = false;
 					}
 					else
 					{
-						Label_Left(num1).Text = "";
-						Label_Time(num1).Text = "";
-						Label_Test(num1).Text = "";
-						Label_Fail(num1).Text = "";
+						Button_Test(firstRow).Text = "開始";
+						Button_Test(firstRow).Enabled = true;
 					}
-					if (mSamplingEnd[i, b_] | flag)
+					if (Module_Public.OBBEVIK_Data[i, secondSide].TestLeft != -1)
 					{
-						Button_Test(num1).Text = "";
-						Button_Test(num1).Enabled = false;
+						Label_Left(secondRow).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, secondSide].TestLeft);
+						Label_Time(secondRow).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, secondSide].TestTime);
+						Label_Test(secondRow).Text = Conversions.ToString(Module_Public.OBBEVIK_Data[i, secondSide].TestScore);
+						Label_Fail(secondRow).Text = Conversions.ToString(m_Fail[i, secondSide]);
 					}
 					else
 					{
-						Button_Test(num1).Text = "開始";
-						Button_Test(num1).Enabled = true;
+						Label_Left(secondRow).Text = "";
+						Label_Time(secondRow).Text = "";
+						Label_Test(secondRow).Text = "";
+						Label_Fail(secondRow).Text = "";
+					}
+					if (mSamplingEnd[i, secondSide] | firstSideOnly)
+					{
+						Button_Test(secondRow).Text = "";
+						Button_Test(secondRow).Enabled = false;
+					}
+					else
+					{
+						Button_Test(secondRow).Text = "開始";
+						Button_Test(secondRow).Enabled = true;
 					}
 					i++;
 				} while (i <= 10);
 			}
-			mOnlySide = flag;
-			Module_Public.StartSide = a_;
-			Module_Public.SecondSide = b_;
+			mOnlySide = firstSideOnly;
+			Module_Public.StartSide = firstSide;
+			Module_Public.SecondSide = secondSide;
 		}
 
 
