@@ -25,7 +25,7 @@ class GPImage
   [DllImport("VSIxvotix_BasicLab260.bpl", SetLastError = true)]
   public static extern void LPGDIPlusProperties_o_TLPGPImage_o_Method_o_SaveToFile_o_String( IntPtr _Instance, [MarshalAs(UnmanagedType.LPWStr)] String AFileName );
   [DllImport("VSIxvotix_BasicLab260.bpl", SetLastError = true)]
-  public static extern void LPGDIPlusProperties_o_TLPGPImage_o_Method_o_GetFormats( IntPtr _Instance, out IStringArrayList _o_Aesult_ );
+  public static extern void LPGDIPlusProperties_o_TLPGPImage_o_Method_o_GetFormats( IntPtr _Instance, out IStringArrayList _o_Result_ );
   [DllImport("VSIxvotix_BasicLab260.bpl", SetLastError = true)]
   public static extern bool LPGDIPlusProperties_o_TLPGPImage_o_Method_o_IsEmpty( IntPtr _Instance );
   [DllImport("VSIxvotix_BasicLab260.bpl", SetLastError = true)]
