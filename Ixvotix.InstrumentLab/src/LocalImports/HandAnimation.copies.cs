@@ -1,4 +1,4 @@
-// Moved from LocalImports/HandAnimation.2.cs: repeats the imports of LocalImports/HandAnimation.cs, which is built.
+// Another copy of the imports of LocalImports/HandAnimation.cs, which is built; kept out of the build (see README).
 using System;
 using System.Runtime.InteropServices;
 
