@@ -1,5 +1,5 @@
 // Moved from Ixvotix.PlotLab.DataDisplay.cs: another version of LocalImports.DataDisplay (its event
-// handlers and native calls), which LocalImports/DataDisplay._dll.pas.cs holds and the build uses.
+// handlers and native calls), which LocalImports/DataDisplay.cs holds and the build uses.
 namespace Ixvotix.PlotLab.LocalImports.DataDisplay
 {
 	internal class __t_VCL_OnZoomChanged : global::Vcl._VCLBasicEventHandler_<global::Ixvotix.PlotLab.ZoomChangedEvent>
