@@ -32,16 +32,14 @@ namespace Ixvotix.BasicLab
                 return __m_VCL_OutputPin ;
             }
 
-            // The old pin is captured, the field pin is disposed and then replaced by a new one
-            // built from value, and the new pin is registered. Only after that is the captured old
-            // pin disposed.
+            // The old pin is captured, the field is replaced by a new pin built from value, and
+            // the new pin is registered. Only after that is the captured old pin disposed.
             set
             {
                 OpenWire.Proxy.SourcePin TempValue = OutputPin;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
                 OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_OutputPin);
-                TempValue.Dispose(); 
+                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref TempValue);
             }
             
         }
