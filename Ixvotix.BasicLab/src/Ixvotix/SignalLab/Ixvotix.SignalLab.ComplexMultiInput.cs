@@ -33,10 +33,9 @@ public class ComplexMultiInput : MultiInput
 		set
 		{
         	OpenWire.Proxy.SourcePin LOldValue = this.OutputPin;
-        	VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref __m_VCL_OutputPin );
 			__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin ( this, "OutputPin", value );
 			Pin.OWPinRegister ( __m_VCL_OutputPin );
-			LOldValue.Dispose();
+			VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>( ref LOldValue );
 		}
 	}
 
