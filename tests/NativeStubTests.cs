@@ -81,12 +81,10 @@ namespace Tests
 				for (int col = 0; col < 2; col++)
 					matrix[row][col] = 10 * row + col;
 
-			// The wrapper's GetCols() is the count of rows (it bounds the row index) and GetRows()
-			// the longest row.
-			Assert.Equal(3, matrix.GetCols());
-			Assert.Equal(2, matrix.GetRows());
+			Assert.Equal(3, matrix.GetRows());
+			Assert.Equal(2, matrix.GetCols());
 			matrix.Resize(4, 3, true);
-			Assert.Equal(4, matrix.GetCols());
+			Assert.Equal(4, matrix.GetRows());
 			Assert.Equal(3, matrix.GetCols(0));
 			Assert.Equal(21, matrix[2][1]);
 			Assert.Equal(0, matrix[3][2]);
@@ -94,7 +92,7 @@ namespace Tests
 			RealMatrixBuffer copy = new RealMatrixBuffer(matrix);
 			matrix.SetItem(2, 1, -1);
 			Assert.Equal(21, copy.GetItem(2, 1));
-			Assert.Equal(4, copy.GetCols());
+			Assert.Equal(4, copy.GetRows());
 			Assert.Throws<IndexOutOfRangeException>(() => copy[4]);
 		}
 

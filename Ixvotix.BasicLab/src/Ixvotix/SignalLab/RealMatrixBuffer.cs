@@ -169,9 +169,9 @@ public RealMatrixBufferRow this[int index]
     {
 		get
         	{
-			// Bounds are checked against GetCols, which returns GetCount, so the valid index range
+			// Bounds are checked against GetRows, which returns GetCount, so the valid index range
 			// is 0 to GetCount - 1.
-			if( ( index < 0 ) || ( index >= GetCols() ))
+			if( ( index < 0 ) || ( index >= GetRows() ))
 				throw new System.IndexOutOfRangeException();
 
             return new RealMatrixBufferRow( this, index );
@@ -183,7 +183,7 @@ public RealMatrixBufferRow this[uint index]
 		get
         	{
 			// A uint cannot be negative, so only the upper bound needs checking.
-			if( ( index >= GetCols() ))
+			if( ( index >= GetRows() ))
 				throw new System.IndexOutOfRangeException();
 
             return new RealMatrixBufferRow( this, (int)index );
@@ -203,7 +203,7 @@ public void SetItem( int ARow, int ACol, double AValue )
 
 public int GetCols()
 {
-	return ( pPasBuffer.GetCount() );
+	return ( pPasBuffer.GetMaxSize() );
 }
 
 public int GetCols( int ARow )
@@ -213,7 +213,7 @@ public int GetCols( int ARow )
 
 public int GetRows()
 {
-	return ( pPasBuffer.GetMaxSize() );
+	return ( pPasBuffer.GetCount() );
 }
 
 public static RealMatrixBuffer operator +( RealMatrixBuffer lhs, RealMatrixBuffer rhs )
