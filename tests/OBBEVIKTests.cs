@@ -236,6 +236,8 @@ namespace Tests
 			List<string[]> trials = Rows("OBBEVIK_Result", "TestNO", "TestSide", "Test_Score", "Test_Number", "Pass_Fail", "Test_CAM1");
 			Assert.Equal(new[] { "1 0 9 0 F", "1 0 8 0 F", "1 1 9 2 P", "1 0 9 0 F", "1 0 9 0 F", "2 0 9 0 P" }, trials.Select(t => string.Join(" ", t.Take(5))));
 			Assert.All(trials, t => Assert.True(t[5].StartsWith(Videos + "\\") && File.Exists(t[5].Replace('\\', '/')), t[5]));
+			// A time on the score-1 limit of the norm (12 - 1 s) scores 1, as every band takes its limit.
+			Assert.Equal(1, Public.GetMethod("GetOBBEVIKScore").Invoke(null, new object[] { 1, 11.0, 0 }));
 		}
 
 		[Fact]

@@ -368,7 +368,7 @@ namespace OBBEVIK
 											}
 											else
 											{
-												if (OBBEVIK_Result[TestNo, 2, TestSide] < TestTime & TestTime < OBBEVIK_Result[TestNo, 1, TestSide])
+												if (OBBEVIK_Result[TestNo, 2, TestSide] < TestTime & TestTime <= OBBEVIK_Result[TestNo, 1, TestSide])
 												{
 													getOBBEVIKScore = 1;
 												}
