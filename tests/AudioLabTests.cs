@@ -67,6 +67,12 @@ namespace Tests
 			Assert.NotNull(new LAVAudioDecompressor().OutputPin);
 			Assert.NotNull(new VorbisDecompressor().AudioFormat);
 			Assert.NotNull(new SpeexDecompressor().InputPin);
+			// The decompressor's own output pin assigned back to it keeps its saved connections.
+			LAVAudioDecompressor decompressor = new LAVAudioDecompressor();
+			Assert.True(decompressor.OutputPin.Connect(new RMSMeter().InputPin));
+			OpenWire.PinConnections connections = decompressor.OutputPin.ConnectionData;
+			decompressor.OutputPin = decompressor.OutputPin;
+			Assert.Same(connections, decompressor.OutputPin.ConnectionData);
 		}
 
 		[Fact]

@@ -32,11 +32,9 @@ namespace Ixvotix.AudioLab
             get { return __m_VCL_OutputPin; }
             set
             {
-                // Unlike the other setters, the old pin is disposed through the field before this
-                // tmp.Dispose call, so tmp and the field refer to the same pin.
+                // The old pin is captured and disposed once, after the new pin is built from value
+                // and registered.
                 var tmp = OutputPin;
-                
-                Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
                 
                 // The new pin must be registered with OpenWire at once, or it is not connectable.
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value ); OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin ); 
