@@ -24,6 +24,11 @@ namespace Tests
 			Assert.Equal(ClockSource.External, meter.ClockSource);
 			Assert.Equal(SynchronizeType.TryCriticalSection, watch.SynchronizeType);
 			Assert.NotNull(watch.PrecisionTimer);
+			// The meter's own clock pin assigned back to it keeps its saved connections.
+			Assert.True(clock.OutputPin.Connect(meter.ExternalClockPin));
+			OpenWire.PinConnections connections = meter.ExternalClockPin.ConnectionData;
+			meter.ExternalClockPin = meter.ExternalClockPin;
+			Assert.Same(connections, meter.ExternalClockPin.ConnectionData);
 		}
 
 		[Fact]

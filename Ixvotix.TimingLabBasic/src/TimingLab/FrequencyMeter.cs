@@ -127,7 +127,6 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 			// The previous pin is captured before its field is replaced, because it is only
 			// disposed once the new pin is registered.
 			OpenWire.Proxy.SourcePin TempValue = OutputPin;
-			Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 			// The new pin is built from the assigned one under the same name, so the component
 			// keeps its own pin object rather than sharing the caller's.
 			this.__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
@@ -156,7 +155,6 @@ public class FrequencyMeter : Ixvotix.TimingLab.BasicClockedSynchronizedFilter<d
 			// Same replace-then-dispose order as OutputPin: register the new pin before releasing
 			// the old one.
 			OpenWire.Proxy.MultiSinkPin TempValue = ExternalClockPin;
-			Vcl.VclProperty.DisposeElement( ref __m_VCL_ExternalClockPin );
 			this.__m_VCL_ExternalClockPin = new OpenWire.Proxy.MultiSinkPin( this, "ExternalClockPin", value );
 			OpenWire.Proxy.Pin.OWPinRegister( this.__m_VCL_ExternalClockPin );
 			TempValue.Dispose();
