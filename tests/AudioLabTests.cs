@@ -133,6 +133,12 @@ namespace Tests
 			Assert.False(new Switch { Enabled = false }.Enabled);
 			Assert.Equal(1, new SystemMixer { MixerID = 1 }.MixerID);
 			Assert.Equal(2u, new MasterVolume { NumChannels = 2 }.NumChannels);
+			// The converter's own output pin assigned back to it keeps its saved connections.
+			RealToAudio toAudio = new RealToAudio();
+			Assert.True(toAudio.OutputPin.Connect(new RMSMeter().InputPin));
+			OpenWire.PinConnections connections = toAudio.OutputPin.ConnectionData;
+			toAudio.OutputPin = toAudio.OutputPin;
+			Assert.Same(connections, toAudio.OutputPin.ConnectionData);
 		}
 
 		[Fact]

@@ -108,11 +108,10 @@ namespace Ixvotix.AudioLab
 				return __m_VCL_OutputPin;
 			}
 			// A replacement pin copies from the value and is registered; the previous pin is
-			// disposed through the saved reference because the field has already been reset.
+			// disposed through the saved reference only after that.
 			set
 			{
 				OpenWire.Proxy.SourcePin Prev = __m_VCL_OutputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_OutputPin );
 				__m_VCL_OutputPin = new OpenWire.Proxy.SourcePin( this, "OutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_OutputPin );
 				Prev.Dispose();
@@ -132,7 +131,6 @@ namespace Ixvotix.AudioLab
 			set
 			{
 				OpenWire.Proxy.PinList Prev = __m_VCL_InputPins;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPins );
 				__m_VCL_InputPins = new OpenWire.Proxy.PinList( this, "InputPins", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPins );
 				Prev.Dispose();
