@@ -129,6 +129,9 @@ namespace Tests
 				Assert.True(spectrum.Mirror);
 				Assert.Equal(Color.Silver.ToArgb(), panel.Glass.Color.ToArgb());
 			}
+			// The panel's element and matrix layer forms each open a native object of their own.
+			Assert.NotEqual(IntPtr.Zero, new GlassPanelElement().Get_VCL_Handle());
+			Assert.NotEqual(IntPtr.Zero, new GlassPanelMatrixLayer().Get_VCL_Handle());
 		}
 
 		[Fact]

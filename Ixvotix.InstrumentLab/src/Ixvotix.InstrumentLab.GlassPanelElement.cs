@@ -119,11 +119,15 @@ namespace Ixvotix.InstrumentLab
 		}
 
 		/// <summary>
-		/// Hides the base method; it passes Opened true so the base does not open a second native
-		/// instance, then creates Position and Size wrappers.
+		/// Hides the base method; it opens the element's own native instance unless a derived class
+		/// already did (Opened true), passes Opened true so the base does not open a second one,
+		/// then creates Position and Size wrappers.
 		/// </summary>
 		protected void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
 		{
+			Package.Get_Package();
+			if( ! Opened )
+				OpenVcl( "TILGlassPanelElement", FormInitSection, m_FromDesignMode || m_InUpdate == 0, true );
 			base._VCL_InitializeDefaults( FormInitSection, true );
 
 			IDisposable oldPosition = __m_VCL_Position;

@@ -65,5 +65,17 @@ namespace Ixvotix.InstrumentLab
 				base( container, root, from_default )
 		{
 		}
+
+		/// <summary>
+		/// Hides the element's method: opens this layer's own native class, then passes Opened true
+		/// so the element builds Position and Size without opening its own.
+		/// </summary>
+		protected void _VCL_InitializeDefaults( bool FormInitSection, bool Opened )
+		{
+			Package.Get_Package();
+			if( ! Opened )
+				OpenVcl( "TILGlassPanelMatrixLayer", FormInitSection, m_FromDesignMode || m_InUpdate == 0, true );
+			base._VCL_InitializeDefaults( FormInitSection, true );
+		}
 	}
 }
