@@ -39,15 +39,14 @@ internal class BasicDisplayZone
     SLDataDisplay_o_TSLBasicDisplayZone_o_SetProperty_o_Pen( IntPtr _Instance, IntPtr _Value);
                 
     /// <summary>
-    /// The cursor is read back as an int, but the setter below takes a Cursor object. A value read
-    /// here therefore cannot be written back through that setter directly.
+    /// The cursor is read back as a VCL cursor number, the form the setter below takes.
     /// </summary>
     [DllImport ( "VSSignalLabScopePkg260.bpl", EntryPoint="SLDataDisplay_o_TSLBasicDisplayZone_o_GetProperty_o_MouseCursor", SetLastError=true) ]
     public static extern int SLDataDisplay_o_TSLBasicDisplayZone_o_GetProperty_o_MouseCursor( IntPtr _Instance );
                 
     [DllImport ( "VSSignalLabScopePkg260.bpl", EntryPoint="SLDataDisplay_o_TSLBasicDisplayZone_o_SetProperty_o_MouseCursor", SetLastError=true) ]
     public static extern void 
-    SLDataDisplay_o_TSLBasicDisplayZone_o_SetProperty_o_MouseCursor( IntPtr _Instance, System.Windows.Forms.Cursor _Value);
+    SLDataDisplay_o_TSLBasicDisplayZone_o_SetProperty_o_MouseCursor( IntPtr _Instance, int _Value);
                 
     /// <summary>
     /// Read-only: the native side exposes no setter for IsDynamic.
